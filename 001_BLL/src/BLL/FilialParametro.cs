@@ -1,0 +1,11 @@
+using Model;
+using DAL.Repositorio;
+using DAL.Repositorio.Base;
+
+namespace BLL
+{
+	public class FilialParametro
+	{
+
+	}
+}

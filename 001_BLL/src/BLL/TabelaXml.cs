@@ -1,0 +1,10 @@
+namespace BLL
+{
+    public class TabelaXml
+    {
+        public Model.TabelaXml buscaTabela(int id)
+        {
+            return new DAL.Repositorio.TabelaXml().get(id);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Web;
+using ObroMex;
+namespace ObroMex.BuscarCadastro
+{
+    public class Localizacao
+    {
+        public bool erro { get; set; }
+        public string mensagem { get; set; }
+        public string descricaoposicao { get; set; }
+        public string pais { get; set; }
+        public string uf { get; set; }
+        public string cidade { get; set; }
+        public string bairro { get; set; }
+        public string endereco { get; set; }
+        public string numero { get; set; }
+        public string cep { get; set; }
+        public string latitude { get; set; }
+        public string longitude { get; set; }
+        public string xmlEnvio { get; set; }
+        public string xmlRetorno { get; set; }
+    }
+
+    public class ObrigatoriedadeNfe
+    {
+        public bool contemErro { get; set; } = false;
+        public string descricaoErro { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Web;
+
+namespace ObroMex.BuscarCadastro.SimConsulta
+{
+    class DetranRJ
+    {
+    }
+}

@@ -1,0 +1,42 @@
+namespace ObroMex.BuscarCadastro.SimConsulta
+{
+    public class DetranCE
+    {
+        public string Placa { get; set; }
+        public string Renavam { get; set; }
+        public string Chassi { get; set; }
+        public string Municipio { get; set; }
+        public string Anofabricacao { get; set; }
+        public string Anomodelo { get; set; }
+        public string Numeromotor { get; set; }
+        public string Marca { get; set; }
+        public string Cor { get; set; }
+        public string Tipo { get; set; }
+        public string Especie { get; set; }
+        public string Combustivel { get; set; }
+        public string Nacionalidade { get; set; }
+        public string Categoria { get; set; }
+        public string Exercicio { get; set; }
+        public string Isentoipva { get; set; }
+        public string DebitoIpva { get; set; }
+        public string QueixaRoubo { get; set; }
+        public string SNG { get; set; }
+        public string AnoSeguro { get; set; }
+        public string DataConsulta { get; set; }
+        public string URLProvaConsulta { get; set; }
+        public string TipoLogradouro { get; set; }
+        public string LogradouroSemTipo { get; set; }
+        public string ChaveAcesso { get; set; }
+        public string RCO_IDENTI { get; set; }
+        public string cnpj { get; set; }
+        public string IDParser { get; set; }
+        public string Parser { get; set; }
+        public string IDChaveAcesso { get; set; }
+        public int CodigoConsultaSIM { get; set; }
+        public string TempoConsulta { get; set; }
+        public Veiculo toVeiculo() 
+        {
+            return new Veiculo() { placa = Placa, renavam = Renavam, chassi = Chassi,tipo = Tipo, marca = Marca, anomodelo = Anomodelo, anofabricacao = Anofabricacao, cor = Cor, categoria = Categoria };
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ObroMex.BuscarCadastro.SimConsulta
+{
+    public class DetranES
+    {
+
+
+    }
+}

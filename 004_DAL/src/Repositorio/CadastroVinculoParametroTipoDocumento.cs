@@ -1,0 +1,23 @@
+namespace DAL.Repositorio
+{
+    using System;
+
+    using DAL.Repositorio.Base;
+    using DAL.Repositorio.FuncaoSchema;
+
+    using Logger;
+
+    public class CadastroVinculoParametroTipoDocumento : Repositorio<Model.CadastroVinculoParametroTipoDocumento>, IDisposable
+    {
+
+        public CadastroVinculoParametroTipoDocumento()
+            : base()
+        {
+        }
+
+        public CadastroVinculoParametroTipoDocumento(ITransacao trx) : base(trx)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,23 @@
+namespace DAL.Repositorio
+{
+    using System;
+
+    using DAL.Repositorio.Base;
+    using DAL.Repositorio.FuncaoSchema;
+
+    using Logger;
+
+    public class ContaApagar : Repositorio<Model.ContaApagar>, IDisposable
+    {
+
+        public ContaApagar()
+            : base()
+        {
+        }
+
+        public ContaApagar(ITransacao trx) : base(trx)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,22 @@
+namespace DAL.Repositorio
+{
+    using System;
+
+    using DAL.Repositorio.Base;
+
+    using Logger;
+
+    public class ContaApagarComposicao : Repositorio<Model.ContaApagarComposicao>, IDisposable
+    {
+
+        public ContaApagarComposicao()
+            : base()
+        {
+        }
+
+        public ContaApagarComposicao(ITransacao trx) : base(trx)
+        {
+        }
+
+    }
+}

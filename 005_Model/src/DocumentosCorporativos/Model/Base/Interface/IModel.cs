@@ -1,0 +1,8 @@
+namespace Model.Base
+{
+    public interface IModel
+    {
+        string keyToString();
+        object[] key();
+    }
+}

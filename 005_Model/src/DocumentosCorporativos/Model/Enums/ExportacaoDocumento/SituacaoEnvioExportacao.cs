@@ -1,0 +1,10 @@
+namespace Model.Enums.ExportacaoDocumento
+{
+    public enum SituacaoEnvioExportacao
+    {
+        /*Arquivo exportado*/
+        Enviado = 1,
+        /*Arquivo sem exportar*/
+        NaoEnviado = 3
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.Enums.Integracao
+{
+    public enum TipoUrl
+    {
+        buscaDados = 1
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Text;
+using Model.Base;
+
+namespace Model
+{
+    public class Rastreadora_Conta : Model.Base.IModel
+    {
+        public Rastreadora_Conta() { }
+
+
+
+        public long id { get; set; }
+        public long idrastcfg { get; set; }
+        public int grupo { get; set; }
+        public int empresa { get; set; }
+        public int idrastreadora { get; set; }
+        public string codigoconta { get; set; }
+        public string descricao { get; set; }
+        public string codigointegracao { get; set; }
+        public string tipocontadescricao { get; set; }
+        public string tipocontacodigo { get; set; }
+        public DateTime dtinc { get; set; }
+        public DateTime? dtalt { get; set; }
+
+
+
+        public string keyToString()
+        {
+            StringBuilder keyString = new StringBuilder();
+            keyString.AppendFormat("Id {0}, ", id);
+            return keyString.ToString();
+        }
+
+        public object[] key()
+        {
+            object[] key = new object[1];
+            key.SetValue(id, 0);
+            
+            return key;
+        }
+
+
+
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace Model.Mapas
+{
+    public class RetornoCercaEletronica
+    {
+        public bool erro { get; set; }
+        public string mensagemErro { get; set; }
+        public string pontos { get; set; }
+    }
+}

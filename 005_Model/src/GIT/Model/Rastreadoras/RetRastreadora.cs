@@ -1,0 +1,9 @@
+namespace Model.Rastreadoras
+{
+    public class RetRastreadora
+    {
+        public bool Sucesso { get; set; }
+        public string MensagemErro { get; set; }
+
+    }
+}

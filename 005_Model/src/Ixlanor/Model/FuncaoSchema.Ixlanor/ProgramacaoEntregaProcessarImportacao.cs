@@ -1,0 +1,19 @@
+namespace Model.FuncaoSchema.Ixlanor
+{
+    public class ProgramacaoEntregaProcessarImportacao
+    {
+        public bool erro { get; set; }
+
+        public string mensagem { get; set; }
+
+        public int? grupo { get; set; }
+
+        public int? empresa { get; set; }
+
+        public int? filial { get; set; }
+
+        public int? unidade { get; set; }
+
+        public int? sequencia { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Model.EvneRa.Coleta
+{
+    public class RetornoWSEnvioColeta
+    {
+        public bool Erro { get; set; }
+
+        public string Mensagem { get; set; }
+
+        public bool Sucesso { get; set; }
+
+        public string JsonEnvio { get; set; }
+
+        public string JsonRetorno { get; set; }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.FuncaoSchema
+{
+    public class BloqueioKmMaiorFuncao
+    {
+        public string mensagem { get; set; }
+    }
+}

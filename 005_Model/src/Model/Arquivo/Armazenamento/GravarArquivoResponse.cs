@@ -1,0 +1,12 @@
+namespace Model.Arquivo.Armazenamento
+{
+    public class GravarArquivoResponse
+    {
+        public bool erro { get; set; }
+        public string mensagem { get; set; }
+        public int tipoarmazenamento { get; set; }
+        public int idconfiguracaoarmazenamento { get; set; }
+        public byte[] conteudoArquivo { get; set; }
+        public string caminhoarmazenamento { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Model.Arquivo.Armazenamento
+{
+    public class ValidarConfiguracaoArmazenamentoResponse
+    {
+        public bool erro { get; set; }
+        public string mensagem { get; set; }
+    }
+}

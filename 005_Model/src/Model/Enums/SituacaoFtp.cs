@@ -1,0 +1,9 @@
+namespace Model.Enums
+{
+    public enum SituacaoFtp
+    {
+        Processado = 1,
+        NaoGerado = 2,
+        ErroAoGerar = 3
+    }
+}

@@ -1,0 +1,14 @@
+namespace Model.Enums
+{
+    public enum TipoDeDocumento
+    {
+        NotaFiscalEntrada = 1,
+        Conhecimento = 6,
+        NotaFiscalServico = 10,
+        NotaFiscalSaida = 12,
+        Manifesto = 23,
+        Afretamento = 24,
+        NotaFiscalSimples = 30,
+        AbastecimentoInterno = 31
+    }
+}

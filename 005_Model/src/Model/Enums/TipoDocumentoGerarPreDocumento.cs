@@ -1,0 +1,10 @@
+namespace Model.Enums
+{
+    public enum TipoDocumentoGerarPreDocumento
+    {
+        PDF = 1,
+        XML = 2,
+        PDFXML = 3,
+        TEXT = 4
+    }
+}

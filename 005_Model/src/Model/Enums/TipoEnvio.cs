@@ -1,0 +1,12 @@
+namespace Model.Enums
+{
+    public enum TipoEnvio
+    {
+        Todos = 0,
+        Email = 1,
+        Diretorio = 2,
+        FTP = 3,
+        SFTP = 4,
+        WebService = 5
+    }
+}

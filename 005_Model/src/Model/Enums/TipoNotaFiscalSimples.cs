@@ -1,0 +1,10 @@
+namespace Model.Enums
+{
+    public enum TipoNotaFiscalSimples
+    {
+        NaoInformado = 0,
+        CTF = 1,
+        AbastecimentoInterno = 2,
+        Pedagio = 3
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model.FuncaoSchema.Saida
+{
+    public class MarcadorCalculaDiferenca
+    {
+        public int diferencaMarcador { get; set; }
+    }
+}

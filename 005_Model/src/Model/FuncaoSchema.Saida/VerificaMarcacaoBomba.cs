@@ -1,0 +1,6 @@
+namespace Model.FuncaoSchema.Saida
+{
+    class VerificaMarcacaoBomba
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Model
+{
+    public enum MetodoEnvio
+    {
+        GET = 1,
+        POST = 2
+    }
+}

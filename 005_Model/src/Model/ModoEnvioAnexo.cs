@@ -1,0 +1,8 @@
+namespace Model
+{
+    public enum ModoEnvioAnexo
+    {
+        ANEXO = 1,
+        CORPOEMAIL = 2
+    }
+}

@@ -1,0 +1,9 @@
+namespace Model.RPT
+{
+    public enum SituacaoProcessamento
+    {
+        Sucesso = 100,
+        Erro = 400,
+        UmOuMaisDocumentosComErro = 401
+    }
+}

@@ -1,0 +1,8 @@
+namespace Model.RPT
+{
+    public enum SituacaoProcessamentoDocumento
+    {
+        Sucesso = 100,
+        Erro = 400
+    }
+}

@@ -1,0 +1,8 @@
+namespace Model.RPT
+{
+    public enum tipoGeracao
+    {
+        Texto = 1,
+        PDF = 2
+    }
+}

@@ -1,0 +1,8 @@
+namespace Model
+{
+    public enum TipoConteudo
+    {
+        XML = 1,
+        JSON = 2
+    }
+}

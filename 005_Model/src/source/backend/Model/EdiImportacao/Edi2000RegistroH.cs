@@ -1,0 +1,6 @@
+namespace Model.EdiImportacao
+{
+    public class Edi2000RegistroH
+    {
+    }
+}
