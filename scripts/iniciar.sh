@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Starts the back end as IIS did: builds it, then serves SolreZo's WCF services on 127.0.0.1.
+# Usage: scripts/iniciar.sh [port]   (default 8080)
+set -euo pipefail
+cd "$(dirname "$0")/.."
+bash scripts/instalar.sh
+dotnet build Backend.slnx -nologo -v:q
+exec mono stubs/Host/bin/Debug/Host.exe 003_SolreZo "${1:-8080}"

@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+
+namespace Backend.Tests
+{
+    /// <summary>The SolreZo web app served by the host, once for all tests, as the README's start command serves it.</summary>
+    public static class Servidor
+    {
+        private static readonly Lazy<string> solreZo = new Lazy<string>(() => Abrir("003_SolreZo"));
+
+        public static string SolreZo { get { return solreZo.Value; } }
+
+        private static string Abrir(string pasta)
+        {
+            var porta = PortaLivre();
+            Host.Programa.Iniciar(Path.Combine(Raiz(), pasta), porta);
+            return "http://127.0.0.1:" + porta + "/";
+        }
+
+        public static string Raiz()
+        {
+            var pasta = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(pasta, "Directory.Build.props")))
+                pasta = Path.GetDirectoryName(pasta.TrimEnd(Path.DirectorySeparatorChar));
+            return pasta;
+        }
+
+        private static int PortaLivre()
+        {
+            var escuta = new TcpListener(IPAddress.Loopback, 0);
+            escuta.Start();
+            var porta = ((IPEndPoint)escuta.LocalEndpoint).Port;
+            escuta.Stop();
+            return porta;
+        }
+
+        public static Resposta Chamar(string metodo, string url, string corpo = null, string tipo = "application/json", string autorizacao = null)
+        {
+            var pedido = (HttpWebRequest)WebRequest.Create(url);
+            pedido.Method = metodo;
+            if (autorizacao != null) pedido.Headers[HttpRequestHeader.Authorization] = autorizacao;
+            if (corpo != null)
+            {
+                pedido.ContentType = tipo;
+                var bytes = Encoding.UTF8.GetBytes(corpo);
+                using (var s = pedido.GetRequestStream()) s.Write(bytes, 0, bytes.Length);
+            }
+            HttpWebResponse resposta;
+            try { resposta = (HttpWebResponse)pedido.GetResponse(); }
+            catch (WebException e) when (e.Response != null) { resposta = (HttpWebResponse)e.Response; }
+            using (resposta)
+            using (var leitor = new StreamReader(resposta.GetResponseStream()))
+                return new Resposta { Status = (int)resposta.StatusCode, Corpo = leitor.ReadToEnd() };
+        }
+    }
+
+    public class Resposta
+    {
+        public int Status;
+        public string Corpo;
+    }
+}
