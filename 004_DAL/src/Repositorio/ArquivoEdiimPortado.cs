@@ -1,3 +1,4 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
@@ -6,7 +7,6 @@ namespace DAL.Repositorio
     using DAL.Repositorio.Base;
     using DAL.Repositorio.FuncaoSchema;
 
-    using Logger;
 
     using Model;
 
@@ -107,7 +107,7 @@ namespace DAL.Repositorio
             var sequence = long.MinValue;
             try
             { 
-                sequence = this.executaFuncao(
+                sequence = this.executaFuncao<long>(
                     new FuncaoSchema.Sequence("arquivoedi_importado")).FirstOrDefault();
 
                 return sequence;

@@ -1,3 +1,4 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
@@ -5,7 +6,6 @@ namespace DAL.Repositorio
     using DAL.Repositorio.Base;
     using DAL.Repositorio.FuncaoSchema;
 
-    using Logger;
 
     public class CentroCusto : Repositorio<Model.CentroCusto>, IDisposable
     {

@@ -1,3 +1,4 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
@@ -6,7 +7,6 @@ namespace DAL.Repositorio
 
     using DAL.Repositorio.Base;
 
-    using Logger;
 
     using Model;
     using Model.FuncaoSchema.Saida;
@@ -108,7 +108,7 @@ namespace DAL.Repositorio
 
             try
             {
-                lis = this.executaFuncao(new FuncaoSchema.InformacoesServicoLog(ultimoIdBuscado));
+                lis = this.executaFuncao<InformacoesServicoLog>(new FuncaoSchema.InformacoesServicoLog(ultimoIdBuscado));
             }
             catch (Exception ex)
             {

@@ -1,3 +1,4 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
@@ -7,7 +8,6 @@ namespace DAL.Repositorio
     using DAL.Repositorio.Base;
     using DAL.Repositorio.FuncaoSchema;
 
-    using Logger;
 
     public class ClienteAmbiente : Repositorio<Model.ClienteAmbiente>, IDisposable
     {

@@ -1,3 +1,4 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
@@ -6,7 +7,6 @@ namespace DAL.Repositorio
     using DAL.Repositorio.Base;
     using DAL.Repositorio.FuncaoSchema;
 
-    using Logger;
 
     public class ClienteLog : Repositorio<Model.ClienteLog>, IDisposable
     {

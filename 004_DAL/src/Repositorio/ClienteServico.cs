@@ -1,3 +1,4 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
@@ -6,7 +7,6 @@ namespace DAL.Repositorio
 
     using DAL.Repositorio.Base;
 
-    using Logger;
 
     using Model.FuncaoSchema.Saida;
 
@@ -107,7 +107,7 @@ namespace DAL.Repositorio
 
             try
             {
-                lis = this.executaFuncao(new FuncaoSchema.InformacoesServico());
+                lis = this.executaFuncao<InformacoesServico>(new FuncaoSchema.InformacoesServico());
             }
             catch (Exception ex)
             {

@@ -1,3 +1,4 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
@@ -7,7 +8,6 @@ namespace DAL.Repositorio
     using DAL.Repositorio.Base;
     using DAL.Repositorio.FuncaoSchema;
 
-    using Logger;
 
     using Model.FuncaoSchema.Ixlanor;
 
@@ -137,7 +137,7 @@ namespace DAL.Repositorio
 
             try
             {
-                lis = this.executaFuncao(new DAL.Repositorio.FuncaoSchema.Ixlanor.ApiDocumento(
+                lis = this.executaFuncao<ApiDocumento>(new DAL.Repositorio.FuncaoSchema.Ixlanor.ApiDocumento(
                                                 grupo
                                                 , empresa
                                                 , filial
@@ -184,7 +184,7 @@ namespace DAL.Repositorio
 
             try
             {
-                lis = this.executaFuncao(new DAL.Repositorio.FuncaoSchema.Ixlanor.ApiDocumentoCustos(
+                lis = this.executaFuncao<ApiDocumentoCustos>(new DAL.Repositorio.FuncaoSchema.Ixlanor.ApiDocumentoCustos(
                                                 grupo
                                                 , empresa
                                                 , filial

@@ -1,10 +1,10 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
 
     using DAL.Repositorio.Base;
 
-    using Logger;
 
     public class ContaApagarComposicao : Repositorio<Model.ContaApagarComposicao>, IDisposable
     {

@@ -1,10 +1,10 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
     using DAL.Repositorio.Base;
     using DAL.Repositorio.FuncaoSchema;
 
-    using Logger;
 
     public class EdiAutomatico : Repositorio<Model.EdiAutomatico>, IDisposable
     {

@@ -1,10 +1,10 @@
+using Logger;
 namespace DAL.Repositorio
 {
     using System;
     using DAL.Repositorio.Base;
     using DAL.Repositorio.FuncaoSchema;
 
-    using Logger;
 
     public class EdiAutomaticoProgramacaoParametro : Repositorio<Model.EdiAutomaticoProgramacaoParametro>, IDisposable
     {

@@ -45,7 +45,7 @@ namespace DAL.Repositorio
 
         public void finalizaImportacao(DateTime dataImportacao, string identificador)
         {
-            executaSemRetornoSQL("UPDATE pre_notafiscalsimples set executandoimportacao = 2 where executandoimportacao = 1 and identificadorimportacao = '{0}'", literalSql(identificador));
+            executaSemRetornoSQL(string.Format("UPDATE pre_notafiscalsimples set executandoimportacao = 2 where executandoimportacao = 1 and identificadorimportacao = '{0}'", literalSql(identificador)));
         }
 
         private static string literalSql(string valor)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DAL.Repositorio.Base;
+using EnumOcorrenciaSituacaoEmail = Model.Enums.SituacaoEmailOcorrenciaFilaEmail;
 
 namespace DAL.Repositorio
 {

@@ -21,7 +21,7 @@ namespace DAL.Repositorio
 			StringBuilder sb = new StringBuilder();
 			try
             {
-				programacaoEntregaProcessarImportacao = executaFuncao(new ProgramacaoEntregaProcessarImportacao(tipoIntegracao, codigoUsuario, tipoInclusao, grupo, empresa, filial, unidade, sequencia, vpc, railHead, shipmentNumber, ediControlNo, carrier, Quote, salesOrder, identificacaoIntercambio, razaoSocialRemetente, pcPaisRemetente, ufRemetente, cidadeRemetente, enderecoRemetente, cepRemetente, identificationCodeRemetente, dataPrazoInicial, dataPrazoFinal, interchangeIdCliente, interchangeIdTransportadora, material, materialDescription, destinationCode, destinationCity, destinationState, destinationName, serialNumber, vehicle, vehicleName, vehicleType, accessory, specialInstructions)).FirstOrDefault();
+				programacaoEntregaProcessarImportacao = executaFuncao<Model.FuncaoSchema.Ixlanor.ProgramacaoEntregaProcessarImportacao>(new ProgramacaoEntregaProcessarImportacao(tipoIntegracao, codigoUsuario, tipoInclusao, grupo, empresa, filial, unidade, sequencia, vpc, railHead, shipmentNumber, ediControlNo, carrier, Quote, salesOrder, identificacaoIntercambio, razaoSocialRemetente, pcPaisRemetente, ufRemetente, cidadeRemetente, enderecoRemetente, cepRemetente, identificationCodeRemetente, dataPrazoInicial, dataPrazoFinal, interchangeIdCliente, interchangeIdTransportadora, material, materialDescription, destinationCode, destinationCity, destinationState, destinationName, serialNumber, vehicle, vehicleName, vehicleType, accessory, specialInstructions)).FirstOrDefault();
 			}
 			catch (Exception e)
             {

@@ -22,7 +22,7 @@ namespace DAL.Repositorio
 
             try
             {
-                _RetGeraDadosMacroRastreadora = executaFuncao(new DAL.Repositorio.FuncaoSchema.Ixlanor.GeraDadosMacroRastreadora(pGrupo, pEmpresa, pIdRastreadora)).FirstOrDefault();
+                _RetGeraDadosMacroRastreadora = executaFuncao<Model.FuncaoSchema.Ixlanor.RetGeraDadosMacroRastreadora>(new DAL.Repositorio.FuncaoSchema.Ixlanor.GeraDadosMacroRastreadora(pGrupo, pEmpresa, pIdRastreadora)).FirstOrDefault();
                 Logger.Logger.debug(ToString(), "GeraDadosMacro " + parametros.ToString());
             }
             catch (Exception error)
@@ -43,7 +43,7 @@ namespace DAL.Repositorio
 
             try
             {
-                _RetPadrao = executaFuncao(new DAL.Repositorio.FuncaoSchema.Ixlanor.AtualizaSenhaConfiguracaoRastreadora(pIdRastreadoraConfiguracao, pSenha)).FirstOrDefault();
+                _RetPadrao = executaFuncao<Model.FuncaoSchema.Ixlanor.RetPadrao>(new DAL.Repositorio.FuncaoSchema.Ixlanor.AtualizaSenhaConfiguracaoRastreadora(pIdRastreadoraConfiguracao, pSenha)).FirstOrDefault();
                 Logger.Logger.debug(ToString(), "AtualizaSenhaConfiguracaoRastreadora " + parametros.ToString());
             }
             catch (Exception error)
@@ -65,7 +65,7 @@ namespace DAL.Repositorio
 
             try
             {
-                _RetPadrao = executaFuncao(new DAL.Repositorio.FuncaoSchema.Ixlanor.ProcessaMacrosRastreadora(pIdRastreadora, pCodigoMacro, pDescricaoMacro, pDeletarRegistros)).FirstOrDefault();
+                _RetPadrao = executaFuncao<Model.FuncaoSchema.Ixlanor.RetPadrao>(new DAL.Repositorio.FuncaoSchema.Ixlanor.ProcessaMacrosRastreadora(pIdRastreadora, pCodigoMacro, pDescricaoMacro, pDeletarRegistros)).FirstOrDefault();
                 Logger.Logger.debug(ToString(), "ProcessaMacrosAdmnistradora " + parametros.ToString());
             }
             catch (Exception error)

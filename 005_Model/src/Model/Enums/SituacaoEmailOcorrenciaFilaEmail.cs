@@ -8,5 +8,7 @@ namespace Model.Enums
         ComErro = 4,
         PendenteComprovante = 5,
         Executando = 99,
+        AGUARDANDO_EXECUCAO = Pendente,
+        EXECUCAO_INTERROMPIDA = Executando,
     }
 }

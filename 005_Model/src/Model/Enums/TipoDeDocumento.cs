@@ -9,6 +9,8 @@ namespace Model.Enums
         Manifesto = 23,
         Afretamento = 24,
         NotaFiscalSimples = 30,
-        AbastecimentoInterno = 31
+        AbastecimentoInterno = 31,
+        NotaFiscalSimplesPropriaAbastecimento = AbastecimentoInterno,
+        NotaFiscalSimplesPropriaTransferencia = 32
     }
 }

@@ -3,6 +3,7 @@ namespace Model.Enums
     public enum TipoEnvio
     {
         Todos = 0,
+        Nenhum = Todos,
         Email = 1,
         Diretorio = 2,
         FTP = 3,

@@ -7,6 +7,9 @@ namespace Model.Enums
         Booleano = 3,
         Data = 4,
         Texto = 5,
-        DataHora = 6
+        DataHora = 6,
+        Boolean = Booleano,
+        Date = Data,
+        String = Texto
     }
 }

@@ -8,7 +8,7 @@ using Model.Enums;
 using Model.DAO;
 using System.Data.Entity.Infrastructure;
 using Model.Helper;
-using static Model.Enums.EdiImportacao;
+using Model.Enums.EdiImportacao;
 
 namespace Model
 {

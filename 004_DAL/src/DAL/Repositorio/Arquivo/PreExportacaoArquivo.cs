@@ -91,14 +91,14 @@ namespace DAL.Repositorio.Arquivo
             List<Model.Arquivo.PreExportacaoArquivo> filaPendente = new List<Model.Arquivo.PreExportacaoArquivo>();
             if (primeiraExecucao)
             {
-                filaPendente = getWhere(x => x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
-                                           || x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao
-                                           || x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Processando).ToList();
+                filaPendente = getWhere(x => (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
+                                           || (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao
+                                           || (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Processando).ToList();
             }
             else
             {
-                filaPendente = getWhere(x => x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
-                                           || x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao).ToList();
+                filaPendente = getWhere(x => (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
+                                           || (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao).ToList();
             }
             return filaPendente;
         }
@@ -107,9 +107,9 @@ namespace DAL.Repositorio.Arquivo
         {
             var preExportacaoArquivoComposicao = new PreExportacaoArquivoComposicao();
 
-            return preExportacaoArquivoComposicao.getWhere(x => (x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
-                                                                || x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao
-                                                                || x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Erro)
+            return preExportacaoArquivoComposicao.getWhere(x => ((int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
+                                                                || (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao
+                                                                || (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Erro)
                                                             && x.idPreExportacaoArquivo == idPreExportacaoArquivo).ToList().Count > 0;
         }
 
@@ -122,7 +122,7 @@ namespace DAL.Repositorio.Arquivo
         {
             var preExportacaoArquivoComposicao = new PreExportacaoArquivoComposicao();
 
-            return preExportacaoArquivoComposicao.getWhere(x => x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Erro
+            return preExportacaoArquivoComposicao.getWhere(x => (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Erro
                                                             && x.idPreExportacaoArquivo == idPreExportacaoArquivo).ToList().Count > 0;
         }
     }

@@ -98,7 +98,7 @@ namespace DAL.Repositorio.Arquivo
             parametros.AppendFormat("flags {0}, ", flags);
             try
             {
-                documentoEletronicoExportarXml = this.executaFuncao(new DocumentoEletronicoExportarXml(tipoDocumento,
+                documentoEletronicoExportarXml = this.executaFuncao<Model.FuncaoSchema.Saida.DocumentoEletronicoExportarXml>(new DocumentoEletronicoExportarXml(tipoDocumento,
                                                                                                     chaveAcesso,
                                                                                                     finalidade,
                                                                                                     sequenciaCorrecao,
@@ -132,7 +132,7 @@ namespace DAL.Repositorio.Arquivo
             parametros.AppendFormat("numero {0}, ", numero);
             try
             {
-                cartaCorrecaoExportarXml = this.executaFuncao(new CartaCorrecaoExportarXml(grupo,
+                cartaCorrecaoExportarXml = this.executaFuncao<Model.FuncaoSchema.Saida.CartaCorrecaoExportarXml>(new CartaCorrecaoExportarXml(grupo,
                                                                                            emPresa,
                                                                                            filial,
                                                                                            unidade,
@@ -153,7 +153,7 @@ namespace DAL.Repositorio.Arquivo
 
         public List<Model.Arquivo.PreExportacaoArquivoComposicao> buscaFilaGerada(long idPreExportacaoArquivo)
         {
-            return getWhere(x => x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ArquivoIncluso
+            return getWhere(x => (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ArquivoIncluso
                                                             && x.idPreExportacaoArquivo == idPreExportacaoArquivo).ToList();
         }
         /// <summary>
@@ -163,16 +163,16 @@ namespace DAL.Repositorio.Arquivo
         /// <returns></returns>
         public List<Model.Arquivo.PreExportacaoArquivoComposicao> buscaFilaPendente(long idPreExportacaoArquivo)
         {
-            return getWhere(x => (x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
-                                                            || x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao)
+            return getWhere(x => ((int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
+                                                            || (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao)
                                                             && x.idPreExportacaoArquivo == idPreExportacaoArquivo).ToList();
         }
 
         public bool verificaFila(long idPreExportacaoArquivo)
         {
-            return getWhere(x => (x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
-                                                                || x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao
-                                                                || x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Erro)
+            return getWhere(x => ((int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Pendente
+                                                                || (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.ProcessandoGeracao
+                                                                || (int)x.situacao == (int)Enumerados.Enumerados.SituacaoExportacaoArquivo.Erro)
                                                             && x.idPreExportacaoArquivo == idPreExportacaoArquivo).ToList().Count > 0;
         }
 

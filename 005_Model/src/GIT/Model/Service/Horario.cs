@@ -1,5 +1,7 @@
 using Model.Enums;
 using Model.Service.Enums;
+using TipoExecucao = Model.Service.Enums.TipoExecucao;
+using Repeticao = Model.Service.Enums.Repeticao;
 using System;
 using System.Collections.Generic;
 

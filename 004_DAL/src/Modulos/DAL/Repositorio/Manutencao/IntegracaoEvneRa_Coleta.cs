@@ -1,3 +1,4 @@
+using Logger;
 namespace DAL.Repositorio.Manutencao
 {
     using System;
@@ -8,7 +9,6 @@ namespace DAL.Repositorio.Manutencao
     using System.Linq.Expressions;
     using Repositorio.Base;
     using DAL.Repositorio.FuncaoSchema;
-    using Logger;
     using System.Text;
     using Model.FuncaoSchema.Manutencao;
     using Model;
