@@ -4,5 +4,6 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/instalar.sh
+bash scripts/banco.sh
 dotnet build Backend.slnx -nologo -v:q
 exec mono stubs/Host/bin/Debug/Host.exe 003_SolreZo "${1:-8080}"

@@ -18,6 +18,7 @@ namespace Logger
         public string descricao { get; set; }
         public string versao { get; set; }
         public List<Parametro> parametros { get; } = new List<Parametro>();
+        internal bool iniciado { get; set; }
 
         public void AddParametro(Parametro parametro)
         {

@@ -14,13 +14,13 @@ namespace Model
             this.afretamentoCalculo_tipoCalculo = new System.Collections.Generic.List<AfretamentoCalculo>();
         }
 
-        [Key,Required(AllowEmptyStrings=true), StringLength(6, ErrorMessage="O tamanho do campo \"grupo \"\u00A0excedeu o tamanho máximo de 6 caracteres.")]
+        [Key,Required(AllowEmptyStrings=true)]
         public int grupo {get; set;}
 
-        [Key,Required(AllowEmptyStrings=true), StringLength(4, ErrorMessage="O tamanho do campo \"empresa \"\u00A0excedeu o tamanho máximo de 4 caracteres.")]
+        [Key,Required(AllowEmptyStrings=true)]
         public int empresa_id {get; set;}
 
-        [Key,Required(AllowEmptyStrings=true), StringLength(4, ErrorMessage="O tamanho do campo \"codigo \"\u00A0excedeu o tamanho máximo de 4 caracteres.")]
+        [Key,Required(AllowEmptyStrings=true)]
         public int codigo {get; set;}
 
         public Nullable<System.DateTime> dtinc {get; set;}

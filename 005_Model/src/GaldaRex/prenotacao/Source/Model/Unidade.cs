@@ -16,16 +16,16 @@ namespace Model
             this.unidadeParametro_unidade = new System.Collections.Generic.List<UnidadeParametro>();
         }
 
-        [Key,Required(AllowEmptyStrings=true), StringLength(6, ErrorMessage="O tamanho do campo \"grupo \"\u00A0excedeu o tamanho máximo de 6 caracteres.")]
+        [Key,Required(AllowEmptyStrings=true)]
         public int grupo {get; set;}
 
-        [Key,Required(AllowEmptyStrings=true), StringLength(4, ErrorMessage="O tamanho do campo \"empresa \"\u00A0excedeu o tamanho máximo de 4 caracteres.")]
+        [Key,Required(AllowEmptyStrings=true)]
         public int empresa {get; set;}
 
-        [Key,Required(AllowEmptyStrings=true), StringLength(4, ErrorMessage="O tamanho do campo \"filial_id \"\u00A0excedeu o tamanho máximo de 4 caracteres.")]
+        [Key,Required(AllowEmptyStrings=true)]
         public int filial_id {get; set;}
 
-        [Key,Required(AllowEmptyStrings=true), StringLength(4, ErrorMessage="O tamanho do campo \"codigo \"\u00A0excedeu o tamanho máximo de 4 caracteres.")]
+        [Key,Required(AllowEmptyStrings=true)]
         public int codigo {get; set;}
 
         [StringLength(50, ErrorMessage="O tamanho do campo \"descricao \"\u00A0excedeu o tamanho máximo de 50 caracteres.")]

@@ -10,7 +10,7 @@ namespace DAL.Mapping.Manutencao
         public GerenciamentoServicoParametroMap()
         {
             // Chave primária
-            this.HasKey(t => t.codigoservico);
+            this.HasKey(t => new { t.codigoservico, t.nomeparametro });
 
             // Configuração de tabela e schema
             this.ToTable("gerenciamentoservico_parametro", "manutencao");
