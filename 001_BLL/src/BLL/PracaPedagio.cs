@@ -33,8 +33,8 @@ namespace BLL
 
             using (transacao.begin())
             {
-                Repositorio.PracaPedagio repPracaPedagio = new Repositorio.PracaPedagio(transacao);
-                Repositorio.PracaPedagioValor repPracaPedagioValor = new Repositorio.PracaPedagioValor(transacao);
+                DAL.Repositorio.PracaPedagio repPracaPedagio = new DAL.Repositorio.PracaPedagio(transacao);
+                DAL.Repositorio.PracaPedagioValor repPracaPedagioValor = new DAL.Repositorio.PracaPedagioValor(transacao);
 
                 try
                 {
@@ -43,7 +43,7 @@ namespace BLL
                         var pracaPedagioValorList = pracaPedagio.pRacaPedagioValor_idpRacaPedagio.ToList();
                         pracaPedagio.pRacaPedagioValor_idpRacaPedagio = null;
 
-                        if(new Repositorio.PracaPedagio().get(pracaPedagio.key()) != null)
+                        if(new DAL.Repositorio.PracaPedagio().get(pracaPedagio.key()) != null)
                         {
                             //atualiza
                             try
@@ -70,7 +70,7 @@ namespace BLL
 
                         foreach (var pracaPedagioValor in pracaPedagioValorList)
                         {
-                            if (new Repositorio.PracaPedagioValor().get(pracaPedagioValor.key()) != null)
+                            if (new DAL.Repositorio.PracaPedagioValor().get(pracaPedagioValor.key()) != null)
                             {
                                 //atualiza
                                 try

@@ -162,7 +162,7 @@ namespace BLL
             }
             finally
             {
-                Arquivo.TryDeleteFile(path);
+                Util.Arquivo.TryDeleteFile(path);
             }
             return log.ToString();
         }

@@ -115,7 +115,7 @@ namespace BLL.RPT
                 {
                     try
                     {
-                        Arquivo.createFolder(tempRPTFolder);
+                        Util.Arquivo.createFolder(tempRPTFolder);
                         nomeArquivo = Guid.NewGuid().ToString();
                         
                         if (string.IsNullOrEmpty(Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["caminhogerartemporario"])))
@@ -129,8 +129,8 @@ namespace BLL.RPT
 
                         pasta3 = Path.Combine(ehPDF, "Impressao");
                         pasta2 = Path.Combine(pasta3, "RPT");
-                        Arquivo.createFolder(pasta3);
-                        Arquivo.createFolder(pasta2);
+                        Util.Arquivo.createFolder(pasta3);
+                        Util.Arquivo.createFolder(pasta2);
                     }
                     catch (Exception err)
                     {
@@ -217,10 +217,10 @@ namespace BLL.RPT
                                     retornoImpressaoDocumento.nomeArquivoGerado = rpt.nomeArquivoPDF;
                                 }
                                 pasta3 = Path.Combine(pasta3, nomeArquivo);
-                                Arquivo.TryDeleteFile(pasta3);
+                                Util.Arquivo.TryDeleteFile(pasta3);
                                 pasta = Path.GetFileNameWithoutExtension(relatorio.nomeRelatorio.ToUpper()) + DateTime.Now.ToString("ssfff") + Path.GetExtension(relatorio.nomeRelatorio);
                                 pasta2 = Path.Combine(pasta2, pasta);
-                                Arquivo.gravarArquivo(pasta2, relatorioUpload.conteudoArquivo);
+                                Util.Arquivo.gravarArquivo(pasta2, relatorioUpload.conteudoArquivo);
                             }
                             catch (Exception err2)
                             {
@@ -596,7 +596,7 @@ namespace BLL.RPT
                             catch { }
                             try
                             {
-                                Arquivo.excluirDiretorio(ehPDF);
+                                Util.Arquivo.excluirDiretorio(ehPDF);
                             }
                             catch (Exception)
                             {
@@ -628,7 +628,7 @@ namespace BLL.RPT
                 foreach (var npdf in arquivosOrigem.OrderBy(x => x.grupo).ThenBy(x => x.empresa).ThenBy(x => x.filial).ThenBy(x => x.unidade).ThenBy(x => x.diferenciadorNumero).ThenBy(x => x.serie).ThenBy(x => x.numeroSequencia))
                 {
                     var pdfReader = new PdfReader(npdf.conteudoArquivo);
-                    pdf.AddDocument(pdfReader);
+                    for (int pagina = 1; pagina <= pdfReader.NumberOfPages; pagina++) pdf.AddPage(pdf.GetImportedPage(pdfReader, pagina));
                     pdfReader.Close();
                     pdfReader.Dispose();
                 }
@@ -654,7 +654,7 @@ namespace BLL.RPT
             }
         }
 
-        private void GravarLogDebugReportGetCommandText(ReportDocument pReport, string pNomeRelatorio, long pIdRelatorio, List<Parametro> pParametros)
+        private void GravarLogDebugReportGetCommandText(ReportDocument pReport, string pNomeRelatorio, long pIdRelatorio, List<Model.RPT.Parametro> pParametros)
         {
             if (Logger.Logger.isDebug)
             {

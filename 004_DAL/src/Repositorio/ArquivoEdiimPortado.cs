@@ -107,7 +107,7 @@ namespace DAL.Repositorio
             var sequence = long.MinValue;
             try
             { 
-                sequence = this.executaFuncao<long>(
+                sequence = this.executaFuncao<int>(
                     new FuncaoSchema.Sequence("arquivoedi_importado")).FirstOrDefault();
 
                 return sequence;

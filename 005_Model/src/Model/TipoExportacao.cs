@@ -6,6 +6,7 @@ namespace Model
         Diretorio = 2,
         FTP = 3,
         SFTP = 4,
-        WebService = 5
+        WebService = 5,
+        SFPT = SFTP,
     }
 }

@@ -13,6 +13,7 @@ using Util;
 
 namespace BLL.JalriVan
 {
+    using Veiculo = Model.Veiculo;
     public class CTF
     {
         public RetornoProcessamentoArquivo importa(int grupo, int empresa, int filial, int unidade, string cnpjCpfCodigo, int usuario, TipoImportacao? tipoimportacao, FileInfo file, List<PreNotaFiscalSimples> listaPreNotaFiscalSimples)

@@ -13,6 +13,8 @@ using Util;
 
 namespace BLL.JalriVan
 {
+    using EdiTipo = Model.EdiTipo;
+    using EdiTipoRegistro = Model.EdiTipoRegistro;
     public class CarregaDadosGenerica
     {
 

@@ -577,13 +577,13 @@ namespace BLL
             var caminho = Path.Combine(_DiretorioBase, "arquivosgerados", novoNome);
             if (string.IsNullOrEmpty(arquivoString))
             {
-                Arquivo.gravarArquivo(caminho, arquivo);
+                Util.Arquivo.gravarArquivo(caminho, arquivo);
             }
             else
             {
-                Arquivo.gravarArquivo(caminho, arquivoString);
+                Util.Arquivo.gravarArquivo(caminho, arquivoString);
             }
-            var conteudoBytes = Arquivo.FileToByteArray(caminho);
+            var conteudoBytes = Util.Arquivo.FileToByteArray(caminho);
             arquivoBinario = new Model.Arquivo.ArquivoBinario();
             arquivoBinario.id = (long)arquivoBinarioRepositorio.sequence();
             arquivoBinario.dtinc = DateTime.Now;
@@ -604,7 +604,7 @@ namespace BLL
             arquivoBinario.tipoDocumento = tipodocumento;
             arquivoBinario.idconfiguracaoarmazenamento = 1;
             arquivoBinario = arquivoBinarioRepositorio.inserir(arquivoBinario);
-            Arquivo.excluirArquivo(caminho);
+            Util.Arquivo.excluirArquivo(caminho);
             return arquivoBinario;
         }
 

@@ -30,7 +30,7 @@ namespace DAL.Repositorio
             long ret = long.MinValue;
             try
             {
-                ret = executaFuncao<long>(new DAL.Repositorio.FuncaoSchema.Sequence("notafiscalsimples_item_temporaria")).FirstOrDefault();
+                ret = executaFuncao<int>(new DAL.Repositorio.FuncaoSchema.Sequence("notafiscalsimples_item_temporaria")).FirstOrDefault();
             }
             catch (Exception ex)
             {

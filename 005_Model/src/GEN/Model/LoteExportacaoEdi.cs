@@ -9,6 +9,11 @@ namespace Model
 {
     public class LoteExportacaoEdi : Model.Base.IModel
     {
+        /// <summary>Valores de origem, tipoGeracao e situacao.</summary>
+        public enum tipoOrigem { AutomacaoEmarketingDocumento = 3 }
+        public enum tiposGeracao { PELVIVIO = 1 }
+        public enum situacoes { EmProcessamento = 1 }
+
         public LoteExportacaoEdi() {
             this.loteExportacaoEdiLog_sequencia = new List<LoteExportacaoEdiLog>();
             this.loteExportacaoEdiParametro_sequencia = new List<LoteExportacaoEdiParametro>();

@@ -33,6 +33,17 @@ namespace Model.Enums
         /// <summary>
         /// Situação do Arquivo: Arquivo já importado
         /// </summary>
-        ArquivoJaImportado = 6
+        ArquivoJaImportado = 6,
+        Processando = Recebido,
+        PROCESSADO = Processado,
+        FinalizadoComSucesso = Processado,
+        Sucesso = Processado,
+        ARQUIVO_VINCULADO = Processado,
+        ERRO = ErroProcessar,
+        Erro = ErroProcessar,
+        PROCESSAMENTO_ERRO = ErroProcessar,
+        ContemErros = ProcessadoComErro,
+        IMPORTADO_COM_ERRO = ProcessadoComErro,
+        Atencao = ProcessadoComErro,
     }
 }

@@ -9,6 +9,13 @@ namespace Model.Enums
         ProcessadoComErro = 2,
         PendenteDeProcessamento = 3,
         JaImportado = 4,
-        Cancelado = 5
+        Cancelado = 5,
+        Cadastrado = Processado,
+        IMPORTADO = Processado,
+        ENVIADO = Processado,
+        NaoImportado = JaImportado,
+        NAO_IMPORTADO = PendenteDeProcessamento,
+        ERRO = ProcessadoComErro,
+        CANCELADO = Cancelado,
     }
 }

@@ -10,5 +10,7 @@ namespace Model.Enums
         Executando = 99,
         AGUARDANDO_EXECUCAO = Pendente,
         EXECUCAO_INTERROMPIDA = Executando,
+        Enviado = Gerado,
+        Erro = ComErro,
     }
 }

@@ -6,6 +6,8 @@ namespace Model.Enums
         Enviado = 2,
         NaoEnviado = 3,
         Reenviar = 4,
-        Excluido = 5
+        Excluido = 5,
+        ConcluidoComSucesso = Enviado,
+        Exportado = Enviado,
     }
 }

@@ -36,5 +36,9 @@ namespace Model.Enums
         /// PreDocumento em execução
         /// </summary>
         Executando = 99,
+        Erro = ComErro,
+        Finalizado = Gerado,
+        Processado = Gerado,
+        Processando = Executando,
     }
 }

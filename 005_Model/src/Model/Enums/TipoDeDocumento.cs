@@ -11,6 +11,10 @@ namespace Model.Enums
         NotaFiscalSimples = 30,
         AbastecimentoInterno = 31,
         NotaFiscalSimplesPropriaAbastecimento = AbastecimentoInterno,
-        NotaFiscalSimplesPropriaTransferencia = 32
+        NotaFiscalSimplesPropriaTransferencia = 32,
+        CTE = Conhecimento,
+        NFE = NotaFiscalSaida,
+        MDFE = Manifesto,
+        EdiCteFretePedagio = 33,
     }
 }

@@ -5,6 +5,10 @@ namespace Model.Enums
         PDF = 1,
         XML = 2,
         PDFXML = 3,
-        TEXT = 4
+        TEXT = 4,
+        Pdf = PDF,
+        Xml = XML,
+        PdfeXML = PDFXML,
+        Edi = TEXT,
     }
 }

@@ -8,6 +8,9 @@ namespace Model.Enums
         Diretorio = 2,
         FTP = 3,
         SFTP = 4,
-        WebService = 5
+        WebService = 5,
+        Ftp = FTP,
+        DiretorioLocal = Diretorio,
+        DiretorioLocalFTP = 6,
     }
 }

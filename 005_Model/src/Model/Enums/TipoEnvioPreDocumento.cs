@@ -5,6 +5,7 @@ namespace Model.Enums
         Email = 1,
         Diretorio = 2,
         FTP = 3,
-        SFTP = 4
+        SFTP = 4,
+        EMail = Email,
     }
 }

@@ -5,6 +5,8 @@ namespace Model.Enums
         NaoInformado = 0,
         CTF = 1,
         AbastecimentoInterno = 2,
-        Pedagio = 3
+        Pedagio = 3,
+        Frete = CTF,
+        ServicoDePedagio = Pedagio,
     }
 }

@@ -8,6 +8,8 @@ namespace Model.Enums
         DadosItensNotaFIscal3 = 3,
         FimNota4 = 4,
         DadosNotaFiscalFimNota5 = 5,
-        DadosItensNotaFIscalFimNota6 = 6
+        DadosItensNotaFIscalFimNota6 = 6,
+        MOVIMENTO = DadosNotaFiscal2,
+        DETALHE = DadosItensNotaFIscal3,
     }
 }

@@ -127,5 +127,14 @@ namespace BLL.Service.ElleRexDocumento
             }
             return retorno;
         }
+
+        /// <summary>
+        /// regeração do arquivo de uma execução anterior: gera de novo com o horário e o nome de arquivo dela
+        /// </summary>
+        public override ArquivoExportacao regerarArquivo(Model.ExportacaoDocumento exportacaoDocumento, Model.ExportacaoDocumentoDestinoHorarioStatus exportacaoDocumentoDestinoHorarioStatus)
+        {
+            Model.ExportacaoDocumentoHorario exportacaoDocumentoHorario = new DAL.Repositorio.ExportacaoDocumentoHorario().get(exportacaoDocumentoDestinoHorarioStatus.idExportacaoDocumentoHorario_id);
+            return gerarArquivo(exportacaoDocumento, exportacaoDocumentoHorario, exportacaoDocumentoDestinoHorarioStatus.nomeArquivo, false, exportacaoDocumentoDestinoHorarioStatus.dtHoraExecucao);
+        }
     }
 }

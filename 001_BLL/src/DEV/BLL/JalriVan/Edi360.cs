@@ -10,6 +10,7 @@ using Util;
 
 namespace BLL.JalriVan
 {
+    using Cadastro = Model.Cadastro;
     public class Edi360
     {
         public RetornoProcessamentoArquivo importa(int grupoImp, int empresaImp, int filialImp, int unidadeImp, string cnpjCpfCodigo, int usuario, global::Model.EdiImportacao.Edi360 edi, FileInfo file)

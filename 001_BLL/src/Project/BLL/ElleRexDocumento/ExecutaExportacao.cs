@@ -13,11 +13,13 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using Util;
 using SituacaoArquivoExportacao = Model.Enums.ExportacaoDocumento.SituacaoArquivoExportacao;
-using TipoExportacao = Model.Enums.ExportacaoDocumento.TipoExportacao;
+using TipoExportacao = Model.TipoExportacao;
 using Arquivo = Util.Arquivo;
 
 namespace BLL.Service.ElleRexDocumento
 {
+    using ExportacaoDocumento = Model.ExportacaoDocumento;
+    using ExportacaoDocumentoDestinoHorarioStatus = Model.ExportacaoDocumentoDestinoHorarioStatus;
     public class ExecutaExportacao
     {
         Exportacao exportacao;
@@ -263,8 +265,8 @@ namespace BLL.Service.ElleRexDocumento
                                 var nomeArquvioNaoExtensao = Path.GetFileNameWithoutExtension(arquivoExportacao.nomeArquivo) + Guid.NewGuid().ToString() + Path.GetExtension(arquivoExportacao.nomeArquivo);
 
                                 var caminhoArquivoFisico = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.ToString(), "arquivosgerados", nomeArquvioNaoExtensao);
-                                Arquivo.gravarArquivo(caminhoArquivoFisico, arquivoExportacao.arquivo);
-                                var retorno = Arquivo.FileToByteArray(caminhoArquivoFisico);
+                                Util.Arquivo.gravarArquivo(caminhoArquivoFisico, arquivoExportacao.arquivo);
+                                var retorno = Util.Arquivo.FileToByteArray(caminhoArquivoFisico);
                                 arquivoBinario = new Model.Arquivo.ArquivoBinario();
 
                                 arquivoBinario.id = arquivoBinarioRepositorio.sequence();
@@ -282,7 +284,7 @@ namespace BLL.Service.ElleRexDocumento
                                 arquivoBinario.idconfiguracaoarmazenamento = 1;
                                 arquivoBinario = arquivoBinarioRepositorio.inserir(arquivoBinario);
 
-                                Arquivo.excluirArquivo(caminhoArquivoFisico);
+                                Util.Arquivo.excluirArquivo(caminhoArquivoFisico);
                             }
 
 
@@ -462,8 +464,8 @@ namespace BLL.Service.ElleRexDocumento
                             var nomeArquvioNaoExtensao = Path.GetFileNameWithoutExtension(arquivoExportacao.nomeArquivo) + Guid.NewGuid().ToString() + Path.GetExtension(arquivoExportacao.nomeArquivo);
 
                             var caminhoArquivoFisico = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.ToString(), "arquivosgerados", nomeArquvioNaoExtensao);
-                            Arquivo.gravarArquivo(caminhoArquivoFisico, arquivoExportacao.arquivo);
-                            var retorno = Arquivo.FileToByteArray(caminhoArquivoFisico);
+                            Util.Arquivo.gravarArquivo(caminhoArquivoFisico, arquivoExportacao.arquivo);
+                            var retorno = Util.Arquivo.FileToByteArray(caminhoArquivoFisico);
                             arquivoBinario = new Model.Arquivo.ArquivoBinario();
 
                             arquivoBinario.id = arquivoBinarioRepositorio.sequence();
@@ -482,7 +484,7 @@ namespace BLL.Service.ElleRexDocumento
 
                             arquivoExportacao.idArquivoBinario = arquivoBinario.id;
 
-                            Arquivo.excluirArquivo(caminhoArquivoFisico);
+                            Util.Arquivo.excluirArquivo(caminhoArquivoFisico);
                         }
 
 

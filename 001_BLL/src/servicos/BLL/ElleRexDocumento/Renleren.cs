@@ -12,7 +12,7 @@ namespace BLL.Service.ElleRexDocumento
 {
     public class Renleren : Exportacao
     {
-        public override ArquivoExportacao gerarArquivo(Model.ExportacaoDocumento exportacaoDocumento, ExportacaoDocumentoHorario exportacaoDocumentoHorario, string nomeArquivo, bool ishorarioNaoExecutado, DateTime? datahora)
+        public override ArquivoExportacao gerarArquivo(Model.ExportacaoDocumento exportacaoDocumento, Model.ExportacaoDocumentoHorario exportacaoDocumentoHorario, string nomeArquivo, bool ishorarioNaoExecutado, DateTime? datahora)
         {
             ArquivoExportacao arquivoGerado = new ArquivoExportacao();
             var dadosExportacao = new StringBuilder();
@@ -105,7 +105,7 @@ namespace BLL.Service.ElleRexDocumento
             }
             return arquivoGerado;
         }
-        public override ArquivoExportacao regerarArquivo(Model.ExportacaoDocumento exportacaoDocumento, ExportacaoDocumentoDestinoHorarioStatus exportacaoDocumentoDestinoHorarioStatus)
+        public override ArquivoExportacao regerarArquivo(Model.ExportacaoDocumento exportacaoDocumento, Model.ExportacaoDocumentoDestinoHorarioStatus exportacaoDocumentoDestinoHorarioStatus)
         {
             ArquivoExportacao arquivoGerado = new ArquivoExportacao();
             var dadosExportacao = new StringBuilder();

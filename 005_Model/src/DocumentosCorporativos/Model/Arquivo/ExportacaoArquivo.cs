@@ -79,7 +79,7 @@ namespace Model.Arquivo
         }
 
         public void ExportacaoArquivoEmail(string emailDestinatario, string emailRetorno, string emailAssunto, string emailConteudo, int? emailTipo,
-            string emailCopiaoculta, string emailCopia, int emailEnviaUrlAnexo)
+            string emailCopiaoculta = null, string emailCopia = null, int emailEnviaUrlAnexo = 2)
         {
             this.dtinc = DateTime.Now;
             this.tipoEnvio = Enums.TipoEnvio.Email;

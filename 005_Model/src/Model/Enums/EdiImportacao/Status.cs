@@ -4,6 +4,8 @@ namespace Model.Enums.EdiImportacao
     {
         Pendente = 1,
         Processado = 2,
-        ComErro = 3
+        ComErro = 3,
+        Aguardando = Pendente,
+        Erro = ComErro,
     }
 }

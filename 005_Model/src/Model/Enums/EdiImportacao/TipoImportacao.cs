@@ -42,6 +42,8 @@ namespace Model.Enums.EdiImportacao
         /// </summary>
         ArquivoJsonXml = 9,
 
-        Outros = 99
+        Outros = 99,
+        PEDAGIO_TRANSPORTADORA = Pedagio,
+        CTE_INTERNO = 10,
     }
 }

@@ -26,5 +26,8 @@ namespace Model.Enums.EdiImportacao
         /// Apenas multiplicar o valor do campo.
         /// </summary>
         Multiplicar = 7,
+        SOMAVALOR = Somar,
+        SUBTRAIVALOR = Subtrair,
+        SUBSTITUICAOVALOR = Sobreescrever,
     }
 }

@@ -4,6 +4,11 @@ namespace Model.RPT
     {
         Sucesso = 100,
         Erro = 400,
-        UmOuMaisDocumentosComErro = 401
+        UmOuMaisDocumentosComErro = 401,
+        Processado = Sucesso,
+        ProcessamentoConcluido = Sucesso,
+        Falha = Erro,
+        Rejeitado = Erro,
+        ProcessamentoComErro = UmOuMaisDocumentosComErro,
     }
 }

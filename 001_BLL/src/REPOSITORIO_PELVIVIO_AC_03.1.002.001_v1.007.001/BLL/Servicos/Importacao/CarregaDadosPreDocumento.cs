@@ -12,6 +12,8 @@ using Util;
 
 namespace BLL.JalriVan
 {
+    using EdiTipo = Model.EdiTipo;
+    using EdiTipoRegistro = Model.EdiTipoRegistro;
     class DadosRegistro
     {
         public long registro { get; set; }

@@ -13,6 +13,10 @@ namespace Model.Enums.ExportacaoDocumento
          * Quando aparecer os dados para exportar verificar se na situacao existe alguma que marcou o horario minimo, aí gera num arquivo novo
          * Gravar SituacaoExportacaoDocumentoEletronico como sendo: Aguarda Próximo Horário
          */
-        HorarioNaoGerado = 4
+        HorarioNaoGerado = 4,
+        Arquivo_Gerado = Gerou,
+        Arquivo_Vazio = Branco,
+        Erro = NaoGerou,
+        Nao_Executou = HorarioNaoGerado,
     }
 }
