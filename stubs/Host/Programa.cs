@@ -27,6 +27,8 @@ namespace Host
         public static string[] Iniciar(string pasta, int porta)
         {
             pasta = Path.GetFullPath(pasta);
+            if (Directory.GetFiles(pasta, "*.asmx").Length > 0)
+                return IniciarAsmx(pasta, porta);
             var setup = new AppDomainSetup
             {
                 ApplicationBase = pasta,
@@ -36,6 +38,21 @@ namespace Host
             var dominio = AppDomain.CreateDomain(Path.GetFileName(pasta), null, setup);
             var aplicacao = (AplicacaoWeb)dominio.CreateInstanceFromAndUnwrap(typeof(AplicacaoWeb).Assembly.Location, typeof(AplicacaoWeb).FullName);
             return aplicacao.Abrir(pasta, porta);
+        }
+
+        /// <summary>Opens an ASP.NET web app of .asmx services, as IIS did (the host's assembly goes into its bin/ for ASP.NET to load).</summary>
+        private static string[] IniciarAsmx(string pasta, int porta)
+        {
+            var assembly = typeof(AplicacaoAsmx).Assembly.Location;
+            var copia = Path.Combine(pasta, "bin", Path.GetFileName(assembly));
+            if (!File.Exists(copia) || File.GetLastWriteTimeUtc(copia) < File.GetLastWriteTimeUtc(assembly))
+                File.Copy(assembly, copia, true);
+            var aplicacao = (AplicacaoAsmx)System.Web.Hosting.ApplicationHost.CreateApplicationHost(typeof(AplicacaoAsmx), "/", pasta);
+            aplicacao.Abrir(porta);
+            var enderecos = new System.Collections.Generic.List<string>();
+            foreach (var asmx in Directory.GetFiles(pasta, "*.asmx"))
+                enderecos.Add(string.Format("http://127.0.0.1:{0}/{1}", porta, Path.GetFileName(asmx)));
+            return enderecos.ToArray();
         }
     }
 }

@@ -10,8 +10,10 @@ namespace Backend.Tests
     public static class Servidor
     {
         private static readonly Lazy<string> solreZo = new Lazy<string>(() => Abrir("003_SolreZo"));
+        private static readonly Lazy<string> obroMex = new Lazy<string>(() => Abrir("002_ObroMex"));
 
         public static string SolreZo { get { return solreZo.Value; } }
+        public static string ObroMex { get { return obroMex.Value; } }
 
         private static string Abrir(string pasta)
         {
@@ -37,11 +39,12 @@ namespace Backend.Tests
             return porta;
         }
 
-        public static Resposta Chamar(string metodo, string url, string corpo = null, string tipo = "application/json", string autorizacao = null)
+        public static Resposta Chamar(string metodo, string url, string corpo = null, string tipo = "application/json", string autorizacao = null, string acaoSoap = null)
         {
             var pedido = (HttpWebRequest)WebRequest.Create(url);
             pedido.Method = metodo;
             if (autorizacao != null) pedido.Headers[HttpRequestHeader.Authorization] = autorizacao;
+            if (acaoSoap != null) pedido.Headers["SOAPAction"] = acaoSoap;
             if (corpo != null)
             {
                 pedido.ContentType = tipo;

@@ -21,6 +21,22 @@ namespace BLL.Manutencao
                 throw new Exception(err.Message);
             }
         }
+
+        public void AtualizarRegistro(Model.Manutencao.Sac_SolicitacaoDownload sac_SolicitacaoDownload)
+        {
+            try
+            {
+                using (DAL.Repositorio.Manutencao.Sac_SolicitacaoDownload DALSolicitacao = new DAL.Repositorio.Manutencao.Sac_SolicitacaoDownload())
+                {
+                    DALSolicitacao.alterar(sac_SolicitacaoDownload);
+                }
+            }
+            catch (Exception err)
+            {
+                Logger.Logger.error(this.ToString(), err);
+                throw new Exception(err.Message);
+            }
+        }
     }
 
     public class Sac_SolicitacaoDownloadDocumento

@@ -1,5 +1,6 @@
 using ObroMex.GerarDados;
 using Model.EvneRa;
+using ColetaAssoriarVeiculo = Model.EvneRa.ColetaAssoriarVeiculo;
 using System;
 using System.Web;
 using System.Web.Services;
@@ -95,7 +96,7 @@ namespace ObroMex.EvneRa
             if(!string.IsNullOrEmpty(pJsonAssociarVeiculo.motorista))
             {
                 BLL.Cadastro lbllCadastro = new BLL.Cadastro();
-                Model.Cadsite lcadsite;
+                Model.Cadastro lcadsite;
                 lcadsite = lbllCadastro.BuscarPorCodigo(pJsonAssociarVeiculo.motorista);
                 if (lcadsite == null)
                     throw new Exception("Cadastro do motorista com código " + pJsonAssociarVeiculo.motorista + " não localizado.");

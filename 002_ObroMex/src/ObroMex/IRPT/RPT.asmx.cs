@@ -4,6 +4,7 @@ using System.ComponentModel.Design;
 using System.Web;
 using System.Web.Services;
 using Logger;
+using Parametro = Model.RPT.Parametro;
 using Model.RPT;
 using System.Web.Script.Serialization;
 using BLL.RPT;

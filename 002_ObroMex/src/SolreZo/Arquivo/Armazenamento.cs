@@ -13,6 +13,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Util;
+using RestCliente = Util.RestCliente;
+using HttpVerb = Util.HttpVerb;
+using TipoClient = Util.TipoClient;
 
 namespace ObroMex.Arquivo
 {

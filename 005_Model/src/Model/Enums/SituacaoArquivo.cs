@@ -45,5 +45,9 @@ namespace Model.Enums
         ContemErros = ProcessadoComErro,
         IMPORTADO_COM_ERRO = ProcessadoComErro,
         Atencao = ProcessadoComErro,
+        Ok = Processado,
+        Invalido = ErroEstruturaDado,
+        Com_Aviso = ProcessadoComErro,
+        Erro_Rollback = 7,
     }
 }

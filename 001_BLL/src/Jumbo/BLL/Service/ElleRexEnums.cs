@@ -17,15 +17,14 @@ namespace BLL.Service.ElleRex
         URLENCODED,
         MULTIPART,
         MULTIPARTFILE,
-        UrlSegment
+        UrlSegment = TEMPLATE
     }
 
     /// <summary>Cliente que faz a requisição: HttpWebRequest ou RestSharp.</summary>
     public enum TipoClient
     {
         HTTP,
-        RESTSHARP,
-        Raw
+        RESTSHARP
     }
 
     /// <summary>Situação do RestRetorno.</summary>

@@ -45,5 +45,6 @@ namespace Model.Enums.EdiImportacao
         Outros = 99,
         PEDAGIO_TRANSPORTADORA = Pedagio,
         CTE_INTERNO = 10,
+        VIAWEBSERVICE = 11,
     }
 }

@@ -6,5 +6,7 @@ namespace Model.RPT
         PDF = 2,
         Pdf = PDF,
         CSV = Texto,
+        Jasper_PDF = 3,
+        Jasper_Console = 4,
     }
 }

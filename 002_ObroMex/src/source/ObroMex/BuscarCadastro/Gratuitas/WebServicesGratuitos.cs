@@ -26,7 +26,7 @@ namespace ObroMex.BuscarCadastro.Gratuitas
     {
         string cUrlViaCEP = "https://viacep.com.br/";
 
-        public WebServicesGratuitos(EmpresaConfiguracao empresaConfiguracao)
+        public WebServicesGratuitos(Model.EmpresaConfiguracao empresaConfiguracao)
         {
             try
             {
@@ -48,7 +48,7 @@ namespace ObroMex.BuscarCadastro.Gratuitas
 
             try
             {
-                AboutValsalio bllAboutValsalio = new AboutValsalio();
+                BLL.AboutValsalio bllAboutValsalio = new BLL.AboutValsalio();
                 var retorno = bllAboutValsalio.GoogleAPIGeocodeRetornar(1, pGrupo, pEmpresa);
 
                 if (retorno == null)

@@ -35,6 +35,16 @@ namespace ObroMex.BuscarCadastro.SimConsulta
             }
         }
 
+        public System.Collections.Generic.List<BuscaLatLong> BuscaLatLong(System.Collections.Generic.List<BuscaLatLong> buscaLatLongList)
+        {
+            throw new NotSupportedException();
+        }
+
+        public Localizacao APIGeoCode(int pGrupo, int pEmpresa, decimal pLatitude, decimal pLongitude, string pAdressConsulta, string pComponentsConsulta)
+        {
+            throw new NotSupportedException();
+        }
+
         public Cadastro Cadastros(string cnpjCpfCodigo, string dataNascimento)
         {
             Cadastro Cadastro = new Cadastro();

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/ObroMex/InternoWS/InternoWS.asmx.cs" Class="ObroMex.InternoWS.InternoWS" %>
