@@ -2,6 +2,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
+    [Collection("SolreZo")]
     public class Service1Testes
     {
         [Fact]

@@ -7,31 +7,37 @@ namespace SolreZo
     [ServiceContract]
     public interface IValePedagio
     {
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "Transmitir/{pGrupo}/{pEmpresa}/{pFilial}/{pUnidade}/{pDiferenciadorSequencia}/{pSequencia}")]
         ObroMex.ValePedagio.RetornoValePedagio Transmitir(string pGrupo, string pEmpresa, string pFilial, string pUnidade, string pDiferenciadorSequencia, string pSequencia);
 
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "Liberar/{pGrupo}/{pEmpresa}/{pFilial}/{pUnidade}/{pDiferenciadorSequencia}/{pSequencia}")]
         ObroMex.ValePedagio.RetornoValePedagio Liberar(string pGrupo, string pEmpresa, string pFilial, string pUnidade, string pDiferenciadorSequencia, string pSequencia);
 
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "Sincronizar/{pGrupo}/{pEmpresa}/{pFilial}/{pUnidade}/{pDiferenciadorSequencia}/{pSequencia}")]
         ObroMex.ValePedagio.RetornoValePedagio Sincronizar(string pGrupo, string pEmpresa, string pFilial, string pUnidade, string pDiferenciadorSequencia, string pSequencia);
 
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "Cancelar/{pGrupo}/{pEmpresa}/{pFilial}/{pUnidade}/{pDiferenciadorSequencia}/{pSequencia}")]
         ObroMex.ValePedagio.RetornoValePedagio Cancelar(string pGrupo, string pEmpresa, string pFilial, string pUnidade, string pDiferenciadorSequencia, string pSequencia);
 
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "ImportarExtrato/{pGrupo}/{pEmpresa}")]
         ObroMex.ValePedagio.RetornoValePedagio ImportarExtrato(string pGrupo, string pEmpresa);
 
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "ImportarPracaPedagio/{pGrupo}/{pEmpresa}")]
@@ -41,6 +47,7 @@ namespace SolreZo
         /// <summary>
         /// Consultar Certificado Vale Pedágio
         /// </summary>
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "ConsultarCartao/{pGrupo}/{pEmpresa}/{pFilial}/{pUnidade}/{pDiferenciadorSequencia}/{pSequencia}")]
@@ -49,6 +56,7 @@ namespace SolreZo
         /// <summary>
         /// Inclui ou Atualiza Certificado Vale Pedágio
         /// </summary>
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "IncluirAtualizarCartao/{pGrupo}/{pEmpresa}/{pFilial}/{pUnidade}/{pDiferenciadorSequencia}/{pSequencia}")]
@@ -58,12 +66,14 @@ namespace SolreZo
         /// <summary>
         /// Busca Valor do Vale Pedágio
         /// </summary>
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "BuscarValorValePedagio/{pGrupo}/{pEmpresa}/{pFilial}/{pUnidade}/{pDiferenciadorSequencia}/{pSequencia}")]
         ObroMex.ValePedagio.RetornoValePedagio BuscarValorValePedagio(string pGrupo, string pEmpresa, string pFilial, string pUnidade, string pDiferenciadorSequencia, string pSequencia);
 
         
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "ConsultarTagPedagio/{pGrupo}/{pEmpresa}/{pNumeroTag}/{pPlaca}/{pCodigoCadastroFavorecido}/{pAdministradora}")]
@@ -72,6 +82,7 @@ namespace SolreZo
         /// <summary>
         /// Pagar Vale Pedágio
         /// </summary>
+        [OperationContract]
         [WebInvoke(Method = "GET",
         BodyStyle = WebMessageBodyStyle.Bare,
         UriTemplate = "PagarPedagio/{pGrupo}/{pEmpresa}/{pFilial}/{pUnidade}/{pDiferenciadorSequencia}/{pSequencia}")]

@@ -45,6 +45,7 @@ namespace Model.Enums
         ContemErros = ProcessadoComErro,
         IMPORTADO_COM_ERRO = ProcessadoComErro,
         Atencao = ProcessadoComErro,
+        ARQUIVO_REJEITADO = ErroProcessar,
         Ok = Processado,
         Invalido = ErroEstruturaDado,
         Com_Aviso = ProcessadoComErro,

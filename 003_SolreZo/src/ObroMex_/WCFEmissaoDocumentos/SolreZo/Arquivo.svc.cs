@@ -13,7 +13,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Web;
 using System.Web;
 using System.Web.Hosting;
-using static Model.Arquivo.Armazenamento;
+using Model.Arquivo.Armazenamento;
 using ObroMex.SACDownload;
 using System.Drawing;
 using System.Drawing.Imaging;
