@@ -40,15 +40,16 @@ namespace Logger
             debug("Logger", "Serviço iniciado: " + service.nome);
         }
 
-        /// <summary>Records the registered parameters that the table lacks, with their defaults, then reads all values.</summary>
+        /// <summary>Records the registered parameters that the table lacks (once a process), with their defaults, then reads all values.</summary>
         public static void loadParameter()
         {
             if (service == null) return;
-            foreach (var parametro in service.parametros)
-                executa(@"INSERT INTO manutencao.gerenciamentoservico_parametro (codigoservico, nomeparametro, descricaoparametro, formatoparametro, valorparametro, visivel, lista)
+            foreach (var parametro in service.parametros.Where(p => !service.gravados.Contains(p.nome)).ToList())
+                if (executa(@"INSERT INTO manutencao.gerenciamentoservico_parametro (codigoservico, nomeparametro, descricaoparametro, formatoparametro, valorparametro, visivel, lista)
                     VALUES (@codigo, @nome, @descricao, @formato, @valor, 1, 0) ON CONFLICT (codigoservico, nomeparametro) DO NOTHING",
                     c => { },
-                    "codigo", service.codigo, "nome", parametro.nome, "descricao", parametro.descricao, "formato", (int)parametro.formato, "valor", parametro.valorPadrao);
+                    "codigo", service.codigo, "nome", parametro.nome, "descricao", parametro.descricao, "formato", (int)parametro.formato, "valor", parametro.valorPadrao))
+                    service.gravados.Add(parametro.nome);
             foreach (var parametro in service.parametros)
                 parametro.valor = null;
             executa("SELECT nomeparametro, valorparametro FROM manutencao.gerenciamentoservico_parametro WHERE codigoservico = @codigo",
@@ -64,11 +65,13 @@ namespace Logger
                 "codigo", service.codigo);
         }
 
-        /// <summary>The value stored for the running service; a registered parameter the table lacks is recorded with its default.</summary>
+        /// <summary>The value stored for the running service (as loadParameter last read it, for a registered one);
+        /// a registered parameter the table lacks is recorded with its default.</summary>
         public static string buscaParametro(string nome)
         {
             if (service == null) return "";
             var registrado = service.parametros.FirstOrDefault(p => p.nome == nome);
+            if (registrado != null && registrado.valor != null) return registrado.valor;
             string valor = null;
             var lido = executa("SELECT valorparametro FROM manutencao.gerenciamentoservico_parametro WHERE codigoservico = @codigo AND nomeparametro = @nome",
                 c => { var v = c.ExecuteScalar(); valor = v == null ? null : (v as string ?? ""); },

@@ -19,6 +19,7 @@ namespace Logger
         public string versao { get; set; }
         public List<Parametro> parametros { get; } = new List<Parametro>();
         internal bool iniciado { get; set; }
+        internal HashSet<string> gravados { get; } = new HashSet<string>();
 
         public void AddParametro(Parametro parametro)
         {

@@ -67,17 +67,15 @@ namespace BLL.JalriVan
             {
                 id = new DAL.Repositorio.ArquivoEdiimPortado(trx).sequence();
                 RegistroEDI arquivo = registros.FirstOrDefault(x => x.nomeTabela.Equals("arquivoedi_importado", StringComparison.CurrentCultureIgnoreCase));
-                if (arquivo == null)
-                {
+                bool arquivoLido = arquivo != null;
+                if (!arquivoLido)
                     arquivo = new RegistroEDI("", "", "arquivoedi_importado", 0);
-                    comandos.Add(null);
-                }
                 completaCampo(arquivo, "identificadorarquivo", TipoCampo.Alfanumerico, Path.GetFileName(nomeArquivo));
                 completaCampo(arquivo, "dtinc", TipoCampo.DataHora, DateTime.Now);
                 completaCampo(arquivo, "cnpjcpfcodigofornecedor", TipoCampo.Alfanumerico, cnpjCpfCodigo);
                 completaCampo(arquivo, "idimportacaoedi", TipoCampo.Inteiro, idImportacaoEdi);
-                if (comandos.Count > 0)
-                    comandos[0] = arquivo.geraInsert(id, trx, gerarTabelaArquivoEdiImportado);
+                if (!arquivoLido)
+                    comandos.Add(arquivo.geraInsert(id, trx, gerarTabelaArquivoEdiImportado));
             }
 
             foreach (RegistroEDI registro in registros)
