@@ -1,6 +1,7 @@
 // Stand-in for IIS: Mono's WCF reads <serviceAuthorization serviceAuthorizationManagerType=...> from the
 // config but never calls it, so the host asks the service's ServiceAuthorizationManager before each
-// operation, as IIS did, and answers 403 when it refuses.
+// operation, as IIS did, and answers 403 when it refuses; it names the operation in the message property
+// HttpOperationName first, as .NET's web dispatcher does.
 using System;
 using System.Collections.ObjectModel;
 using System.Net;
@@ -26,7 +27,7 @@ namespace Host
             foreach (ChannelDispatcher canal in serviceHostBase.ChannelDispatchers)
                 foreach (var endpoint in canal.Endpoints)
                     foreach (var operacao in endpoint.DispatchRuntime.Operations)
-                        operacao.Invoker = new InvocadorAutorizado(operacao.Invoker, host);
+                        operacao.Invoker = new InvocadorAutorizado(operacao.Invoker, host, operacao.Name);
         }
 
         public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase,
@@ -38,11 +39,13 @@ namespace Host
         {
             private readonly IOperationInvoker interno;
             private readonly ServiceHostBase host;
+            private readonly string operacao;
 
-            public InvocadorAutorizado(IOperationInvoker interno, ServiceHostBase host)
+            public InvocadorAutorizado(IOperationInvoker interno, ServiceHostBase host, string operacao)
             {
                 this.interno = interno;
                 this.host = host;
+                this.operacao = operacao;
             }
 
             public bool IsSynchronous { get { return interno.IsSynchronous; } }
@@ -71,6 +74,8 @@ namespace Host
 
             private bool Autorizado()
             {
+                // the selected operation, named as .NET's web dispatcher names it (Mono's leaves it empty)
+                OperationContext.Current.IncomingMessageProperties["HttpOperationName"] = operacao;
                 var gerente = host.Authorization.ServiceAuthorizationManager;
                 if (gerente == null || gerente.CheckAccess(OperationContext.Current))
                     return true;

@@ -10,9 +10,18 @@ namespace Backend.Tests
     {
         private static string Service1 { get { return Servidor.SolreZo + "Service1.svc/Sintegra/abc"; } }
 
-        private static void ValidarLogin(string valor)
+        private static void Parametro(string nome, string valor)
         {
-            Banco.Executar("UPDATE manutencao.gerenciamentoservico_parametro SET valorparametro = @p0 WHERE codigoservico = 33 AND nomeparametro = 'validarlogin'", valor);
+            Banco.Executar("UPDATE manutencao.gerenciamentoservico_parametro SET valorparametro = @p1 WHERE codigoservico = 33 AND nomeparametro = @p0", nome, valor);
+        }
+
+        private static string NovoToken()
+        {
+            var numero = new Random().Next(10000, 99999);
+            var cnpj = "888" + numero + "000199";
+            var token = Util.Token.gerar(cnpj);
+            Banco.EmpresaComToken(numero, cnpj, token);
+            return token;
         }
 
         [Fact]
@@ -32,7 +41,7 @@ namespace Backend.Tests
             Banco.Executar("INSERT INTO public.aboutvalsalio (codigo, criarautoextratorexecutavel, gravardvd, enviarbackupftp, executartriggersanalisegerencial, padraorestricoes, "
                 + "utilizarconexaoalternativaodbc, gerarlogedisfiscais, integrarparametros, usuarionorvetor, senhanorvetor, dataultimaverificacaonorvetor) "
                 + "VALUES ((SELECT coalesce(max(codigo), 0) + 1 FROM public.aboutvalsalio), 0, 0, 0, 0, 0, 0, 0, 0, @p0, 'segredo', now())", usuario);
-            ValidarLogin("TRUE");
+            Parametro("validarlogin", "TRUE");
             try
             {
                 Assert.Equal(403, Servidor.Chamar("GET", Service1).Status);
@@ -41,7 +50,7 @@ namespace Backend.Tests
             }
             finally
             {
-                ValidarLogin("FALSE");
+                Parametro("validarlogin", "FALSE");
             }
         }
 
@@ -49,6 +58,34 @@ namespace Backend.Tests
         public void ApiDocumento_recusa_sem_token_Bearer()
         {
             Assert.Equal(403, Servidor.Chamar("POST", Servidor.SolreZo + "ApiDocumento.svc/ConsultaDocumentos", "{}").Status);
+        }
+
+        [Fact]
+        public void Depois_de_um_cliente_SOAP_os_parametros_continuam_lidos_do_banco()
+        {
+            Servidor.Chamar("GET", Servidor.SolreZo + "Interno.svc/GetCertificados");
+            var token = NovoToken();
+            Parametro("ApiDocumento", "TRUE");
+            try
+            {
+                var resposta = Servidor.Chamar("POST", Servidor.SolreZo + "ApiDocumento.svc/ConsultaDocumentos", "{}", autorizacao: "Bearer " + token);
+                Assert.Equal(200, resposta.Status);
+                Assert.Contains("Data inicial", resposta.Corpo);
+            }
+            finally
+            {
+                Parametro("ApiDocumento", "FALSE");
+            }
+        }
+
+        [Fact]
+        public void ReceberAssociacaoColeta_so_passa_com_o_token_Bearer_valido()
+        {
+            var url = Servidor.SolreZo + "IntegracaoEvneRa.svc/ReceberAssociacaoColeta";
+            var token = NovoToken();
+            Assert.Equal(403, Servidor.Chamar("POST", url, "{}").Status);
+            Assert.Equal(403, Servidor.Chamar("POST", url, "{}", autorizacao: "Bearer x" + token).Status);
+            Assert.Equal(200, Servidor.Chamar("POST", url, "{}", autorizacao: "Bearer " + token).Status);
         }
 
         private static string Basico(string usuario, string senha)

@@ -19,11 +19,7 @@ namespace Backend.Tests
             var token = Regex.Match(resposta.Corpo, "<GerarTokenResult>(.*)</GerarTokenResult>").Groups[1].Value;
             Assert.StartsWith(cnpj + "-", Encoding.UTF8.GetString(Convert.FromBase64String(token)));
 
-            Banco.Executar("INSERT INTO public.empresa (grupo, codigo, utilizarmensagens, cnpj) VALUES (@p0, @p0, 0, @p1)", numero, cnpj.Substring(0, 8));
-            Banco.Executar("INSERT INTO ixlanor.empresa_configuracao (id, grupo, empresa, permitircentrocustoativopassivo, incluirparadatrajetoautomaticamente, "
-                + "replicarprodutoentreempresas, obrigatoriolocalizacaoemissaodocumentos, buscarultimomarcadorveiculo, buscamarcadorabastecimento, filtrocnpjcpfparaentrega, "
-                + "bloquearengatecentrocustodiferente, obrigatorioinssmotoristas, modocontabilizacao, regrataxarestricaotransito, permitirengatarcavalosterceirosagregadoscarretasproprias, "
-                + "permiteajustarmarcador, tokenacessoservico) VALUES (@p0, @p0, @p0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, @p1)", numero, token);
+            Banco.EmpresaComToken(numero, cnpj, token);
             Assert.True(new BLL.Ixlanor.IxlanorEmpresaConfiguracao().validaToken(token, 1));
             Assert.False(new BLL.Ixlanor.IxlanorEmpresaConfiguracao().validaToken(token, 2));
         }

@@ -38,9 +38,9 @@ namespace SolreZo
 
                 try
                 {
-                    var action = operationContext.IncomingMessageHeaders.Action;
+                    var action = operationContext.IncomingMessageProperties["HttpOperationName"] as string;
 
-                    var operation = operationContext.EndpointDispatcher.DispatchRuntime.Operations.FirstOrDefault(o => o.Action == action);
+                    var operation = operationContext.EndpointDispatcher.DispatchRuntime.Operations.FirstOrDefault(o => o.Name == action);
 
                     var type = operationContext.Host.Description.ServiceType;
 
