@@ -527,7 +527,7 @@ namespace BLL.RPT
                             }
                             try
                             {
-                                GroupPath groupPath = (GroupPath)Activator.CreateInstance( Type.GetTypeFromCLSID(new Guid("87AFF67B-2469-401B-ADAB-00E60876DD30")));
+                                GroupPath groupPath = new GroupPath();
                                 string query = string.Empty;
                                 report.ReportClientDocument.RowsetController.GetSQLStatement(groupPath, out query);
                                 if (existingPaper != null)

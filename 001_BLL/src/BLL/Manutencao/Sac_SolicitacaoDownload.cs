@@ -28,7 +28,9 @@ namespace BLL.Manutencao
             {
                 using (DAL.Repositorio.Manutencao.Sac_SolicitacaoDownload DALSolicitacao = new DAL.Repositorio.Manutencao.Sac_SolicitacaoDownload())
                 {
-                    DALSolicitacao.alterar(sac_SolicitacaoDownload);
+                    Model.Manutencao.Sac_SolicitacaoDownload registro = DALSolicitacao.get(sac_SolicitacaoDownload.id);
+                    registro.conteudoarquivodownload = sac_SolicitacaoDownload.conteudoarquivodownload;
+                    DALSolicitacao.update(registro);
                 }
             }
             catch (Exception err)

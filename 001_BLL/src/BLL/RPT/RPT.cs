@@ -118,6 +118,7 @@ namespace BLL.RPT
                                     }
                                 }
                             }
+                            resposta.mensagemResposta = retorno;
                         }
                     }
                 }
