@@ -49,3 +49,517 @@ RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text, sequencia int
         NULL::text, a.dtarquivo, a.nometabela
     FROM (SELECT psequencia) p LEFT JOIN arquivo.arquivodigital a ON a.sequencia = psequencia;
 $$ LANGUAGE sql;
+
+-- manutencao.fnc_evnera_coleta_situacao(chave da coleta, situacao): moves a pickup (public.coleta) to a state and
+-- stamps its date: 3 sent (dtencaminhado), 4 passed (dtpassado), 5 carried out (dtrealizado), 6 finished
+-- (dtfinalizado), the earlier dates kept or filled; erro when the pickup does not exist. Shared by the four EvneRa
+-- functions below (job 22, IntegracaoEvneRa ReceberAssociacaoColeta: states read by ObroMex.EvneRa.ProcessarAssociacao).
+CREATE OR REPLACE FUNCTION manutencao.fnc_evnera_coleta_situacao(pgrupo int4, pempresa int4, pfilial int4, punidade int4,
+    pdiferenciadornumero int4, pserie int4, pnumero int4, psituacao int4)
+RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text) AS $$
+BEGIN
+    UPDATE public.coleta c SET situacao = psituacao, dtalt = now(),
+        dtencaminhado = coalesce(c.dtencaminhado, now()),
+        dtpassado = CASE WHEN psituacao >= 4 THEN coalesce(c.dtpassado, now()) END,
+        dtrealizado = CASE WHEN psituacao >= 5 THEN coalesce(c.dtrealizado, now()) END,
+        dtfinalizado = CASE WHEN psituacao >= 6 THEN coalesce(c.dtfinalizado, now()) END
+    WHERE c.grupo = pgrupo AND c.empresa = pempresa AND c.filial = pfilial AND c.unidade = punidade
+        AND c.diferenciadornumero = pdiferenciadornumero AND c.serie = pserie AND c.numero = pnumero;
+    IF NOT FOUND THEN
+        RETURN QUERY SELECT true, format('Coleta %s-%s-%s-%s-%s-%s-%s não encontrada.', pgrupo, pempresa, pfilial, punidade,
+            pdiferenciadornumero, pserie, pnumero), NULL::text;
+    ELSE
+        RETURN QUERY SELECT false, NULL::text, NULL::text;
+    END IF;
+END $$ LANGUAGE plpgsql;
+
+-- manutencao.fnc_evnera_coletaassociacao_processar: EvneRa assigns the vehicle, trailers and driver of a pickup
+-- (DAL.Repositorio.Coleta.AssociarColeta; ObroMex.EvneRa.ColetaAssociarVeiculo has checked plates, driver and pickup):
+-- acao 1 leaves the pickup sent (3), 2 passed (4), 3 carried out (5), 4 finished (6).
+CREATE OR REPLACE FUNCTION manutencao.fnc_evnera_coletaassociacao_processar(pgrupo int4, pempresa int4, pfilial int4,
+    punidade int4, pdiferenciadornumero int4, pserie int4, pnumero int4, pveiculo text, pcarreta1 text, pcarreta2 text,
+    pcarreta3 text, pmotorista text, pacao int4, pdtemissao timestamp)
+RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text) AS $$
+    UPDATE public.coleta c SET veiculo = pveiculo, carreta1 = pcarreta1, carreta2 = pcarreta2, carreta3 = pcarreta3,
+        motorista = pmotorista
+    WHERE c.grupo = pgrupo AND c.empresa = pempresa AND c.filial = pfilial AND c.unidade = punidade
+        AND c.diferenciadornumero = pdiferenciadornumero AND c.serie = pserie AND c.numero = pnumero;
+    SELECT * FROM manutencao.fnc_evnera_coleta_situacao(pgrupo, pempresa, pfilial, punidade, pdiferenciadornumero,
+        pserie, pnumero, pacao + 2);
+$$ LANGUAGE sql;
+
+-- manutencao.fnc_evnera_coleta{passar,realizar,finalizar}_processar (DAL.Repositorio.Coleta.PassarColeta,
+-- RealizarColeta, FinalizarColeta): the pickup passed (4), carried out (5), finished (6).
+CREATE OR REPLACE FUNCTION manutencao.fnc_evnera_coletapassar_processar(pgrupo int4, pempresa int4, pfilial int4,
+    punidade int4, pdiferenciadornumero int4, pserie int4, pnumero int4, pdtemissao timestamp)
+RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text) AS $$
+    SELECT * FROM manutencao.fnc_evnera_coleta_situacao(pgrupo, pempresa, pfilial, punidade, pdiferenciadornumero, pserie, pnumero, 4);
+$$ LANGUAGE sql;
+
+CREATE OR REPLACE FUNCTION manutencao.fnc_evnera_coletarealizar_processar(pgrupo int4, pempresa int4, pfilial int4,
+    punidade int4, pdiferenciadornumero int4, pserie int4, pnumero int4, pdtemissao timestamp)
+RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text) AS $$
+    SELECT * FROM manutencao.fnc_evnera_coleta_situacao(pgrupo, pempresa, pfilial, punidade, pdiferenciadornumero, pserie, pnumero, 5);
+$$ LANGUAGE sql;
+
+CREATE OR REPLACE FUNCTION manutencao.fnc_evnera_coletafinalizar_processar(pgrupo int4, pempresa int4, pfilial int4,
+    punidade int4, pdiferenciadornumero int4, pserie int4, pnumero int4, pdtemissao timestamp)
+RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text) AS $$
+    SELECT * FROM manutencao.fnc_evnera_coleta_situacao(pgrupo, pempresa, pfilial, punidade, pdiferenciadornumero, pserie, pnumero, 6);
+$$ LANGUAGE sql;
+
+-- ixlanor.fnc_api_documento(grupo, empresa, filial, unidade, datainicial, datafinal, tipodocumento, chavesacesso): the
+-- freight documents (conhecimento) of the company, by emission date range or by access keys, each with its taxes
+-- (DAL.Repositorio.Conhecimento.apiDocumento; job 26, ApiDocumento ConsultaDocumentos → BLL.API.DadosEnvio.Lote.gerar).
+-- Filial, unidade and tipodocumento 0 take any; keys, when given, pick the documents, dates when given bound the
+-- emission day (both inclusive). cnpjcpfcodigo is the emitting filial's CNPJ; situacaodocumento the fiscal code
+-- (0 regular, 2 cancelled, 6 complementary); modelo 57 (CT-e) or 08 (CTRC). Taxes a conhecimento does not carry are 0.
+CREATE OR REPLACE FUNCTION ixlanor.fnc_api_documento(pgrupo int4, pempresa int4, pfilial int4, punidade int4,
+    pdatainicial timestamp, pdatafinal timestamp, ptipodocumento int4, pchavesacesso text[])
+RETURNS TABLE (grupo int4, empresa int4, filial int4, unidade int4, cnpjcpfcodigo text, diferenciadornumero int4,
+    serie int4, numero int4, tipodocumento int4, chaveacesso text, dtemissao timestamp, situacaodocumento int4,
+    dtcancelamento timestamp, modelo text, naturezaoperacao int4,
+    percbasecalculoicms numeric, valorbasecalculoicms numeric, valorbasereduzidaicms numeric, percaliquotaicms numeric,
+    valoricms numeric, valoricmsoutros numeric, valoricmsisento numeric,
+    percbasecalculoicmssubstituicaotributaria numeric, valorbasecalculoicmssubstituicaotributaria numeric,
+    percaliquotaicmssubstituicaotributaria numeric, valoricmssubstituicaotributaria numeric,
+    valoricmssubstituicaotributariaobservacaoicms numeric, valorbaseicmsretido numeric, valoricmsretido numeric,
+    situacaotributariaicms text, valorbaseicmsdiferencaaliquotaestado numeric, valoricmsdiferencaaliquotaestado numeric,
+    percbasecalculoicmssubstituicaotributariarepetidasprestacoes numeric,
+    valorbasecalculoicmssubstituicaotributariarepetidasprestacoes numeric,
+    percaliquotaicmssubstituicaotributariarepetidasprestacoes numeric,
+    valoricmssubstituicaotributariarepetidasprestacoes numeric,
+    valorbasecalculoicmscreditopresumido numeric, percaliquotaicmscreditopresumido numeric,
+    valoricmscreditopresumido numeric, valorbasecalculoaproveitamentocreditoicms numeric,
+    percaliquotaaproveitamentocreditoicms numeric, valoraproveitamentocreditoicms numeric,
+    valordesoneracaoicms numeric, valoricmsclienteregimedistintoobservacaoicms numeric,
+    percreducaobasecalculoicmsoutrauf numeric, valorbasecalculoicmsoutrauf numeric, percaliquotaicmsoutrauf numeric,
+    valoricmsoutrauf numeric, valorbasecalculoicmsufterminoprestacao numeric,
+    percaliquotaicmsinternaufterminoprestacao numeric, valoricmsufinternaterminoprestacao numeric,
+    valoricmspartilha numeric, percpartilhaicmsufterminoprestacao numeric, valoricmsufterminoprestacao numeric,
+    valoricmsufinicioprestacao numeric, percaliquotaicmsfundocombatepobrezaufterminoprestacao numeric,
+    valoricmsfundocombatepobrezaufterminoprestacao numeric,
+    valorbasecalculoiss numeric, percaliquotaiss numeric, valoriss numeric,
+    valorbaseissretido numeric, percaliquotaissretido numeric, valorissretido numeric,
+    valorbaseissdevidomunicipioincidenciaimposto numeric, percaliquotaissdevidomunicipioincidenciaimposto numeric,
+    valorissdevidomunicipioincidenciaimposto numeric,
+    percbaseinss numeric, valorbaseinss numeric, percaliquotainss numeric, valorinss numeric,
+    valorbaseinssretido numeric, percaliquotainssretido numeric, valorinssretido numeric,
+    valorbaseirrf numeric, percaliquotairrf numeric, valorirrf numeric,
+    valorbaseirrfretido numeric, percaliquotairrfretido numeric, valorirrfretido numeric,
+    valorbaseimpostoexterior numeric, valorimpostoexterior numeric, valoriof numeric,
+    valorbasecalculoaproximadotributos numeric, percaliquotavaloraproximadotributos numeric,
+    valoraproximadotributos numeric, percaliquotavaloraproximadotributosmunicipal numeric,
+    valoraproximadotributosmunicipal numeric, percaliquotavaloraproximadotributosestadual numeric,
+    valoraproximadotributosestadual numeric, percaliquotavaloraproximadotributosfederal numeric,
+    valoraproximadotributosfederal numeric,
+    valorbasepis numeric, percaliquotapis numeric, valorpis numeric, situacaotributariapis text,
+    valorbasecalculopisretido numeric, percaliquotapisretido numeric, valorpisretido numeric,
+    valorbasecofins numeric, percaliquotacofins numeric, valorcofins numeric, situacaotributariacofins text,
+    valorbasecalculocofinsretido numeric, percaliquotacofinsretido numeric, valorcofinsretido numeric,
+    valorbasecsll numeric, percaliquotacsll numeric, valorcsll numeric,
+    valorbasecalculocsllretido numeric, percaliquotacsllretido numeric, valorcsllretido numeric,
+    valorbasepiscofinscsll numeric, percaliquotapiscofinscsll numeric, valorpiscofinscsll numeric,
+    valorbasepiscofinscsllretido numeric, percaliquotapiscofinscsllretido numeric, valorpiscofinscsllretido numeric,
+    valorbasecontribuicaoprevidenciaria numeric, percaliquotacontribuicaoprevidenciaria numeric,
+    valorcontribuicaoprevidenciaria numeric,
+    valorbasecalculoirretido numeric, percaliquotairretido numeric, valorirretido numeric,
+    valorbaseipi numeric, valorbasereduzidaipi numeric, valoripi numeric, valoripiisento numeric,
+    valoripioutros numeric, valoripidevolvido numeric) AS $$
+    SELECT c.grupo, c.empresa, c.filial, c.unidade, f.cnpj::text, c.diferenciadornumero, c.serie, c.numero,
+        coalesce(c.tipodocumento, 0), c.chaveacessocte::text, coalesce(c.dtemissao, c.dtinc),
+        CASE WHEN c.dtcancelamento IS NOT NULL THEN 2 WHEN c.complementar = 1 THEN 6 ELSE 0 END,
+        c.dtcancelamento, CASE WHEN c.emissaoeletronica = 1 THEN '57' ELSE '08' END, coalesce(c.naturezaoperacao, 0),
+        -- ICMS
+        coalesce(c.percbasecalculoicms, 0), coalesce(c.valorbasecalculoicms, 0), 0, coalesce(c.percaliquotaicms, 0),
+        coalesce(c.valoricms, 0), coalesce(c.valoricmsoutros, 0), coalesce(c.valoricmsisento, 0),
+        coalesce(c.percbasecalculoicmssubstituicaotributaria, 0), coalesce(c.valorbasecalculoicmssubstituicaotributaria, 0),
+        coalesce(c.percaliquotaicmssubstituicaotributaria, 0), coalesce(c.valoricmssubstituicaotributaria, 0),
+        coalesce(c.valoricmssubstituicaotributariaobservacaoicms, 0), 0, 0,
+        c.situacaotributariaicms::text, 0, 0,
+        coalesce(c.percbasecalculoicmssubstituicaotributariarepetidasprestacoes, 0),
+        coalesce(c.valorbasecalculoicmssubstituicaotributariarepetidasprestacoes, 0),
+        coalesce(c.percaliquotaicmssubstituicaotributariarepetidasprestacoes, 0),
+        coalesce(c.valoricmssubstituicaotributariarepetidasprestacoes, 0),
+        coalesce(c.valorbasecalculoicmscreditopresumido, 0), coalesce(c.percaliquotaicmscreditopresumido, 0),
+        coalesce(c.valoricmscreditopresumido, 0), coalesce(c.valorbasecalculoaproveitamentocreditoicms, 0),
+        coalesce(c.percaliquotaaproveitamentocreditoicms, 0), coalesce(c.valoraproveitamentocreditoicms, 0),
+        0, 0,
+        coalesce(c.percreducaobasecalculoicmsoutrauf, 0), coalesce(c.valorbasecalculooicmsutrauf, 0),
+        coalesce(c.percaliquotaicmsoutrauf, 0), coalesce(c.valoricmsoutrauf, 0),
+        coalesce(c.valorbasecalculoicmsufterminoprestacao, 0), coalesce(c.percaliquotaicmsinternaufterminoprestacao, 0),
+        coalesce(c.valoricmsufinternaterminoprestacao, 0), coalesce(c.valoricmspartilha, 0),
+        coalesce(c.percpartilhaicmsufterminoprestacao, 0), coalesce(c.valoricmsufterminoprestacao, 0),
+        coalesce(c.valoricmsufinicioprestacao, 0), coalesce(c.percaliquotaicmsfundocombatepobrezaufterminoprestacao, 0),
+        coalesce(c.valoricmsfundocombatepobrezaufterminoprestacao, 0),
+        -- ISS; retained and owed-to-municipality ISS, INSS, IRRF, foreign tax, IOF, approximate taxes: not on a conhecimento
+        coalesce(c.valorbasecalculoiss, 0), coalesce(c.percaliquotaiss, 0), coalesce(c.valoriss, 0),
+        0, 0, 0, 0, 0, 0,
+        0, 0, 0, 0, 0, 0, 0,
+        0, 0, 0, 0, 0, 0,
+        0, 0, 0,
+        0, 0, 0, 0, 0, 0, 0, 0, 0,
+        -- PIS, COFINS, CSLL (own CSLL and the PIS/COFINS/CSLL lump: not on a conhecimento)
+        coalesce(c.valorbasepis, 0), coalesce(c.percaliquotapis, 0), coalesce(c.valorpis, 0), c.situacaotributariapis::text,
+        coalesce(c.valorbasecalculopisretido, 0), coalesce(c.percaliquotapisretido, 0), coalesce(c.valorpisretido, 0),
+        coalesce(c.valorbasecofins, 0), coalesce(c.percaliquotacofins, 0), coalesce(c.valorcofins, 0),
+        c.situacaotributariacofins::text,
+        coalesce(c.valorbasecalculocofinsretido, 0), coalesce(c.percaliquotacofinsretido, 0), coalesce(c.valorcofinsretido, 0),
+        0, 0, 0,
+        coalesce(c.valorbasecalculocsllretido, 0), coalesce(c.percaliquotacsllretido, 0), coalesce(c.valorcsllretido, 0),
+        0, 0, 0, 0, 0, 0,
+        coalesce(c.valorbasecontribuicaoprevidenciaria, 0), coalesce(c.percaliquotacontribuicaoprevidenciaria, 0),
+        coalesce(c.valorcontribuicaoprevidenciaria, 0),
+        coalesce(c.valorbasecalculoirretido, 0), coalesce(c.percaliquotairretido, 0), coalesce(c.valorirretido, 0),
+        -- IPI: not on a conhecimento
+        0, 0, 0, 0, 0, 0
+    FROM public.conhecimento c
+    LEFT JOIN public.filial f ON f.grupo = c.grupo AND f.empresa = c.empresa AND f.codigo = c.filial
+    WHERE c.grupo = pgrupo AND c.empresa = pempresa
+      AND (coalesce(pfilial, 0) = 0 OR c.filial = pfilial)
+      AND (coalesce(punidade, 0) = 0 OR c.unidade = punidade)
+      AND (coalesce(ptipodocumento, 0) = 0 OR c.tipodocumento = ptipodocumento)
+      AND (coalesce(cardinality(pchavesacesso), 0) = 0 OR c.chaveacessocte = ANY (pchavesacesso))
+      AND (pdatainicial IS NULL OR coalesce(c.dtemissao, c.dtinc) >= pdatainicial::date)
+      AND (pdatafinal IS NULL OR coalesce(c.dtemissao, c.dtinc) < pdatafinal::date + 1)
+    ORDER BY coalesce(c.dtemissao, c.dtinc), c.filial, c.unidade, c.diferenciadornumero, c.serie, c.numero;
+$$ LANGUAGE sql STABLE;
+
+-- ixlanor.fnc_api_documento_custos(grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento):
+-- the costs of one freight document: the accounts payable whose origin document it is, each with its document type,
+-- supplier and its share of the document's freight (percsobrereceita) and of the document's costs (percsobredespesa)
+-- (DAL.Repositorio.Conhecimento.apiDocumentoCustos; job 26, ConsultaDocumentos → BLL.API.DadosEnvio.Lote.gerar).
+CREATE OR REPLACE FUNCTION ixlanor.fnc_api_documento_custos(pgrupo int4, pempresa int4, pfilial int4, punidade int4,
+    pdiferenciadornumero int4, pserie int4, pnumero int4, ptipodocumento int4)
+RETURNS TABLE (grupo int4, empresa int4, filial int4, unidade int4, diferenciadornumero int4, serie int4, numero int4,
+    dtinc timestamp, tipocusto int4, descricao text, valor numeric, tipooperacao text, identificacaolivrofiscal text,
+    numerosequenciadocumentoorigem text, filialdocumentoorigem int4, unidadedocumentoorigem int4,
+    cnpjcpfcodigofornecedor text, razaosocialfornecedor text, observacao text, sequencia int4,
+    percsobrereceita numeric, percsobredespesa numeric) AS $$
+    SELECT pgrupo, pempresa, pfilial, punidade, pdiferenciadornumero, pserie, pnumero,
+        coalesce(p.dtinc, p.dtemissaotitulo), coalesce(p.tipodocumento, 0), t.descricao::text, coalesce(p.valortitulo, 0),
+        'D', t.identificacaolivrofiscal::text,
+        p.numerosequenciadocumentoorigem::text, p.filialdocumentoorigem, p.unidadedocumentoorigem,
+        p.cnpjcpfcodigo::text, d.razaosocial::text, p.observacao, p.sequencia,
+        coalesce(round(coalesce(p.valortitulo, 0) * 100 / nullif(c.valortotalprestacao, 0), 2), 0),
+        coalesce(round(coalesce(p.valortitulo, 0) * 100 / nullif(sum(p.valortitulo) OVER (), 0), 2), 0)
+    FROM public.contaapagar p
+    LEFT JOIN public.tipodocumento t ON t.codigo = p.tipodocumento
+    LEFT JOIN public.cadastro d ON d.codigo = p.cnpjcpfcodigo
+    LEFT JOIN public.conhecimento c ON c.grupo = pgrupo AND c.empresa = pempresa AND c.filial = pfilial
+        AND c.unidade = punidade AND c.diferenciadornumero = pdiferenciadornumero AND c.serie = pserie AND c.numero = pnumero
+    WHERE p.grupodocumentoorigem = pgrupo AND p.empresadocumentoorigem = pempresa
+      AND p.filialdocumentoorigem = pfilial AND p.unidadedocumentoorigem = punidade
+      AND p.diferenciadornumerodocumentoorigem = pdiferenciadornumero AND p.seriedocumentoorigem = pserie
+      AND p.numerosequenciadocumentoorigem = pnumero AND coalesce(p.tipodocumentoorigem, 0) = coalesce(ptipodocumento, 0)
+    ORDER BY p.filial, p.unidade, p.sequencia;
+$$ LANGUAGE sql STABLE;
+
+-- Job 23 (JalriVan ExecutarGenerica, import of a stored EDI file): the date conversion the generic import falls back
+-- on, and the functions that process, per EDI type, the rows the generic import wrote for the imported files.
+--
+-- Tables: the schema has no bank-statement, direct-debit or EDI-link tables, so they are created here (as
+-- manutencao.sequencia is for fnc_sequence). The generic import (BLL.JalriVan.ArquivoEdi.geraInsert, importacaoedi
+-- with gerartabelaarquivoediimportado = 1) writes a public.arquivoedi_importado row per file and the file's rows into
+-- the arquivoedi_* tables its layout names (importacaoedi_quebra / importacaoedi_campo_tabela), each row with the
+-- file's id in idarquivoedi_importado. A file is pending while arquivoedi_importado.dtalt is null; the functions set
+-- dtalt when they have processed it.
+
+-- Rows of an IIBE (bank statement) file, as the generic import writes them.
+CREATE TABLE IF NOT EXISTS public.arquivoedi_extratobancario (
+    id int8 GENERATED BY DEFAULT AS IDENTITY NOT NULL,
+    idarquivoedi_importado int8 NOT NULL,
+    banco int4,
+    agencia text,
+    conta text,
+    dtlancamento timestamp,
+    historico text,
+    numerodocumento text,
+    valor numeric,
+    debitocredito text,
+    PRIMARY KEY (id)
+);
+
+-- Bank statement entries of a company (grupo, empresa), one per line of the imported statements.
+CREATE TABLE IF NOT EXISTS ixlanor.extratobancario (
+    id int8 GENERATED BY DEFAULT AS IDENTITY NOT NULL,
+    grupo int4 NOT NULL,
+    empresa int4 NOT NULL,
+    banco int4,
+    agencia text,
+    conta text,
+    dtlancamento timestamp NOT NULL,
+    historico text,
+    numerodocumento text,
+    valor numeric NOT NULL,
+    debitocredito text NOT NULL,
+    idarquivoedi_importado int8 NOT NULL,
+    codigousuario int4,
+    dtinc timestamp NOT NULL,
+    PRIMARY KEY (id)
+);
+
+-- Rows of a CNAB (authorised direct debit, DDA) file, as the generic import writes them.
+CREATE TABLE IF NOT EXISTS public.arquivoedi_debitodiretoautorizado (
+    id int8 GENERATED BY DEFAULT AS IDENTITY NOT NULL,
+    idarquivoedi_importado int8 NOT NULL,
+    cnpjcpfcodigocedente text,
+    nomecedente text,
+    numerotitulo text,
+    dtvencimento timestamp,
+    valortitulo numeric,
+    codigobarra text,
+    PRIMARY KEY (id)
+);
+
+-- Authorised direct debits (bills the banks registered against the company), each with the account payable of the
+-- same creditor, amount and due date when there is one (filial, unidade, sequencia of public.contaapagar).
+CREATE TABLE IF NOT EXISTS ixlanor.debitodiretoautorizado (
+    id int8 GENERATED BY DEFAULT AS IDENTITY NOT NULL,
+    grupo int4 NOT NULL,
+    empresa int4 NOT NULL,
+    cnpjcpfcodigocedente text NOT NULL,
+    nomecedente text,
+    numerotitulo text,
+    dtvencimento timestamp NOT NULL,
+    valortitulo numeric NOT NULL,
+    codigobarra text,
+    filialcontaapagar int4,
+    unidadecontaapagar int4,
+    sequenciacontaapagar int4,
+    idarquivoedi_importado int8 NOT NULL,
+    codigousuario int4,
+    dtinc timestamp NOT NULL,
+    PRIMARY KEY (id)
+);
+
+-- Rows of a VINNF (link between invoices) file: the access keys of the NF-e whose XML the inbound invoice takes.
+CREATE TABLE IF NOT EXISTS public.arquivoedi_vinculonotafiscal (
+    id int8 GENERATED BY DEFAULT AS IDENTITY NOT NULL,
+    idarquivoedi_importado int8 NOT NULL,
+    chaveacesso text,
+    PRIMARY KEY (id)
+);
+
+-- fnc_converte_data(data, mascara, tipocampo): the text of a date (tipocampo 4), time (5) or date and time (6) read
+-- by an EDI mask in the PostgreSQL/Oracle notation (DD, MM, MON, YYYY, HH24, MI, SS), as yyyy-MM-dd, HH:mm:ss or
+-- yyyy-MM-dd HH:mm:ss, which the caller turns into a DateTime (DAL.Repositorio.EdiTipoRegistroCampo.ConverteData;
+-- BLL.JalriVan.CarregaDadosGenerica when DateTime.ParseExact fails, e.g. masks with MON; jobs 23 and 44).
+CREATE OR REPLACE FUNCTION public.fnc_converte_data(pdata text, pmascara text, ptipocampo int4) RETURNS text AS $$
+    SELECT CASE WHEN nullif(trim(pdata), '') IS NULL THEN NULL
+        WHEN ptipocampo = 5 THEN to_char(to_timestamp(trim(pdata), pmascara), 'HH24:MI:SS')
+        WHEN ptipocampo = 4 THEN to_char(to_timestamp(trim(pdata), pmascara), 'YYYY-MM-DD')
+        ELSE to_char(to_timestamp(trim(pdata), pmascara), 'YYYY-MM-DD HH24:MI:SS') END;
+$$ LANGUAGE sql;
+
+-- ixlanor.fnc_extratobancario_processar_importacao_arquivoedi(usuario, id, idarquivoediimportado, parametrosadicionais):
+-- copies the rows of the pending IIBE files (those of file idarquivoediimportado and of the import layout
+-- importacaoedi id, all pending ones when null) from arquivoedi_extratobancario into ixlanor.extratobancario of the
+-- layout's company and marks the files processed; a file without rows, or with a row lacking date, amount or D/C,
+-- is counted as an error and none of its rows is copied. Returns one row: erro, mensagem, id (last entry written), the last file,
+-- files written, files with errors (DAL.Repositorio.ImportacaoEdi.extratoBancarioProcessarImportacaoArquivoEdi;
+-- job 23, BLL.ImportacaoEdi.chamaFuncaoImportacao, type IIBE).
+CREATE OR REPLACE FUNCTION ixlanor.fnc_extratobancario_processar_importacao_arquivoedi(pusuario int4, pid int8,
+    pidarquivoediimportado int8, pparametrosadicionais text)
+RETURNS TABLE (erro boolean, mensagem text, id int8, idarquivoediimportado int8, countarquivoinserido int4,
+    countarquivoerros int4, camposadicionais text) AS $$
+#variable_conflict use_column
+DECLARE
+    varquivo record;
+    vultimoid int8;
+    vultimoarquivo int8;
+    vinseridos int4 := 0;
+    verros int4 := 0;
+    vmensagens text := '';
+BEGIN
+    FOR varquivo IN
+        SELECT a.id, i.grupo, i.empresa,
+            (SELECT count(*) FROM public.arquivoedi_extratobancario x WHERE x.idarquivoedi_importado = a.id) AS linhas,
+            (SELECT count(*) FROM public.arquivoedi_extratobancario x WHERE x.idarquivoedi_importado = a.id
+                AND (x.dtlancamento IS NULL OR x.valor IS NULL OR upper(x.debitocredito) NOT IN ('C', 'D')
+                     OR x.debitocredito IS NULL)) AS invalidas
+        FROM public.arquivoedi_importado a
+        JOIN public.importacaoedi i ON i.id = a.idimportacaoedi
+        JOIN public.editipo t ON t.grupo = i.grupo AND t.empresa = i.empresa AND t.codigo = i.codigoeditipo
+        WHERE t.tipo = 'IIBE' AND a.dtalt IS NULL
+          AND (pidarquivoediimportado IS NULL OR a.id = pidarquivoediimportado)
+          AND (pid IS NULL OR i.id = pid)
+        ORDER BY a.id
+    LOOP
+        vultimoarquivo := varquivo.id;
+        IF varquivo.linhas = 0 OR varquivo.invalidas > 0 THEN
+            verros := verros + 1;
+            vmensagens := vmensagens || 'Arquivo ' || varquivo.id || ': ' || CASE WHEN varquivo.linhas = 0
+                THEN 'sem lançamentos.' ELSE varquivo.invalidas || ' lançamento(s) sem data, valor ou débito/crédito.' END
+                || ' ';
+            UPDATE public.arquivoedi_importado a SET dtalt = now() WHERE a.id = varquivo.id;
+            CONTINUE;
+        END IF;
+
+        INSERT INTO ixlanor.extratobancario (grupo, empresa, banco, agencia, conta, dtlancamento, historico,
+            numerodocumento, valor, debitocredito, idarquivoedi_importado, codigousuario, dtinc)
+        SELECT varquivo.grupo, varquivo.empresa, x.banco, x.agencia, x.conta, x.dtlancamento, x.historico,
+            x.numerodocumento, x.valor, upper(x.debitocredito), x.idarquivoedi_importado, pusuario, now()
+        FROM public.arquivoedi_extratobancario x
+        WHERE x.idarquivoedi_importado = varquivo.id
+        ORDER BY x.id;
+
+        SELECT max(e.id) INTO vultimoid FROM ixlanor.extratobancario e WHERE e.idarquivoedi_importado = varquivo.id;
+        UPDATE public.arquivoedi_importado a SET dtalt = now() WHERE a.id = varquivo.id;
+        vinseridos := vinseridos + 1;
+    END LOOP;
+
+    RETURN QUERY SELECT verros > 0,
+        CASE WHEN vinseridos + verros = 0 THEN 'Nenhum arquivo de extrato bancário pendente.'
+             ELSE rtrim(vinseridos || ' arquivo(s) de extrato bancário processado(s), ' || verros || ' com erro. '
+                  || vmensagens) END,
+        vultimoid, vultimoarquivo, vinseridos, verros, NULL::text;
+EXCEPTION WHEN OTHERS THEN
+    RETURN QUERY SELECT true, 'Erro ao processar o extrato bancário: ' || SQLERRM, NULL::int8, vultimoarquivo,
+        0, 1, NULL::text;
+END;
+$$ LANGUAGE plpgsql;
+
+-- ixlanor.fnc_debitodiretoautorizado_processar_importacao_arquivoedi(usuario, id, idarquivoediimportado,
+-- parametrosadicionais): copies the rows of the pending CNAB files (file idarquivoediimportado, layout importacaoedi
+-- id, all pending ones when null) from arquivoedi_debitodiretoautorizado into ixlanor.debitodiretoautorizado of the
+-- layout's company, each with the open account payable (no payment date) of the same creditor, amount and due date,
+-- and marks the files processed; a file without rows, or with a row lacking creditor, due date or amount, is counted
+-- as an error and none of its rows is copied. Returns one row as the bank-statement function
+-- (DAL.Repositorio.ImportacaoEdi.debitoDiretoAutorizadoProcessarImportacaoArquivoEdi; job 23, type CNAB).
+CREATE OR REPLACE FUNCTION ixlanor.fnc_debitodiretoautorizado_processar_importacao_arquivoedi(pusuario int4, pid int8,
+    pidarquivoediimportado int8, pparametrosadicionais text)
+RETURNS TABLE (erro boolean, mensagem text, id int8, idarquivoediimportado int8, countarquivoinserido int4,
+    countarquivoerros int4, camposadicionais text) AS $$
+#variable_conflict use_column
+DECLARE
+    varquivo record;
+    vultimoid int8;
+    vultimoarquivo int8;
+    vinseridos int4 := 0;
+    verros int4 := 0;
+    vmensagens text := '';
+BEGIN
+    FOR varquivo IN
+        SELECT a.id, i.grupo, i.empresa,
+            (SELECT count(*) FROM public.arquivoedi_debitodiretoautorizado x WHERE x.idarquivoedi_importado = a.id) AS linhas,
+            (SELECT count(*) FROM public.arquivoedi_debitodiretoautorizado x WHERE x.idarquivoedi_importado = a.id
+                AND (x.cnpjcpfcodigocedente IS NULL OR x.dtvencimento IS NULL OR x.valortitulo IS NULL)) AS invalidas
+        FROM public.arquivoedi_importado a
+        JOIN public.importacaoedi i ON i.id = a.idimportacaoedi
+        JOIN public.editipo t ON t.grupo = i.grupo AND t.empresa = i.empresa AND t.codigo = i.codigoeditipo
+        WHERE t.tipo = 'CNAB' AND a.dtalt IS NULL
+          AND (pidarquivoediimportado IS NULL OR a.id = pidarquivoediimportado)
+          AND (pid IS NULL OR i.id = pid)
+        ORDER BY a.id
+    LOOP
+        vultimoarquivo := varquivo.id;
+        IF varquivo.linhas = 0 OR varquivo.invalidas > 0 THEN
+            verros := verros + 1;
+            vmensagens := vmensagens || 'Arquivo ' || varquivo.id || ': ' || CASE WHEN varquivo.linhas = 0
+                THEN 'sem títulos.' ELSE varquivo.invalidas || ' título(s) sem cedente, vencimento ou valor.' END || ' ';
+            UPDATE public.arquivoedi_importado a SET dtalt = now() WHERE a.id = varquivo.id;
+            CONTINUE;
+        END IF;
+
+        INSERT INTO ixlanor.debitodiretoautorizado (grupo, empresa, cnpjcpfcodigocedente, nomecedente, numerotitulo,
+            dtvencimento, valortitulo, codigobarra, filialcontaapagar, unidadecontaapagar, sequenciacontaapagar,
+            idarquivoedi_importado, codigousuario, dtinc)
+        SELECT varquivo.grupo, varquivo.empresa, x.cnpjcpfcodigocedente, x.nomecedente, x.numerotitulo, x.dtvencimento,
+            x.valortitulo, x.codigobarra, c.filial, c.unidade, c.sequencia, x.idarquivoedi_importado, pusuario, now()
+        FROM public.arquivoedi_debitodiretoautorizado x
+        LEFT JOIN LATERAL (
+            SELECT p.filial, p.unidade, p.sequencia FROM public.contaapagar p
+            WHERE p.grupo = varquivo.grupo AND p.empresa = varquivo.empresa
+              AND p.cnpjcpfcodigo = x.cnpjcpfcodigocedente AND p.dtpagamento IS NULL
+              AND p.dtvencimento::date = x.dtvencimento::date AND p.valortitulo = x.valortitulo
+            ORDER BY p.filial, p.unidade, p.sequencia LIMIT 1) c ON true
+        WHERE x.idarquivoedi_importado = varquivo.id
+        ORDER BY x.id;
+
+        SELECT max(d.id) INTO vultimoid FROM ixlanor.debitodiretoautorizado d WHERE d.idarquivoedi_importado = varquivo.id;
+        UPDATE public.arquivoedi_importado a SET dtalt = now() WHERE a.id = varquivo.id;
+        vinseridos := vinseridos + 1;
+    END LOOP;
+
+    RETURN QUERY SELECT verros > 0,
+        CASE WHEN vinseridos + verros = 0 THEN 'Nenhum arquivo de débito direto autorizado pendente.'
+             ELSE rtrim(vinseridos || ' arquivo(s) de débito direto autorizado processado(s), ' || verros || ' com erro. '
+                  || vmensagens) END,
+        vultimoid, vultimoarquivo, vinseridos, verros, NULL::text;
+EXCEPTION WHEN OTHERS THEN
+    RETURN QUERY SELECT true, 'Erro ao processar o débito direto autorizado: ' || SQLERRM, NULL::int8, vultimoarquivo,
+        0, 1, NULL::text;
+END;
+$$ LANGUAGE plpgsql;
+
+-- ixlanor.fnc_xmlemissaonotafiscalentrada_processar_vinculoedi(usuario, idarquivoedi, tipooperacao,
+-- parametrosadicionais): links each access key of the pending VINNF files (file idarquivoedi, all pending ones when
+-- null) to its inbound invoice: the notafiscalentrada of the layout's company whose emitter, series and number the
+-- 44-digit key carries takes the key (chaveacessonfe) and utilizadoxml = 1 when the NF-e XML of that key is stored
+-- (public.xmldocumentoeletronico); tipooperacao 1 (or null) links, other values are refused. The files are marked
+-- processed. Returns a row per key (erro when the key, the invoice or the XML is missing; errors first), or one row
+-- when nothing is pending (DAL.Repositorio.ImportacaoEdi.xmlEmissaoNotaFiscalEntradaProcessarVinculoEdi; job 23,
+-- type VINNF).
+CREATE OR REPLACE FUNCTION ixlanor.fnc_xmlemissaonotafiscalentrada_processar_vinculoedi(pusuario int4, pidarquivoedi int8,
+    ptipooperacao int4, pparametrosadicionais text)
+RETURNS TABLE (erro boolean, abortar boolean, mensagem text, grupo int4, empresa int4, filial int4, unidade int4,
+    diferenciadornumero int4, serie int4, numero int4, chaveacesso text, camposadicionais text) AS $$
+#variable_conflict use_column
+DECLARE
+    varquivos int8[];
+BEGIN
+    IF coalesce(ptipooperacao, 1) <> 1 THEN
+        RETURN QUERY SELECT true, true, 'Tipo de operação ' || ptipooperacao || ' não tratado no vínculo de notas.',
+            NULL::int4, NULL::int4, NULL::int4, NULL::int4, NULL::int4, NULL::int4, NULL::int4, NULL::text, NULL::text;
+        RETURN;
+    END IF;
+
+    SELECT array_agg(a.id) INTO varquivos
+    FROM public.arquivoedi_importado a
+    JOIN public.importacaoedi i ON i.id = a.idimportacaoedi
+    JOIN public.editipo t ON t.grupo = i.grupo AND t.empresa = i.empresa AND t.codigo = i.codigoeditipo
+    WHERE t.tipo = 'VINNF' AND a.dtalt IS NULL AND (pidarquivoedi IS NULL OR a.id = pidarquivoedi);
+
+    IF varquivos IS NULL THEN
+        RETURN QUERY SELECT false, false, 'Nenhum arquivo de vínculo entre notas pendente.',
+            NULL::int4, NULL::int4, NULL::int4, NULL::int4, NULL::int4, NULL::int4, NULL::int4, NULL::text, NULL::text;
+        RETURN;
+    END IF;
+
+    RETURN QUERY
+    WITH chaves AS (
+        SELECT i.grupo, i.empresa, trim(x.chaveacesso) AS chave
+        FROM public.arquivoedi_vinculonotafiscal x
+        JOIN public.arquivoedi_importado a ON a.id = x.idarquivoedi_importado
+        JOIN public.importacaoedi i ON i.id = a.idimportacaoedi
+        WHERE x.idarquivoedi_importado = ANY (varquivos)
+    ), notas AS (
+        SELECT c.grupo, c.empresa, c.chave, n.cnpjcpfcodigo, n.dtemissao, n.filial, n.unidade, n.serie, n.numero,
+            EXISTS (SELECT 1 FROM public.xmldocumentoeletronico d
+                    WHERE d.grupo = c.grupo AND d.empresa = c.empresa AND d.chaveacesso = c.chave) AS temxml
+        FROM chaves c
+        LEFT JOIN public.notafiscalentrada n ON c.chave ~ '^[0-9]{44}$'
+            AND n.grupo = c.grupo AND n.empresa = c.empresa AND n.cnpjcpfcodigo = substr(c.chave, 7, 14)
+            AND n.serie = substr(c.chave, 23, 3)::int4 AND n.numero = substr(c.chave, 26, 9)::int4
+    ), vinculadas AS (
+        UPDATE public.notafiscalentrada n SET chaveacessonfe = v.chave, utilizadoxml = 1, dtalt = now(),
+            codigousuario = coalesce(pusuario, n.codigousuario)
+        FROM notas v
+        WHERE v.temxml AND n.grupo = v.grupo AND n.empresa = v.empresa AND n.cnpjcpfcodigo = v.cnpjcpfcodigo
+          AND n.dtemissao = v.dtemissao AND n.serie = v.serie AND n.numero = v.numero
+        RETURNING n.grupo, n.empresa, n.cnpjcpfcodigo, n.dtemissao, n.serie, n.numero
+    ), processados AS (
+        UPDATE public.arquivoedi_importado a SET dtalt = now() WHERE a.id = ANY (varquivos) RETURNING a.id
+    )
+    SELECT v.numero IS NULL OR NOT v.temxml, false,
+        CASE WHEN v.chave IS NULL OR v.chave !~ '^[0-9]{44}$' THEN 'Chave de acesso inválida: ' || coalesce(v.chave, '(vazia)')
+             WHEN v.numero IS NULL THEN 'Nota fiscal de entrada da chave ' || v.chave || ' não encontrada.'
+             WHEN NOT v.temxml THEN 'XML da chave ' || v.chave || ' não encontrado.'
+             ELSE 'Nota fiscal de entrada vinculada ao XML.' END,
+        v.grupo, v.empresa, v.filial, v.unidade, NULL::int4, v.serie, v.numero, v.chave,
+        (SELECT count(*) FROM processados)::text || ' arquivo(s) processado(s)'
+    FROM notas v
+    ORDER BY 1 DESC, v.chave;
+END;
+$$ LANGUAGE plpgsql;

@@ -15,15 +15,6 @@ namespace Backend.Tests
             Banco.Executar("UPDATE manutencao.gerenciamentoservico_parametro SET valorparametro = @p1 WHERE codigoservico = 33 AND nomeparametro = @p0", nome, valor);
         }
 
-        private static string NovoToken()
-        {
-            var numero = new Random().Next(10000, 99999);
-            var cnpj = "888" + numero + "000199";
-            var token = Util.Token.gerar(cnpj);
-            Banco.EmpresaComToken(numero, cnpj, token);
-            return token;
-        }
-
         [Fact]
         public void Registra_o_servico_33_e_seus_parametros_na_primeira_chamada()
         {
@@ -64,7 +55,7 @@ namespace Backend.Tests
         public void Depois_de_um_cliente_SOAP_os_parametros_continuam_lidos_do_banco()
         {
             Servidor.Chamar("GET", Servidor.SolreZo + "Interno.svc/GetCertificados");
-            var token = NovoToken();
+            var token = Banco.NovoToken();
             Parametro("ApiDocumento", "TRUE");
             try
             {
@@ -82,7 +73,7 @@ namespace Backend.Tests
         public void ReceberAssociacaoColeta_so_passa_com_o_token_Bearer_valido()
         {
             var url = Servidor.SolreZo + "IntegracaoEvneRa.svc/ReceberAssociacaoColeta";
-            var token = NovoToken();
+            var token = Banco.NovoToken();
             Assert.Equal(403, Servidor.Chamar("POST", url, "{}").Status);
             Assert.Equal(403, Servidor.Chamar("POST", url, "{}", autorizacao: "Bearer x" + token).Status);
             Assert.Equal(200, Servidor.Chamar("POST", url, "{}", autorizacao: "Bearer " + token).Status);

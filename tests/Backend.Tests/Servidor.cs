@@ -4,6 +4,9 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 
+// the tests share one host and the service parameters in the database (validarlogin, ApiDocumento): one at a time
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Backend.Tests
 {
     /// <summary>The SolreZo web app served by the host, once for all tests, as the README's start command serves it.</summary>
