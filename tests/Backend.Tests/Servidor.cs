@@ -14,9 +14,11 @@ namespace Backend.Tests
     {
         private static readonly Lazy<string> solreZo = new Lazy<string>(() => Abrir("003_SolreZo"));
         private static readonly Lazy<string> obroMex = new Lazy<string>(() => Abrir("002_ObroMex"));
+        private static readonly Lazy<string> ediws = new Lazy<string>(() => Abrir("stubs/EDIWS"));
 
         public static string SolreZo { get { return solreZo.Value; } }
         public static string ObroMex { get { return obroMex.Value; } }
+        public static string EDIWS { get { return ediws.Value; } }
 
         private static string Abrir(string pasta)
         {

@@ -16,7 +16,7 @@ namespace SolreZo
 
         public RetornoWSDrateVio EnviarPagamentoAvulso(string grupo, string empresa, string sequenciaPEF)
         {
-            return new ObroMex.EDIWS.PEF.ContratoFrete().EnviarContratoFrete(int.Parse(grupo), int.Parse(empresa), long.Parse(sequenciaPEF));
+            return new ObroMex.EDIWS.PEF.ContratoFrete().EnviarPagamentoAvulso(int.Parse(grupo), int.Parse(empresa), long.Parse(sequenciaPEF));
         }
 
 

@@ -25,5 +25,9 @@ namespace ObroMex.GNRE {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="DrateVio")]
     public partial class RetornoWSDrateVio {
+        // what the SolreZo client reads of the answer; names as the EFD-Reinf lot answer (guess: no WSDL in the repo)
+        public bool sucesso { get; set; }
+
+        public string mensagem { get; set; }
     }
 }

@@ -251,9 +251,17 @@ namespace ObroMex.PEFWS {
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="DrateVio")]
     public partial class RetornoWSRoterizacao {
+        // what the SolreZo client reads of the answer; names as IntegracaoValePedagio's RetornoWSTag (guess: no WSDL in the repo)
+        public bool Erro { get; set; }
+
+        public string MensagemCompleta { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="DrateVio")]
     public partial class RetornoWSTag {
+        // as IntegracaoValePedagio's RetornoWSTag
+        public bool Erro { get; set; }
+
+        public string MensagemCompleta { get; set; }
     }
 }
