@@ -1,5 +1,6 @@
 // Stand-in for IIS (not to be had here): runs each web-app folder given on the command line
-// (its bin/, web.config and .svc or .asmx markup) in an ASP.NET application domain configured by its web.config, on 127.0.0.1.
+// (its bin/, web.config and .svc markup, or an ASP.NET app of .asmx services or handlers) in an ASP.NET application
+// domain configured by its web.config, on 127.0.0.1.
 // Usage: mono Host.exe <web-app folder> <port> [<web-app folder> <port> ...]
 using System;
 using System.IO;
@@ -32,14 +33,14 @@ namespace Host
             var copia = Path.Combine(pasta, "bin", Path.GetFileName(assembly));
             if (!File.Exists(copia) || File.GetLastWriteTimeUtc(copia) < File.GetLastWriteTimeUtc(assembly))
                 File.Copy(assembly, copia, true);
-            if (Directory.GetFiles(pasta, "*.asmx").Length > 0)
+            if (Directory.GetFiles(pasta, "*.svc").Length == 0)
             {
                 var asmx = (AplicacaoAsmx)System.Web.Hosting.ApplicationHost.CreateApplicationHost(typeof(AplicacaoAsmx), "/", pasta);
                 asmx.Abrir(porta);
                 var enderecos = new System.Collections.Generic.List<string>();
                 foreach (var arquivo in Directory.GetFiles(pasta, "*.asmx"))
                     enderecos.Add(string.Format("http://127.0.0.1:{0}/{1}", porta, Path.GetFileName(arquivo)));
-                return enderecos.ToArray();
+                return enderecos.Count > 0 ? enderecos.ToArray() : new[] { string.Format("http://127.0.0.1:{0}/", porta) };
             }
             var aplicacao = (AplicacaoWeb)System.Web.Hosting.ApplicationHost.CreateApplicationHost(typeof(AplicacaoWeb), "/", pasta);
             return aplicacao.Abrir(pasta, porta);
