@@ -20,6 +20,22 @@ namespace Backend.Tests
         public static string ObroMex { get { return obroMex.Value; } }
         public static string EDIWS { get { return ediws.Value; } }
 
+        private static readonly System.Collections.Generic.Dictionary<string, string> servidos = new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>A stand-in of an outside server, served once for all tests on the port its setting names.</summary>
+        public static string Servir(string pasta, int porta)
+        {
+            lock (servidos)
+            {
+                if (!servidos.ContainsKey(pasta))
+                {
+                    Host.Programa.Iniciar(Path.Combine(Raiz(), pasta), porta);
+                    servidos[pasta] = "http://127.0.0.1:" + porta + "/";
+                }
+                return servidos[pasta];
+            }
+        }
+
         private static string Abrir(string pasta)
         {
             var porta = PortaLivre();
