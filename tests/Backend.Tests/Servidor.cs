@@ -51,6 +51,21 @@ namespace Backend.Tests
             return pasta;
         }
 
+        /// <summary>Runs one pass of a BLL process as the README says (mono 006_Servicos/bin/Servicos.exe processo); returns its exit code.</summary>
+        public static int Processo(string processo)
+        {
+            var inicio = new System.Diagnostics.ProcessStartInfo("mono", "bin/Servicos.exe " + processo)
+            {
+                WorkingDirectory = Path.Combine(Raiz(), "006_Servicos"),
+                UseShellExecute = false
+            };
+            using (var programa = System.Diagnostics.Process.Start(inicio))
+            {
+                programa.WaitForExit();
+                return programa.ExitCode;
+            }
+        }
+
         private static int PortaLivre()
         {
             var escuta = new TcpListener(IPAddress.Loopback, 0);
