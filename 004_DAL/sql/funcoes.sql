@@ -1,7 +1,9 @@
 -- PostgreSQL functions the DAL calls by name, written from their callers. Loaded idempotently by scripts/banco.sh.
 
 -- fnc_sequence(tabela, grupo, empresa, filial, unidade, tipodocumento, complemento): the next number of a
--- sequence kept per table and per the keys given (Funcao DAL.Repositorio.FuncaoSchema.Sequence).
+-- sequence kept per table and per the keys given (Funcao DAL.Repositorio.FuncaoSchema.Sequence). A name of a table
+-- whose key is an identity column ("arquivo.configuracaoarmazenamento", or "arquivo.arquivobinario_id" with the
+-- column) takes that column's own sequence, which the rows inserted without a number draw from too.
 CREATE TABLE IF NOT EXISTS manutencao.sequencia (
     tabela text NOT NULL,
     grupo int4 NOT NULL,
@@ -16,12 +18,24 @@ CREATE TABLE IF NOT EXISTS manutencao.sequencia (
 
 CREATE OR REPLACE FUNCTION public.fnc_sequence(ptabela text, pgrupo int4, pempresa int4, pfilial int4,
     punidade int4, ptipodocumento int4, pcomplemento text) RETURNS int4 AS $$
+DECLARE
+    videntidade text;
+    vultimo int4;
+BEGIN
+    SELECT pg_get_serial_sequence(c.table_schema || '.' || c.table_name, c.column_name) INTO videntidade
+    FROM information_schema.columns c
+    WHERE c.is_identity = 'YES' AND ptabela IN (c.table_schema || '.' || c.table_name, c.table_schema || '.' || c.table_name || '_' || c.column_name)
+    LIMIT 1;
+    IF videntidade IS NOT NULL THEN
+        RETURN nextval(videntidade);
+    END IF;
     INSERT INTO manutencao.sequencia AS s VALUES (coalesce(ptabela, ''), coalesce(pgrupo, 0), coalesce(pempresa, 0),
         coalesce(pfilial, 0), coalesce(punidade, 0), coalesce(ptipodocumento, 0), coalesce(pcomplemento, ''), 1)
     ON CONFLICT (tabela, grupo, empresa, filial, unidade, tipodocumento, complemento)
     DO UPDATE SET ultimo = s.ultimo + 1
-    RETURNING ultimo;
-$$ LANGUAGE sql;
+    RETURNING ultimo INTO vultimo;
+    RETURN vultimo;
+END $$ LANGUAGE plpgsql;
 
 -- arquivo.fnc_buscadocumentodownload(identificadordownload): the files of the export that the pre-export pack with
 -- this download identifier produced (DAL.Repositorio.FuncaoSchema.BuscaDocumentodownload; job 1, ExportaArquivo).
