@@ -146,7 +146,7 @@ namespace SolreZo
             Localizacao result = null;
             try
             {
-                result = new BuscarCadastro(0, 0).Localizacao(int.Parse(grupo), int.Parse(empresa), decimal.Parse(latitude.ToString().Replace(".", ",")), decimal.Parse(longitude.ToString().Replace(".", ",")), enderecoConsulta, componentesConsulta);
+                result = new BuscarCadastro(0, 0).Localizacao(int.Parse(grupo), int.Parse(empresa), decimal.Parse(latitude.ToString().Replace(".", ","), new System.Globalization.CultureInfo("pt-BR")), decimal.Parse(longitude.ToString().Replace(".", ","), new System.Globalization.CultureInfo("pt-BR")), enderecoConsulta, componentesConsulta);
             }
             catch (Exception e)
             {

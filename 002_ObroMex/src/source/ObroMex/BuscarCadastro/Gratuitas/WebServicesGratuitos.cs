@@ -25,12 +25,18 @@ namespace ObroMex.BuscarCadastro.Gratuitas
     public class WebServicesGratuitos : IBuscarCadastro
     {
         string cUrlViaCEP = "https://viacep.com.br/";
+        string cUrlReceitaWS = "https://www.receitaws.com.br";
 
         public WebServicesGratuitos(Model.EmpresaConfiguracao empresaConfiguracao)
         {
             try
             {
                 cUrlViaCEP = ConfigurationManager.AppSettings["URLVIACEP"].ToString();
+            }
+            catch { }
+            try
+            {
+                cUrlReceitaWS = ConfigurationManager.AppSettings["URLRECEITAWS"].ToString();
             }
             catch { }
         }
@@ -44,7 +50,7 @@ namespace ObroMex.BuscarCadastro.Gratuitas
             XElement xElementAux = null;
 
             retornoApi.erro = false;
-            string[] addressArray = pAdressConsulta.Split(',');
+            string[] addressArray = (pAdressConsulta ?? "").Split(',');
 
             try
             {
@@ -303,7 +309,7 @@ namespace ObroMex.BuscarCadastro.Gratuitas
         {
 
             // Criar estancia do API Rest
-            var restClient = new BLL.Service.ElleRex.RestCliente("https://www.receitaws.com.br", BLL.Service.ElleRex.HttpVerb.GET, "application/json", "/v1/cnpj/{CNPJCPFCODIGO}/");
+            var restClient = new BLL.Service.ElleRex.RestCliente(cUrlReceitaWS, BLL.Service.ElleRex.HttpVerb.GET, "application/json", "/v1/cnpj/{CNPJCPFCODIGO}/");
 
             // Parametros da API
             restClient.parametros.Add(new BLL.Service.ElleRex.RestParametro("CNPJCPFCODIGO", cnpjCpfCodigo, BLL.Service.ElleRex.TipoParametro.UrlSegment));
