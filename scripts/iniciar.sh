@@ -2,6 +2,8 @@
 # Starts the back end as IIS did: builds it, then serves SolreZo's WCF services, ObroMex's ASMX services and the
 # stand-in of the maker's EDIWS app (stubs/EDIWS) on 127.0.0.1.
 # Usage: scripts/iniciar.sh [SolreZo port] [ObroMex port] [EDIWS port]   (defaults 8080, 8081 and 8082)
+# The stand-ins of SIM Consultas (stubs/SimConsultas) and of ReceitaWS, ViaCEP and Google (stubs/WebServicesGratuitos)
+# are served on the fixed ports 8083 and 8084 that 003_SolreZo/web.config and the example rows name.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/instalar.sh
@@ -12,4 +14,4 @@ PGPASSWORD=backend psql -h 127.0.0.1 -U backend -d backend -q -c "INSERT INTO ma
   VALUES (33, 'URLEDIWS', 'URL do EDIWS', 1, 'http://127.0.0.1:${3:-8082}', 1, 0) ON CONFLICT (codigoservico, nomeparametro)
   DO UPDATE SET valorparametro = EXCLUDED.valorparametro WHERE coalesce(gerenciamentoservico_parametro.valorparametro, '') = ''"
 dotnet build Backend.slnx -nologo -v:q
-exec mono stubs/Host/bin/Debug/Host.exe 003_SolreZo "${1:-8080}" 002_ObroMex "${2:-8081}" stubs/EDIWS "${3:-8082}"
+exec mono stubs/Host/bin/Debug/Host.exe 003_SolreZo "${1:-8080}" 002_ObroMex "${2:-8081}" stubs/EDIWS "${3:-8082}" stubs/SimConsultas 8083 stubs/WebServicesGratuitos 8084
