@@ -48,7 +48,7 @@ namespace Model.Arquivo
 
         public object[] key()
         {
-            object[] retorno = new object[2];
+            object[] retorno = new object[1];
             retorno.SetValue(id, 0);
             return retorno;
         }

@@ -52,7 +52,7 @@ namespace DAL.Repositorio.Arquivo
             int retorno = int.MinValue;
             try
             {
-                retorno = this.executaFuncao<int>(new FuncaoSchema.Sequence("arquivo.arquivobinario_id")).FirstOrDefault();
+                retorno = this.executaSQL<int>("SELECT nextval(pg_get_serial_sequence('arquivo.arquivobinario', 'id'))::int4").FirstOrDefault();
             }
             catch (Exception ex)
             {
