@@ -59,8 +59,8 @@ namespace BLL
 			try
 			{
 				DAL.Repositorio.EdiAutomatico ediAutomatico = new DAL.Repositorio.EdiAutomatico();
-				ediAutomatico.get(ediAutomaticoLogAtualiza.grupo, ediAutomaticoLogAtualiza.empresa, ediAutomaticoLogAtualiza.sequencia);
-				ediAutomaticoLogAtualiza = ediAutomaticoLog.get(ediAutomaticoLogAtualiza.grupo, ediAutomaticoLogAtualiza.empresa, ediAutomaticoLogAtualiza.sequencia, ediAutomaticoLogAtualiza.sequenciaProgramacao);
+				ediAutomatico.get(ediAutomaticoLogAtualiza.grupo, ediAutomaticoLogAtualiza.empresa, ediAutomaticoLogAtualiza.sequencia_id);
+				ediAutomaticoLogAtualiza = ediAutomaticoLog.get(ediAutomaticoLogAtualiza.grupo, ediAutomaticoLogAtualiza.empresa, ediAutomaticoLogAtualiza.sequencia_id, ediAutomaticoLogAtualiza.sequenciaLog);
 				if (ediAutomaticoLogAtualiza.situacaoArquivo == SituacaoArquivoEdiAutomatico.EmProcessamento)
 				{
 					String stringMensagem = String.Format("Procedimento em processamento. {0}", ediAutomaticoLogAtualiza.keyToString());
