@@ -563,3 +563,143 @@ BEGIN
     ORDER BY 1 DESC, v.chave;
 END;
 $$ LANGUAGE plpgsql;
+
+-- Issue 16, importacaoedi and ediautomatico: the functions of the scheduled EDI import (Servicos.exe importacaoedi: the
+-- importers BLL.JalriVan.Comprovante and CTF, then CTF.processa) and of the automatic EDI (Servicos.exe ediautomatico).
+
+-- ixlanor.fnc_documento_notafiscal_processar_comprovantedigital(acao, usuario, tipodocumento, grupo, empresa, filial,
+-- unidade, diferenciadornumero, serie, numero, numeronotafiscal, sequencianotafiscal, emissor, dtemissao,
+-- parametrosadicionais): the delivery proof of a freight document (conhecimento) arrived; acao 'A' stamps its delivery
+-- date (dtentrega, kept when already given) and its change; erro when the document does not exist or acao is another
+-- (DAL.Repositorio.Arquivo.ArquivoBinario.AtualizaDtComprovanteDigital; job 44, BLL.JalriVan.Comprovante.importa).
+CREATE OR REPLACE FUNCTION ixlanor.fnc_documento_notafiscal_processar_comprovantedigital(pacao text, pusuario int4,
+    ptipodocumento int4, pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadornumero int4, pserie int4,
+    pnumero int4, pnumeronotafiscal int4, psequencianotafiscal int4, pemissor text, pdtemissao timestamp,
+    pparametrosadicionais text)
+RETURNS TABLE (erro boolean, mensagem text, grupo int4, empresa int4, filial int4, unidade int4, diferenciadornumero int4,
+    serie int4, numero int4, sequencianotafiscal int4, numeronotafiscal int4, camposadicionais text) AS $$
+    WITH atualizado AS (
+        UPDATE public.conhecimento c SET dtentrega = coalesce(c.dtentrega, now()), dtalt = now(),
+            codigousuario = coalesce(pusuario, c.codigousuario)
+        WHERE pacao = 'A' AND c.grupo = pgrupo AND c.empresa = pempresa AND c.filial = pfilial AND c.unidade = punidade
+          AND c.diferenciadornumero = pdiferenciadornumero AND c.serie = pserie AND c.numero = pnumero
+        RETURNING c.grupo, c.empresa, c.filial, c.unidade, c.diferenciadornumero, c.serie, c.numero
+    )
+    SELECT a.numero IS NULL,
+        CASE WHEN pacao IS DISTINCT FROM 'A' THEN 'Ação ' || coalesce(pacao, '(vazia)') || ' não tratada.'
+             WHEN a.numero IS NULL THEN format('Documento %s-%s-%s-%s-%s-%s-%s não encontrado.', pgrupo, pempresa, pfilial,
+                 punidade, pdiferenciadornumero, pserie, pnumero)
+             ELSE 'Data do comprovante digital atualizada.' END,
+        a.grupo, a.empresa, a.filial, a.unidade, a.diferenciadornumero, a.serie, a.numero, psequencianotafiscal,
+        pnumeronotafiscal, pparametrosadicionais
+    FROM (SELECT 1) p LEFT JOIN atualizado a ON true;
+$$ LANGUAGE sql;
+
+-- fnc_manifesto_buscaultimo_veiculo(grupo, empresa, filial, unidade, veiculo, periodo, grupo, empresa, filial,
+-- unidade, diferenciadornumero and numero of a chartering): the vehicle's last manifest (public.manifesto, not
+-- cancelled) issued up to the period's date, of the company and, when given, of the chartering, with its route
+-- (trajeto); no row when there is none (DAL.Repositorio.Trajeto.buscaUltimoVeiculo; job 44, BLL.JalriVan.CTF.importa:
+-- the cost centre of the route).
+CREATE OR REPLACE FUNCTION public.fnc_manifesto_buscaultimo_veiculo(pgrupo int4, pempresa int4, pfilial int4,
+    punidade int4, pveiculo text, pperiodo timestamp, pgrupoafretamento int4, pempresaafretamento int4,
+    pfilialafretamento int4, punidadeafretamento int4, pdiferenciadornumeroafretamento int4, pnumeroafretamento int4)
+RETURNS TABLE (grupo int4, empresa int4, filial int4, unidade int4, diferenciadornumero int4, serie int4, numero int4,
+    trajeto int4) AS $$
+    SELECT m.grupo, m.empresa, m.filial, m.unidade, m.diferenciadornumero, m.serie, m.numero, m.trajeto
+    FROM public.manifesto m
+    WHERE m.grupo = pgrupo AND m.empresa = pempresa AND m.veiculo = pveiculo AND m.dtcancelamento IS NULL
+      AND m.dtemissao < pperiodo::date + 1
+      AND (pfilialafretamento IS NULL OR m.filialafretamento = pfilialafretamento)
+      AND (punidadeafretamento IS NULL OR m.unidadeafretamento = punidadeafretamento)
+      AND (pdiferenciadornumeroafretamento IS NULL OR m.diferenciadornumeroafretamento = pdiferenciadornumeroafretamento)
+      AND (pnumeroafretamento IS NULL OR m.numeroafretamento = pnumeroafretamento)
+    ORDER BY m.dtemissao DESC, m.numero DESC
+    LIMIT 1;
+$$ LANGUAGE sql;
+
+-- fnc_ixlanor_processa_notafiscalsimples_ctf(id, sequenciaprogramacao): turns a pending pre-invoice that the CTF import
+-- wrote (public.pre_notafiscalsimples status 1, with its items) into a simplified inbound invoice
+-- (public.notafiscalsimples, next sequencia of its company keys, and its items) and marks the pre-invoice processed
+-- (status 2, dtprocessado); returns the outcome (DAL.Repositorio.PreNotaFiscalSimples.fncProcessaNotaSimples; job 44,
+-- BLL.JalriVan.CTF.processa). Flags of the invoice that the pre-invoice does not carry are 2 (no), an EDI toll 1.
+CREATE OR REPLACE FUNCTION public.fnc_ixlanor_processa_notafiscalsimples_ctf(pid int4, psequenciaprogramacao int4)
+RETURNS text AS $$
+DECLARE
+    p public.pre_notafiscalsimples;
+    vsequencia int4;
+BEGIN
+    SELECT * INTO p FROM public.pre_notafiscalsimples WHERE id = pid AND status = 1 FOR UPDATE;
+    IF NOT FOUND THEN
+        RETURN 'Pré-nota fiscal simples ' || pid || ' não encontrada ou já processada.';
+    END IF;
+    SELECT coalesce(max(n.sequencia), 0) + 1 INTO vsequencia FROM public.notafiscalsimples n
+    WHERE n.grupo = p.grupo AND n.empresa = p.empresa AND n.filial = p.filial AND n.unidade = p.unidade
+      AND n.diferenciadorsequencia = p.diferenciadorsequencia;
+    INSERT INTO public.notafiscalsimples (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, dtemissao,
+        dtentrada, dtinc, codigousuario, semaforo, tipodocumento, fornecedor, numero, veiculo, cnpjcpfcodigoveiculo,
+        empresalocado, filiallocado, unidadelocado, tipofrota, motorista, quantidadetotalcombustivel, moedautilizada,
+        valortotal, valordesconto, valorapagar, condicaopagamento, cavalo, formapagamento, marcador, marcadoranterior,
+        custoveiculo, serasubstituidanotafiscalentrada, filialproprietaria, usuarioemissor, gerarparcela,
+        marcadorrefrigeracao, tipoinclusao, atividadeveiculo, tiponotafiscal, informarequipamentorefrigeracaoitem,
+        equipamentorefrigeracao, formapagamento1, pedagioimportadoedi, tanquecheio, encerramentomedia,
+        vincularnotafiscalentrada, contabilizacaobackground)
+    VALUES (p.grupo, p.empresa, p.filial, p.unidade, p.diferenciadorsequencia, vsequencia, p.dtemissao,
+        coalesce(p.dtentrada, now()), now(), p.codigousuario, 0, p.tipodocumento, p.fornecedor, p.numero, p.veiculo,
+        p.cnpjcpfcodigoveiculo, p.empresalocado, p.filiallocado, p.unidadelocado, p.tipofrota, p.motorista,
+        p.quantidadetotalcombustivel, p.moedautilizada, p.valortotal, p.valordesconto, p.valorapagar, p.condicaopagamento,
+        p.cavalo, coalesce(p.formapagamento, 0), p.marcador, p.marcadoranterior, coalesce(p.custoveiculo, 2), 2,
+        p.filialproprietaria, p.usuarioemissor, 1, p.marcadorrefrigeracao, 2, p.atividadeveiculo, p.tiponotafiscal, 2,
+        p.equipamentorefrigeracao, coalesce(p.formapagamento, 0), CASE WHEN p.tipo = 3 THEN 1 ELSE 2 END, 2, 2, 2, 2);
+    INSERT INTO public.notafiscalsimples_item (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia,
+        sequenciaitem, dtinc, bombacombustivel, produto, cor, tamanho, departamento, secao, localizacao, grupoproduto,
+        subgrupoproduto, basepara, quantidade, valorunitario, valordesconto, valortotal, reduzido, centrocusto, percdesconto,
+        complementodescricaoproduto, tipocombustivel, marcadorbombacombustivel, quantidadeestoque,
+        compoesomentecustoacertoviagem, combustivelrefrigeracaopara, valorunitariocustomedio, equipamentorefrigeracao,
+        ratearcentrocusto)
+    SELECT p.grupo, p.empresa, p.filial, p.unidade, p.diferenciadorsequencia, vsequencia, i.sequenciaitem, now(),
+        i.bombacombustivel, i.produto, i.cor, i.tamanho, i.departamento, i.secao, i.localizacao, i.grupoproduto,
+        i.subgrupoproduto, i.basepara, i.quantidade, i.valorunitario, i.valordesconto, i.valortotal, i.reduzido,
+        i.centrocusto, i.percdesconto, i.complementodescricaoproduto, coalesce(i.tipocombustivel, 0),
+        i.marcadorbombacombustivel, i.quantidadeestoque, 2, coalesce(i.combustivelrefrigeracaopara, 0),
+        i.valorunitariocustomedio, i.equipamentorefrigeracao, 2
+    FROM public.pre_notafiscalsimples_item i WHERE i.idnota = pid;
+    UPDATE public.pre_notafiscalsimples SET status = 2, dtprocessado = now(), dtalt = now() WHERE id = pid;
+    RETURN format('Nota fiscal simples %s-%s-%s-%s-%s-%s gerada.', p.grupo, p.empresa, p.filial, p.unidade,
+        p.diferenciadorsequencia, vsequencia);
+END;
+$$ LANGUAGE plpgsql;
+
+-- fnc_ediautomatico_log_gerar(): the runs of the automatic EDIs that are due (DAL.Repositorio.FuncaoSchema.
+-- EdiAutomaticoLogGerar; job 45, BLL.EdiAutomaticoLog.geraIntervalo): for each active EDI (public.ediautomatico,
+-- ativoinativo 1, not inactivated, tipo 1 or 2) and each of its programmings (ediautomatico_programacao) due today
+-- (weekday flag 1, dia/mes/ano when given) whose time (hora, any when null) has come and which has no run logged since
+-- then, a public.ediautomatico_log row: the next sequencialog of the EDI, its file name, file to generate (situacaoarquivo
+-- 2), e-mail and FTP to send (2) when the EDI has a recipient, the EDI's subject and text. Returns how many were generated.
+CREATE OR REPLACE FUNCTION public.fnc_ediautomatico_log_gerar() RETURNS text AS $$
+    WITH devidas AS (
+        SELECT e.grupo, e.empresa, e.sequencia, p.sequenciaprogramacao, e.nomearquivo, e.emaildestinatario,
+            e.servidorftpdestinatario, e.assuntoemail, e.textoemail,
+            row_number() OVER (PARTITION BY e.grupo, e.empresa, e.sequencia ORDER BY p.sequenciaprogramacao) AS ordem
+        FROM public.ediautomatico e
+        JOIN public.ediautomatico_programacao p ON p.grupo = e.grupo AND p.empresa = e.empresa AND p.sequencia = e.sequencia
+        WHERE e.ativoinativo = 1 AND e.dtinativo IS NULL AND e.tipo IN (1, 2)
+          AND (ARRAY[p.domingo, p.segunda, p.terca, p.quarta, p.quinta, p.sexta, p.sabado])[extract(dow FROM now())::int + 1] = 1
+          AND (p.dia IS NULL OR p.dia = extract(day FROM now())) AND (p.mes IS NULL OR p.mes = extract(month FROM now()))
+          AND (p.ano IS NULL OR p.ano = extract(year FROM now()))
+          AND coalesce(p.hora, '00:00') <= localtime
+          AND NOT EXISTS (SELECT 1 FROM public.ediautomatico_log l WHERE l.grupo = e.grupo AND l.empresa = e.empresa
+              AND l.sequencia = e.sequencia AND l.sequenciaprogramacao = p.sequenciaprogramacao
+              AND l.dtinclusao >= current_date + coalesce(p.hora, '00:00'))
+    ), gerados AS (
+        INSERT INTO public.ediautomatico_log (grupo, empresa, sequencia, sequencialog, dtinc, sequenciaprogramacao,
+            nomearquivo, situacaoarquivo, situacaoemail, situacaoftp, dtinclusao, assuntoemail, textoemail)
+        SELECT d.grupo, d.empresa, d.sequencia, coalesce((SELECT max(l.sequencialog) FROM public.ediautomatico_log l
+                WHERE l.grupo = d.grupo AND l.empresa = d.empresa AND l.sequencia = d.sequencia), 0) + d.ordem,
+            now(), d.sequenciaprogramacao, d.nomearquivo, 2,
+            CASE WHEN coalesce(d.emaildestinatario, '') <> '' THEN 2 END,
+            CASE WHEN coalesce(d.servidorftpdestinatario, '') <> '' THEN 2 END, now(), d.assuntoemail, d.textoemail
+        FROM devidas d
+        RETURNING 1
+    )
+    SELECT count(*) || ' execução(ões) de EDI automático gerada(s).' FROM gerados;
+$$ LANGUAGE sql;
