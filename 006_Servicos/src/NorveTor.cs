@@ -24,9 +24,10 @@ namespace Servicos
             }
         }
 
+        /// <summary>Envia ao NorveTor (AboutValsalio.urlNorveTor) a versão instalada e o estado dos serviços, lidos do banco da conexão Context.</summary>
         public override void Executar()
         {
-            throw new System.NotImplementedException();
+            new BLL.Cliente().integraCliente("Context");
         }
     }
 }

@@ -241,7 +241,8 @@ namespace BLL
                 clienteAmbientePrisanex.subRelease = result.subReleaseSistema;
                 clienteAmbientePrisanex.tipoAmbiente = 1;
                 //pegar os serviços
-                var serviceControllers = System.ServiceProcess.ServiceController.GetServices();
+                // sem serviços Windows fora do Windows (no Mono GetServices lança NotImplementedException): status 0
+                var serviceControllers = Environment.OSVersion.Platform == PlatformID.Win32NT ? System.ServiceProcess.ServiceController.GetServices() : new System.ServiceProcess.ServiceController[0];
                 foreach (var servico in new DAL.Repositorio.ClienteServico(t).buscaInformacoesServico())
                 {
                     string nomeServico = Logger.Logger.buscaParametro("NomeServicoIniciais") + servico.nome;
