@@ -563,3 +563,31 @@ BEGIN
     ORDER BY 1 DESC, v.chave;
 END;
 $$ LANGUAGE plpgsql;
+
+-- Issue 16, ralvarel and norvetor: the functions their passes reach (job 47).
+-- fnc_ralvarel_buscadocumentos(): the documents pending for Ralvarel (arquivo.ralvarel_exportacaoarquivo in situacao 1,
+-- the sent ones are 2), each with its file (arquivo.arquivobinario, idarquivodigital its id); no column holds a
+-- position, so latitude and longitude stay empty (DAL.Repositorio.Arquivo.ArquivoBinario.buscaDocumentosEnvioRalvarel;
+-- job 47, Ralvarel.buscaDocumentosEnvioRalvarel).
+CREATE OR REPLACE FUNCTION public.fnc_ralvarel_buscadocumentos()
+RETURNS TABLE (id int8, idarquivodigital int8, codigocadastro text, codigocadastrorecebedor text, placaveiculo text,
+    nomearquivo text, conteudoarquivo bytea, chaveacessodocumento text, idequipamento text, latitude text, longitude text) AS $$
+    SELECT r.id, coalesce(r.idarquivobinario, 0), r.codigocadastrofilial::text, r.codigocadastromotorista::text, r.placaveiculo,
+        coalesce(r.nomearquivo, b.nomearquivo)::text, b.conteudoarquivo, r.chaveacesso::text, r.idequipamento, NULL::text, NULL::text
+    FROM arquivo.ralvarel_exportacaoarquivo r
+    LEFT JOIN arquivo.arquivobinario b ON b.id = r.idarquivobinario
+    WHERE r.situacao = 1
+    ORDER BY r.id;
+$$ LANGUAGE sql;
+
+-- manutencao.fnc_informacoes_servico(): the active services this installation registers (manutencao.gerenciamentoservico),
+-- as the NorveTor report sends them; no column records a service's errors, so servicocomerro stays empty
+-- (DAL.Repositorio.ClienteServico.buscaInformacoesServico; job 47, Cliente.integraCliente).
+CREATE OR REPLACE FUNCTION manutencao.fnc_informacoes_servico()
+RETURNS TABLE (codigoservico int4, nome text, descricao text, versao text, dtultimaexecucao timestamp, tipo int4,
+    status int4, servicocomerro int4) AS $$
+    SELECT s.codigoservico, s.nome, s.descricao, s.versao, s.dtultimaexecucao, s.tipo, s.status, NULL::int4
+    FROM manutencao.gerenciamentoservico s
+    WHERE s.ativoinativo = 1
+    ORDER BY s.codigoservico;
+$$ LANGUAGE sql;
