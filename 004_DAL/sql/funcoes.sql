@@ -563,3 +563,74 @@ BEGIN
     ORDER BY 1 DESC, v.chave;
 END;
 $$ LANGUAGE plpgsql;
+
+-- Issue 16, email and preexportacao: the functions of the occurrence e-mail queue and of the pre-export packs.
+
+-- fnc_ocorrencia_processar_motafilaemail_posicaoveiculo(id): the body of a queued occurrence e-mail
+-- (public.ocorrencia_filaemail); when its occurrence informs the vehicle position (ocorrencia.informarposicionamentoveiculo = 1)
+-- and it names a manifest with a vehicle, the body ends with the link to that vehicle's position on the company's portal
+-- (empresa_configuracao.urlportal). DAL.Repositorio.OcorrenciaEmailConfiguracao.buscaLinkPosicaoVeiculo; job 42,
+-- GeracaoEmailOcorrencia.gerarMensagem.
+CREATE OR REPLACE FUNCTION public.fnc_ocorrencia_processar_motafilaemail_posicaoveiculo(pidocorrenciafilaemail int8) RETURNS text AS $$
+    SELECT coalesce(f.emailconteudo, '') || coalesce(' ' || rtrim(c.urlportal, '/') || '/posicaoveiculo/' || m.veiculo, '')
+    FROM public.ocorrencia_filaemail f
+    LEFT JOIN public.ocorrencia o ON o.grupo = f.grupo AND o.empresa = f.empresa AND o.codigo = f.ocorrencia
+    LEFT JOIN public.manifesto m ON o.informarposicionamentoveiculo = 1 AND m.grupo = f.grupomanifesto
+        AND m.empresa = f.empresamanifesto AND m.filial = f.filialmanifesto AND m.unidade = f.unidademanifesto
+        AND m.diferenciadornumero = f.diferenciadornumeromanifesto AND m.serie = f.seriemanifesto
+        AND m.numero = f.numerosequenciamanifesto
+    LEFT JOIN public.empresa_configuracao c ON c.grupo = f.grupo AND c.empresa = f.empresa
+    WHERE f.id = pidocorrenciafilaemail;
+$$ LANGUAGE sql;
+
+-- fnc_documentoeletronico_exportarxml(tipodocumento, chaveacesso, finalidade, sequenciacorrecao, flags): the XML of an
+-- electronic document kept in public.xmldocumentoeletronico, by access key (and type when the row has one); finalidade 1
+-- the issue XML, any other the cancellation (only of a cancelled document: its protocol, date and reason).
+-- DAL.Repositorio.Arquivo.PreExportacaoArquivoComposicao.buscaXML; job 43, PreExportacaoArquivo.GerarXML.
+CREATE OR REPLACE FUNCTION public.fnc_documentoeletronico_exportarxml(ptipodocumento int4, pchaveacesso text,
+    pfinalidade int4, psequenciacorrecao int2, pflags text) RETURNS TABLE (chaveacesso text, conteudoxml text) AS $$
+    SELECT x.chaveacesso,
+        CASE WHEN pfinalidade = 1 THEN x.conteudoxml
+             ELSE '<cancelamento><chave>' || x.chaveacesso || '</chave><protocolo>' || coalesce(x.numeroprotocolocancelamento::text, '')
+                  || '</protocolo><data>' || to_char(x.dtcancelamento, 'YYYY-MM-DD"T"HH24:MI:SS') || '</data><motivo>'
+                  || coalesce(x.motivocancelamento, '') || '</motivo></cancelamento>' END
+    FROM public.xmldocumentoeletronico x
+    WHERE x.chaveacesso = pchaveacesso AND coalesce(x.tipodocumento, ptipodocumento) = ptipodocumento
+      AND (pfinalidade = 1 OR x.dtcancelamento IS NOT NULL)
+    ORDER BY x.dtinc DESC NULLS LAST
+    LIMIT 1;
+$$ LANGUAGE sql;
+
+-- fnc_cartacorrecao_exportar_xml(grupo, empresa, filial, unidade, diferenciadornumero, numero): the XML of the latest
+-- correction letter (type 59 in public.xmldocumentoeletronico) of the CT-e (public.conhecimento) with these keys, by its
+-- access key. DAL.Repositorio.Arquivo.PreExportacaoArquivoComposicao.CartaCorrecaoBuscaXML; job 43, GerarXML (type 59).
+CREATE OR REPLACE FUNCTION public.fnc_cartacorrecao_exportar_xml(pgrupo int4, pempresa int4, pfilial int4, punidade int4,
+    pdiferenciadornumero int4, pnumero int4) RETURNS TABLE (chaveacesso text, conteudoxml text, nomearquivo text) AS $$
+    SELECT c.chaveacessocte::text, x.conteudoxml, c.chaveacessocte || '-cce.xml'
+    FROM public.conhecimento c
+    JOIN public.xmldocumentoeletronico x ON x.grupo = c.grupo AND x.empresa = c.empresa
+        AND x.chaveacesso = c.chaveacessocte AND x.tipodocumento = 59
+    WHERE c.grupo = pgrupo AND c.empresa = pempresa AND c.filial = pfilial AND c.unidade = punidade
+      AND c.diferenciadornumero = pdiferenciadornumero AND c.numero = pnumero
+    ORDER BY x.dtinc DESC NULLS LAST
+    LIMIT 1;
+$$ LANGUAGE sql;
+
+-- fnc_sequence, mended for ArquivoBinario.sequence(): its name arquivo.arquivobinario_id is that of the identity sequence
+-- of arquivo.arquivobinario.id (arquivo.arquivobinario_id_seq), which the insert then draws from; a counter of its own
+-- fell behind the ids the identity gave to rows inserted without sequence(), and the insert stopped on
+-- "ArquivoBinario :ID n, Já existe" (jobs 41-44). A name with such a sequence takes its next value; any other keeps its
+-- counter in manutencao.sequencia as above.
+CREATE OR REPLACE FUNCTION public.fnc_sequence(ptabela text, pgrupo int4, pempresa int4, pfilial int4,
+    punidade int4, ptipodocumento int4, pcomplemento text) RETURNS int4 AS $$
+DECLARE vultimo int4;
+BEGIN
+    IF to_regclass(ptabela || '_seq') IS NOT NULL THEN
+        RETURN nextval(ptabela || '_seq');
+    END IF;
+    INSERT INTO manutencao.sequencia AS s VALUES (coalesce(ptabela, ''), coalesce(pgrupo, 0), coalesce(pempresa, 0),
+        coalesce(pfilial, 0), coalesce(punidade, 0), coalesce(ptipodocumento, 0), coalesce(pcomplemento, ''), 1)
+    ON CONFLICT (tabela, grupo, empresa, filial, unidade, tipodocumento, complemento)
+    DO UPDATE SET ultimo = s.ultimo + 1 RETURNING ultimo INTO vultimo;
+    RETURN vultimo;
+END $$ LANGUAGE plpgsql;
