@@ -29,7 +29,7 @@ namespace Servicos
 
         public override void Executar()
         {
-            new BLL.GeracaoEmailOcorrencia().ProcessaFilaExportacao();
+            Tarefas.Executar(new BLL.GeracaoEmailOcorrencia().ProcessaFilaExportacao);
         }
     }
 }

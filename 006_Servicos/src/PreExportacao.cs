@@ -27,7 +27,7 @@ namespace Servicos
 
         public override void Executar()
         {
-            new BLL.Arquivo.PreExportacaoArquivo().ProcessaFilaPreExportacaoArquivo();
+            Tarefas.Executar(new BLL.Arquivo.PreExportacaoArquivo().ProcessaFilaPreExportacaoArquivo);
         }
     }
 }

@@ -198,7 +198,7 @@ namespace BLL
 
             foreach (Match match in matches)
             {
-                retorno.Add(txt.Replace(match.Value, "<a href='" + match.Value + "'>" + match.Value + "</a>"));
+                retorno.Add(match.Value);
             }
 
             return retorno;
