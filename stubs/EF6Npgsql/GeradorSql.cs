@@ -330,6 +330,8 @@ namespace EF6Npgsql
                     return "(" + Consulta(((DbElementExpression)e).Argument) + ")";
                 case DbExpressionKind.IsEmpty:
                     return "(NOT EXISTS (" + Consulta(((DbIsEmptyExpression)e).Argument) + "))";
+                case DbExpressionKind.Function when ((DbFunctionExpression)e).Function.Name == "CurrentDateTime":
+                    return "LOCALTIMESTAMP"; // DateTime.Now numa consulta
                 default:
                     throw new NotSupportedException("Expressão não suportada: " + e.ExpressionKind);
             }
