@@ -25,9 +25,26 @@ namespace Servicos
             }
         }
 
+        /// <summary>
+        /// Cada horário ativo vira um Model.Service.Horario a partir da sua última execução; dos horários vencidos, o último é o
+        /// deste ciclo e os anteriores ficam como não executados (para a regeração, que roda em seguida).
+        /// </summary>
         public override void Executar()
         {
-            throw new System.NotImplementedException();
+            var executaExportacao = new BLL.Service.ElleRexDocumento.ExecutaExportacao();
+            foreach (var exportacaoDocumentoHorario in new BLL.ExportacaoDocumentoHorario().buscaHorarios(null))
+            {
+                var exportacaoDocumento = new BLL.ExportacaoDocumento().Busca(exportacaoDocumentoHorario.idExportacaoDocumento_id);
+                if (exportacaoDocumento == null)
+                    continue;
+                var horario = new Model.Service.Horario();
+                horario.convertExportacaoDocumentoHorarioToHorario(exportacaoDocumentoHorario, new BLL.ExportacaoDocumentoDestinoHorarioStatus().buscaUltimaExecuxao(exportacaoDocumentoHorario.id));
+                horario.GeraProximoIntervaloHorario();
+                var vencidos = horario.dataHoraNaoExecutado;
+                for (int i = 0; i < vencidos.Count; i++)
+                    executaExportacao.Executar(vencidos[i], exportacaoDocumento, exportacaoDocumentoHorario, i < vencidos.Count - 1, vencidos[i].dataHora);
+            }
+            executaExportacao.ExecutarRegeracao();
         }
     }
 }
