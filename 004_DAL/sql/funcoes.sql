@@ -563,3 +563,111 @@ BEGIN
     ORDER BY 1 DESC, v.chave;
 END;
 $$ LANGUAGE plpgsql;
+
+-- Issue 15: the tracker macros of Sascar (job 19, Rastreadora ObterMacros → BLL.Rastreadoras.Sascar) and the pickup
+-- data sent to EvneRa (job 21, IntegracaoEvneRa EnviarColeta → ObroMex.EvneRa.Coleta).
+
+-- The macros (predefined messages) of each tracker's keyboards as its administrator sends them: the schema has no
+-- such table, so it is created here (as manutencao.sequencia is for fnc_sequence).
+CREATE TABLE IF NOT EXISTS ixlanor.rastreadora_macro (
+    idrastreadora int4 NOT NULL,
+    codigomacro int4 NOT NULL,
+    descricao text,
+    dtinc timestamp NOT NULL,
+    PRIMARY KEY (idrastreadora, codigomacro)
+);
+
+-- ixlanor.fnc_geradados_macrorastreadora(grupo, empresa, idrastreadora): what the web service of the tracker needs:
+-- login, password and the new password to set of the company's public.rastreadora_configuracao row, the production
+-- URL of the tracker (public.rastreadora_urlwebservice) and the company's proxy (ixlanor.empresa_configuracao, '' and
+-- 0 when none), and the configuration's id; erro when the company has no configuration for the tracker
+-- (DAL.Repositorio.Rastreadora.GeraDadosMacro; BLL.Rastreadoras.Sascar.ObterMacros).
+CREATE OR REPLACE FUNCTION ixlanor.fnc_geradados_macrorastreadora(pgrupo int4, pempresa int4, pidrastreadora int4)
+RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text, usuario text, senha text, novasenha text,
+    urlproducao text, enderecoservidorproxy text, portaservidorproxy int4, usuarioservidorproxy text,
+    senhaservidorproxy text, idrastreadoraconfiguracao int4) AS $$
+BEGIN
+    RETURN QUERY SELECT false, NULL::text, NULL::text, r.usuario, r.senha, r.novasenha, u.urlproducao,
+        coalesce(e.enderecoservidorproxy, ''), coalesce(e.portaservidorproxy, 0), coalesce(e.usuarioservidorproxy, ''),
+        coalesce(e.senhaservidorproxy, ''), r.id
+    FROM public.rastreadora_configuracao r
+    LEFT JOIN public.rastreadora_urlwebservice u ON u.idrastreadora = r.idrastreadora
+    LEFT JOIN ixlanor.empresa_configuracao e ON e.grupo = r.grupo AND e.empresa = r.empresa
+    WHERE r.grupo = pgrupo AND r.empresa = pempresa AND r.idrastreadora = pidrastreadora
+    ORDER BY r.id, u.id, e.id
+    LIMIT 1;
+    IF NOT FOUND THEN
+        RETURN QUERY SELECT true, format('Configuração da rastreadora %s não encontrada para o grupo %s, empresa %s.',
+            pidrastreadora, pgrupo, pempresa), NULL::text, NULL::text, NULL::text, NULL::text, NULL::text, ''::text, 0,
+            ''::text, ''::text, 0;
+    END IF;
+END $$ LANGUAGE plpgsql;
+
+-- ixlanor.fnc_processa_macrosrastreadora(idrastreadora, codigomacro, descricaomacro, deletarregistros): stores one
+-- macro of the tracker, first clearing the tracker's macros when deletarregistros (the first macro of a download)
+-- (DAL.Repositorio.Rastreadora.ProcessaMacrosAdmnistradora; BLL.Rastreadoras.Sascar.ObterMacros).
+CREATE OR REPLACE FUNCTION ixlanor.fnc_processa_macrosrastreadora(pidrastreadora int4, pcodigomacro int4,
+    pdescricaomacro text, pdeletarregistros boolean)
+RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text) AS $$
+    DELETE FROM ixlanor.rastreadora_macro m WHERE pdeletarregistros AND m.idrastreadora = pidrastreadora;
+    INSERT INTO ixlanor.rastreadora_macro (idrastreadora, codigomacro, descricao, dtinc)
+    VALUES (pidrastreadora, pcodigomacro, pdescricaomacro, now())
+    ON CONFLICT (idrastreadora, codigomacro) DO UPDATE SET descricao = EXCLUDED.descricao, dtinc = EXCLUDED.dtinc;
+    SELECT false, NULL::text, NULL::text;
+$$ LANGUAGE sql;
+
+-- ixlanor.fnc_atualizasenha_rastreadoraconfiguracao(idconfigrastreadora, senha): the password the tracker accepted
+-- becomes the configuration's password and the new password to set is cleared; erro when the configuration does not
+-- exist (DAL.Repositorio.Rastreadora.AtualizaSenhaConfiguracaoRastreadora; BLL.Rastreadoras.Sascar.TrocarSenhaSascar).
+CREATE OR REPLACE FUNCTION ixlanor.fnc_atualizasenha_rastreadoraconfiguracao(pidconfigrastreadora int4, psenha text)
+RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text) AS $$
+BEGIN
+    UPDATE public.rastreadora_configuracao r SET senha = psenha, novasenha = NULL WHERE r.id = pidconfigrastreadora;
+    IF NOT FOUND THEN
+        RETURN QUERY SELECT true, format('Configuração da rastreadora %s não encontrada.', pidconfigrastreadora), NULL::text;
+    ELSE
+        RETURN QUERY SELECT false, NULL::text, NULL::text;
+    END IF;
+END $$ LANGUAGE plpgsql;
+
+-- manutencao.fnc_integracao_evnera_coleta_select(idintegracao): the data of the pickup (public.coleta) of an
+-- integration row (manutencao.integracaoevnera_coleta) as EvneRa takes it: its key grupo-empresa-filial-unidade-
+-- diferenciadornumero-serie-numero (the key EvneRa sends back in ReceberAssociacaoColeta), sender (remetente, also the
+-- shipper), carrier (the filial's CNPJ), driver, dates, goods, weights and the receiver's address (public.cadastro);
+-- the amounts the pickup lacks are 0; erro when the row or the pickup does not exist
+-- (DAL.Repositorio.Manutencao.IntegracaoEvneRa_Coleta.FncIntegracaoEvneraColetaSelect; ObroMex.EvneRa.Coleta).
+CREATE OR REPLACE FUNCTION manutencao.fnc_integracao_evnera_coleta_select(pidintegracao int8)
+RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text, chavedocumento text, cnpjremetente text,
+    cnpjtransportadora text, cpfmotorista text, numeropedidocoleta int8, seriepedidocoleta int4,
+    datahoracoleta timestamp, horainicialclientecoletar text, horafinalclientecoletar text, especiemercadoria text,
+    quantidade numeric, razaodestinatario text, endercodestinatario text, numerodestinatario text,
+    complementodestinatario text, cidadedestinatario text, ufdestinatario text, bairrodestinatario text, trajeto text,
+    datahoraentregaprevista timestamp, naturezamercadoria text, metragemcubica numeric, peso numeric,
+    pesoliquido numeric, pesocubado numeric, valormercadoria numeric, qtdpallets int4, qtdajudantes int4,
+    nomeembarcador text, veiculocoleta text, codigoembarcador text) AS $$
+BEGIN
+    RETURN QUERY SELECT false, NULL::text, NULL::text,
+        concat_ws('-', c.grupo, c.empresa, c.filial, c.unidade, c.diferenciadornumero, c.serie, c.numero),
+        c.remetente, f.cnpj::text, c.motorista, c.numero::int8, c.serie, coalesce(c.dtcoletar, c.dtemissao),
+        to_char(c.dtcoletar, 'HH24:MI'), to_char(c.dtdeadline, 'HH24:MI'), NULL::text, coalesce(c.quantidade, 0),
+        d.razaosocial::text, d.endereco::text, d.numero::text, d.complemento::text, d.cidade::text, d.uf::text,
+        d.bairro::text, coalesce(t.descricao::text, c.rota), c.dtprevisaoentrega, c.mercadorias, coalesce(c.m3, 0),
+        coalesce(c.pesobruto, c.peso, 0), coalesce(c.peso, 0), coalesce(c.pesocubado, 0),
+        coalesce(c.valortotalmercadoria, 0), NULL::int4, c.quantidadeajudantes::int4, r.razaosocial::text, c.veiculo,
+        c.remetente
+    FROM manutencao.integracaoevnera_coleta i
+    JOIN public.coleta c ON c.grupo = i.grupo AND c.empresa = i.empresa AND c.filial = i.filial AND c.unidade = i.unidade
+        AND c.diferenciadornumero = i.diferenciadornumero AND c.serie = i.serie AND c.numero = i.numero
+    LEFT JOIN public.filial f ON f.grupo = c.grupo AND f.empresa = c.empresa AND f.codigo = c.filial
+    LEFT JOIN public.cadastro d ON d.codigo = c.destinatario
+    LEFT JOIN public.cadastro r ON r.codigo = c.remetente
+    LEFT JOIN public.trajeto t ON t.grupo = c.grupo AND t.empresa = c.empresa AND t.codigo = c.trajeto
+    WHERE i.id = pidintegracao;
+    IF NOT FOUND THEN
+        RETURN QUERY SELECT true, format('Integração %s ou sua coleta não encontrada.', pidintegracao), NULL::text,
+            NULL::text, NULL::text, NULL::text, NULL::text, 0::int8, 0, NULL::timestamp, NULL::text, NULL::text,
+            NULL::text, 0::numeric, NULL::text, NULL::text, NULL::text, NULL::text, NULL::text, NULL::text, NULL::text,
+            NULL::text, NULL::timestamp, NULL::text, 0::numeric, 0::numeric, 0::numeric, 0::numeric, 0::numeric,
+            NULL::int4, NULL::int4, NULL::text, NULL::text, NULL::text;
+    END IF;
+END $$ LANGUAGE plpgsql;
