@@ -45,6 +45,8 @@ namespace BLL.Rastreadoras
                     TrocarSenhaSascar(retMacrosRastreadora.urlProducao, retMacrosRastreadora.enderecoServidorProxy, retMacrosRastreadora.portaServidorProxy,
                         retMacrosRastreadora.usuarioServidorProxy, retMacrosRastreadora.senhaServidorProxy, retMacrosRastreadora.usuario,
                         retMacrosRastreadora.senha, retMacrosRastreadora.novaSenha, retMacrosRastreadora.idRastreadoraConfiguracao);
+                    using (DAL.Repositorio.Rastreadora objDALRastreadora = new DAL.Repositorio.Rastreadora())
+                        retMacrosRastreadora = objDALRastreadora.GeraDadosMacro(pGrupo, pEmpresa, pIdRastreadora);
                 }
 
                 #endregion
