@@ -88,6 +88,8 @@ namespace BLL.DocumentoEmitidoTerceiro
                     {
                         return retorno;
                     }
+
+                    jsonRetorno.documentos?.ForEach(Importar);
                 }
                 catch
                 {

@@ -44,10 +44,10 @@ namespace BLL.Manutencao
             {
                 using (DAL.Repositorio.Manutencao.IntegracaoEvneRa_Coleta DALIntegracao = new DAL.Repositorio.Manutencao.IntegracaoEvneRa_Coleta())
                 {
-                    if (DALIntegracao.buscar(integracaoEvneRa_Coleta) == null)
+                    if (new DAL.Repositorio.Manutencao.IntegracaoEvneRa_Coleta().buscar(integracaoEvneRa_Coleta) == null)
                         DALIntegracao.inserir(integracaoEvneRa_Coleta);
                     else
-                        DALIntegracao.alterar(integracaoEvneRa_Coleta);
+                        DALIntegracao.updateAll(integracaoEvneRa_Coleta);
                 }
             }
             catch (Exception err)
