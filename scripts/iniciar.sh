@@ -12,4 +12,6 @@ PGPASSWORD=backend psql -h 127.0.0.1 -U backend -d backend -q -c "INSERT INTO ma
   VALUES (33, 'URLEDIWS', 'URL do EDIWS', 1, 'http://127.0.0.1:${3:-8082}', 1, 0) ON CONFLICT (codigoservico, nomeparametro)
   DO UPDATE SET valorparametro = EXCLUDED.valorparametro WHERE coalesce(gerenciamentoservico_parametro.valorparametro, '') = ''"
 dotnet build Backend.slnx -nologo -v:q
-exec mono stubs/Host/bin/Debug/Host.exe 003_SolreZo "${1:-8080}" 002_ObroMex "${2:-8081}" stubs/EDIWS "${3:-8082}"
+# the stand-ins of Sascar (stubs/Sascar) and of AutoTrac, EvneRa and Evridex (stubs/ServicosRest) on the fixed ports
+# the database rows that point at them name
+exec mono stubs/Host/bin/Debug/Host.exe 003_SolreZo "${1:-8080}" 002_ObroMex "${2:-8081}" stubs/EDIWS "${3:-8082}" stubs/Sascar 8085 stubs/ServicosRest 8086
