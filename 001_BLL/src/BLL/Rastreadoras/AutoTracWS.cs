@@ -100,15 +100,15 @@ namespace BLL.Rastreadoras
 
                     if (string.IsNullOrEmpty(msgErro))
                     {
-                        retornoWS.mensagem = string.Format($"Não foi possível consumir o Web Service {pMetodo} - status code: {response.StatusCode}, " +
-                                    $"ReasonPhrase: {response.ReasonPhrase}, RequestMessage: {response.RequestMessage}.");
+                        retornoWS.mensagem = $"Não foi possível consumir o Web Service {pMetodo} - status code: {response.StatusCode}, " +
+                                    $"ReasonPhrase: {response.ReasonPhrase}, RequestMessage: {response.RequestMessage}.";
                     }
                     else
                     {
-                        retornoWS.mensagem = string.Format($"Não foi possível consumir o Web Service {pMetodo} - status code: {response.StatusCode}, " +
+                        retornoWS.mensagem = $"Não foi possível consumir o Web Service {pMetodo} - status code: {response.StatusCode}, " +
                                         $"RetornoWS: {msgErro.TrimStart('\"').TrimEnd('\"')}, " +
                                         $"ReasonPhrase: {response.ReasonPhrase}, " +
-                                        $"RequestMessage: {response.RequestMessage}.");
+                                        $"RequestMessage: {response.RequestMessage}.";
                     }
 
                     Logger.Logger.error(this.ToString() + ".ATICAPI", retornoWS.mensagem, null, 202, rastCfg.grupo,
