@@ -58,5 +58,30 @@ namespace Backend.Tests
             Assert.Contains("Code: 5101, Name: TRANSPORTES MODELO LTDA", Servidor.Chamar("GET", Rastreadora + "BuscarContasRastreadora/" + n + "/1/1").Corpo);
             Assert.Contains("Veículo não encontrado", Servidor.Chamar("GET", Rastreadora + "AutorizarVeiculo/" + n + "/1/1/X" + n).Corpo);
         }
+
+        [Fact]
+        public void O_processo_rastreadora_consulta_posicao_e_macros_de_cada_veiculo_AutoTrac()
+        {
+            Servidor.Servir("stubs/ServicosRest", 8086);
+            Url(15001, 1, "http://127.0.0.1:8086/autotrac");
+            var n = new Random().Next(100000, 999999);
+            Banco.Inserir("public.rastreadora_configuracao", "id, idrastreadora, grupo, empresa, ativoexecucaoservico, filapositronposicao, usuario, senha", n, 1, n, 1, 1, "chave", "atic", "segredo");
+            for (int c = 1; c <= 2; c++)
+                Banco.Inserir("public.rastreadora_conta", "id, idrastcfg, grupo, empresa, idrastreadora, codigoconta, codigointegracao, dtinc", n * 10L + c, (long)n, n, 1, 1, "C" + n + c, c == 1 ? "5101" : "5999", DateTime.Now);
+            foreach (var v in new[] { "915001", "915002", "915003" })
+                Banco.Inserir("public.rastreadora_veiculo", "id, idrastcfg, idrastcta, grupo, empresa, idrastreadora, numeroantena, codigointegracao, dtinc", long.Parse(n + v), (long)n, n * 10L + (v == "915003" ? 2 : 1), n, 1, 1, "A" + v, v, DateTime.Now);
+            try
+            {
+                Assert.Equal(0, Servidor.Processo("rastreadora"));
+                var log = System.IO.File.ReadAllText(System.IO.Path.Combine(Servidor.Raiz(), "006_Servicos", "bin", "log", DateTime.Now.ToString("yyyyMMdd") + ".log"));
+                Assert.Contains("Conta C" + n + "1, antena A915001: [{\"VehicleCode\":\"915001\",\"PositionTime\"", log);
+                Assert.Contains("Conta C" + n + "1, antena A915002: [{\"VehicleCode\":\"915002\",\"PositionTime\"", log);
+                Assert.Contains("Conta C" + n + "2, antena A915003: Não foi possível consumir", log);
+            }
+            finally
+            {
+                Banco.Executar("UPDATE public.rastreadora_configuracao SET ativoexecucaoservico = 0 WHERE id = @p0", n);
+            }
+        }
     }
 }
