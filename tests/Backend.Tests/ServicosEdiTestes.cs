@@ -22,7 +22,7 @@ namespace Backend.Tests
         {
             var chave = "3524061234567800019957001" + n.ToString("D9") + "1000000010";
             Banco.Executar("INSERT INTO public.editipo (grupo, empresa, codigo, dtinc, tipo, descricao, versao, ativoinativo, numeroenderecocamposeparado, "
-                + "estruturadados, removercabecalho, delimitadorvalores, arquivoestruturado) VALUES (1, 1, @p0, now(), 'IIBE', 'Extrato', '1', 1, 0, 2, 1, ';', 0)", n);
+                + "estruturadados, removercabecalho, delimitadorvalores, arquivoestruturado) VALUES (1, 1, @p0, now(), 'EXTR', 'Extrato', '1', 1, 0, 2, 1, ';', 0)", n);
             Banco.Executar("INSERT INTO public.editipo_registro (grupo, empresa, codigo, sequencia, codigoregistro, dtinc, descricao, tiporegistro) VALUES (1, 1, @p0, 1, '1', now(), 'Lançamento', 1)", n);
             Banco.Executar("INSERT INTO public.editipo_registro_campo (grupo, empresa, codigo, numerocampo, sequencia, dtinc, descricao, tamanho, tipocampo, obrigatorio, "
                 + "tipocamposql, identificadorregistro) VALUES (1, 1, @p0, 1, 1, now(), 'Tipo', 1, 'A', 0, 3, 1), (1, 1, @p0, 2, 1, now(), 'Histórico', 60, 'A', 1, 3, 0)", n);
