@@ -19,7 +19,6 @@ namespace Servicos
             {
                 return new Parametro[]
                 {
-                    new Parametro("URLWEBRPT", "URL do WebRPT", FormatoCampo.TEXTO, ""),
                     new Parametro("URLIXLANOR", "URL do Ixlanor (criptografia dos links enviados)", FormatoCampo.TEXTO, ""),
                 };
             }
