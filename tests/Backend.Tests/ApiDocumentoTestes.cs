@@ -16,7 +16,7 @@ namespace Backend.Tests
                     grupo, grupo, 1, 1, 0, 1, numero, 57, "chave" + grupo + numero, new DateTime(2024, 3, numero * 10), 100m * numero);
             Banco.Inserir("public.contaapagar", "grupo, empresa, filial, unidade, sequencia, grupodocumentoorigem, empresadocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem, "
                 + "diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem, tipodocumentoorigem, valortitulo, dtinc, observacao", grupo, grupo, 1, 1, 1, grupo, grupo, 1, 1, 0, 1, 2, 57, 35m, DateTime.Now, "redespacho");
-            Banco.Executar("UPDATE manutencao.gerenciamentoservico_parametro SET valorparametro = 'TRUE' WHERE codigoservico = 33 AND nomeparametro = 'ApiDocumento'");
+            Banco.Parametro(33, "ApiDocumento", "TRUE");
             try
             {
                 var url = Servidor.SolreZo + "ApiDocumento.svc/ConsultaDocumentos";
@@ -29,7 +29,7 @@ namespace Backend.Tests
             }
             finally
             {
-                Banco.Executar("UPDATE manutencao.gerenciamentoservico_parametro SET valorparametro = 'FALSE' WHERE codigoservico = 33 AND nomeparametro = 'ApiDocumento'");
+                Banco.Parametro(33, "ApiDocumento", "FALSE");
             }
         }
     }

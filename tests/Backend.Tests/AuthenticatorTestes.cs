@@ -10,11 +10,6 @@ namespace Backend.Tests
     {
         private static string Service1 { get { return Servidor.SolreZo + "Service1.svc/Sintegra/abc"; } }
 
-        private static void Parametro(string nome, string valor)
-        {
-            Banco.Executar("UPDATE manutencao.gerenciamentoservico_parametro SET valorparametro = @p1 WHERE codigoservico = 33 AND nomeparametro = @p0", nome, valor);
-        }
-
         [Fact]
         public void Registra_o_servico_33_e_seus_parametros_na_primeira_chamada()
         {
@@ -32,7 +27,7 @@ namespace Backend.Tests
             Banco.Executar("INSERT INTO public.aboutvalsalio (codigo, criarautoextratorexecutavel, gravardvd, enviarbackupftp, executartriggersanalisegerencial, padraorestricoes, "
                 + "utilizarconexaoalternativaodbc, gerarlogedisfiscais, integrarparametros, usuarionorvetor, senhanorvetor, dataultimaverificacaonorvetor) "
                 + "VALUES ((SELECT coalesce(max(codigo), 0) + 1 FROM public.aboutvalsalio), 0, 0, 0, 0, 0, 0, 0, 0, @p0, 'segredo', now())", usuario);
-            Parametro("validarlogin", "TRUE");
+            Banco.Parametro(33, "validarlogin", "TRUE");
             try
             {
                 Assert.Equal(403, Servidor.Chamar("GET", Service1).Status);
@@ -41,7 +36,7 @@ namespace Backend.Tests
             }
             finally
             {
-                Parametro("validarlogin", "FALSE");
+                Banco.Parametro(33, "validarlogin", "FALSE");
             }
         }
 
@@ -56,7 +51,7 @@ namespace Backend.Tests
         {
             Servidor.Chamar("GET", Servidor.SolreZo + "Interno.svc/GetCertificados");
             var token = Banco.NovoToken();
-            Parametro("ApiDocumento", "TRUE");
+            Banco.Parametro(33, "ApiDocumento", "TRUE");
             try
             {
                 var resposta = Servidor.Chamar("POST", Servidor.SolreZo + "ApiDocumento.svc/ConsultaDocumentos", "{}", autorizacao: "Bearer " + token);
@@ -65,7 +60,7 @@ namespace Backend.Tests
             }
             finally
             {
-                Parametro("ApiDocumento", "FALSE");
+                Banco.Parametro(33, "ApiDocumento", "FALSE");
             }
         }
 

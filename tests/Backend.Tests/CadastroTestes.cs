@@ -48,10 +48,9 @@ namespace Backend.Tests
         private static void ComSimConsulta(Action acao)
         {
             Cadastro("ConsultaCEP/0/0/01310200");
-            const string parametro = "UPDATE manutencao.gerenciamentoservico_parametro SET valorparametro = @p0 WHERE codigoservico = 33 AND nomeparametro = 'UtilizaSimConsultaCadastro'";
-            Banco.Executar(parametro, "TRUE");
+            Banco.Parametro(33, "UtilizaSimConsultaCadastro", "TRUE");
             try { acao(); }
-            finally { Banco.Executar(parametro, "FALSE"); }
+            finally { Banco.Parametro(33, "UtilizaSimConsultaCadastro", "FALSE"); }
         }
 
         [Theory]

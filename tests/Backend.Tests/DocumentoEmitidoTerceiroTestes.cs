@@ -11,8 +11,7 @@ namespace Backend.Tests
         public void consultaDocumento_importa_os_documentos_dos_dias_pedidos()
         {
             Servidor.Servir("stubs/ServicosRest", 8086);
-            Banco.Executar("INSERT INTO manutencao.gerenciamentoservico_parametro (codigoservico, nomeparametro, formatoparametro, valorparametro, visivel, lista) "
-                + "VALUES (33, 'urlEvriDex', 1, @p0, 1, 0) ON CONFLICT (codigoservico, nomeparametro) DO UPDATE SET valorparametro = EXCLUDED.valorparametro", "http://127.0.0.1:8086/evridex");
+            Banco.Parametro(33, "urlEvriDex", "http://127.0.0.1:8086/evridex");
             var numero = new Random().Next(100000, 999999);
             var cnpj = "77" + numero + "000199";
             var token = Util.Token.gerar(cnpj);

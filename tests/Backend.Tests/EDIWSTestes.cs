@@ -8,8 +8,7 @@ namespace Backend.Tests
     {
         public EDIWSTestes()
         {
-            Banco.Executar("INSERT INTO manutencao.gerenciamentoservico_parametro (codigoservico, nomeparametro, formatoparametro, valorparametro, visivel, lista) "
-                + "VALUES (33, 'URLEDIWS', 1, @p0, 1, 0) ON CONFLICT (codigoservico, nomeparametro) DO UPDATE SET valorparametro = EXCLUDED.valorparametro", Servidor.EDIWS.TrimEnd('/'));
+            Banco.Parametro(33, "URLEDIWS", Servidor.EDIWS.TrimEnd('/'));
         }
 
         [Theory]

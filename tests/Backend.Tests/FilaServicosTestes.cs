@@ -12,12 +12,6 @@ namespace Backend.Tests
     {
         private static readonly int id = new Random().Next(10000, 99999);
 
-        private static void Parametro(int servico, string nome, string valor)
-        {
-            Banco.Executar("INSERT INTO manutencao.gerenciamentoservico_parametro (codigoservico, nomeparametro, formatoparametro, valorparametro, visivel, lista) "
-                + "VALUES (@p0, @p1, 1, @p2, 1, 0) ON CONFLICT (codigoservico, nomeparametro) DO UPDATE SET valorparametro = EXCLUDED.valorparametro", servico, nome, valor);
-        }
-
         private static void Fila(long fila, int numero, string conteudo, int ocorrencia, int comprovante)
         {
             Banco.Inserir("public.ocorrencia_filaemail", "id, dtinc, tipodocumentoorigem, grupodocumentoorigem, empresadocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem, "
@@ -31,8 +25,8 @@ namespace Backend.Tests
         public void Email_gera_a_exportacao_de_cada_ocorrencia_da_fila()
         {
             var ixlanor = Servidor.Servir("stubs/Ixlanor", 8089).TrimEnd('/');
-            Parametro(42, "URLIXLANOR", ixlanor);
-            Parametro(42, "URLIXLANORANONIMO", ixlanor + "/web/anonimo");
+            Banco.Parametro(42, "URLIXLANOR", ixlanor);
+            Banco.Parametro(42, "URLIXLANORANONIMO", ixlanor + "/web/anonimo");
             Banco.Inserir("public.ocorrencia", "grupo, empresa, codigo, descricao, informarposicionamentoveiculo", id, id, 7, "ENTREGA REALIZADA", 1);
             Banco.Inserir("public.empresa_configuracao", "grupo, empresa, urlportal", id, id, ixlanor + "/web/anonimo");
             Banco.Inserir("public.manifesto", "grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, veiculo", id, id, 1, 1, 0, 1, id, "ABC1234");
@@ -74,7 +68,7 @@ namespace Backend.Tests
         [Fact]
         public void PreExportacao_gera_os_arquivos_e_a_exportacao_de_cada_pacote()
         {
-            Parametro(43, "URLEDIWS", Servidor.EDIWS.TrimEnd('/'));
+            Banco.Parametro(43, "URLEDIWS", Servidor.EDIWS.TrimEnd('/'));
             var chave = "3526" + id + "000199570010000002011000002010";
             Banco.Executar("INSERT INTO arquivo.relatorio (id, autor, tipodocumento, ediexportacao, dtinc, nomerelatorio) VALUES (@p0, 1, 6, 0, now(), 'DACTE.rpt')", (long)id);
             Banco.Executar("INSERT INTO arquivo.relatorio_upload (codigousuario, idrelatorio, sequencia, id, conteudoarquivo, dtinc, ativo) VALUES (1, @p0, 1, @p0, @p1, now(), 1)",

@@ -21,18 +21,12 @@ namespace Backend.Tests
             Assert.Contains("Coleta não localizada", Servidor.Chamar("POST", url, json("9-9-9-9-9-9-" + numero), autorizacao: bearer).Corpo);
         }
 
-        private static void Parametro(string nome, string valor)
-        {
-            Banco.Executar("INSERT INTO manutencao.gerenciamentoservico_parametro (codigoservico, nomeparametro, formatoparametro, valorparametro, visivel, lista) "
-                + "VALUES (5, @p0, 1, @p1, 1, 0) ON CONFLICT (codigoservico, nomeparametro) DO UPDATE SET valorparametro = EXCLUDED.valorparametro", nome, valor);
-        }
-
         [Fact]
         public void EnviarColeta_envia_duas_coletas_a_EvneRa_e_grava_cada_protocolo()
         {
             Servidor.Servir("stubs/ServicosRest", 8086);
-            Parametro("URLWSEvneRaColeta", "http://127.0.0.1:8086/evnera/coleta");
-            Parametro("HabilitarIntegracaoEvneRa", "TRUE");
+            Banco.Parametro(5, "URLWSEvneRaColeta", "http://127.0.0.1:8086/evnera/coleta");
+            Banco.Parametro(5, "HabilitarIntegracaoEvneRa", "TRUE");
             var grupo = new Random().Next(100000, 999999);
             Banco.Inserir("public.filial", "grupo, empresa, codigo, cnpj", grupo, 1, 1, "77" + grupo + "000155");
             for (int numero = 1; numero <= 3; numero++)
@@ -46,14 +40,14 @@ namespace Backend.Tests
             Assert.Contains("Coleta Enviada com Sucesso.", Servidor.Chamar("GET", url + "2").Corpo);
             Assert.Equal(2L, Banco.Consultar("SELECT count(DISTINCT substring(jsonretorno FROM '\"protocolo\":\"([0-9]+)\"')) FROM manutencao.integracaoevnera_coleta "
                 + "WHERE id IN (@p0, @p1) AND situacao = 2 AND jsonretorno LIKE '%\"chaveDocumentos\":\"' || grupo || '-1-1-1-0-1-' || numero || '\"%'", grupo * 10L + 1, grupo * 10L + 2));
-            Parametro("HabilitarIntegracaoEvneRa", "FALSE");
+            Banco.Parametro(5, "HabilitarIntegracaoEvneRa", "FALSE");
             try
             {
                 Assert.Contains("Parâmetro de Integração EvneRa está desabilitado", Servidor.Chamar("GET", url + "3").Corpo);
             }
             finally
             {
-                Parametro("HabilitarIntegracaoEvneRa", "TRUE");
+                Banco.Parametro(5, "HabilitarIntegracaoEvneRa", "TRUE");
             }
         }
     }

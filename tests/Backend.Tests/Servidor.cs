@@ -38,9 +38,7 @@ namespace Backend.Tests
 
         private static string Abrir(string pasta)
         {
-            var porta = PortaLivre();
-            Host.Programa.Iniciar(Path.Combine(Raiz(), pasta), porta);
-            return "http://127.0.0.1:" + porta + "/";
+            return Servir(pasta, PortaLivre());
         }
 
         public static string Raiz()
