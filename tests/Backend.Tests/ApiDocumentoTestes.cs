@@ -16,8 +16,7 @@ namespace Backend.Tests
                     grupo, grupo, 1, 1, 0, 1, numero, 57, "chave" + grupo + numero, new DateTime(2024, 3, numero * 10), 100m * numero);
             Banco.Inserir("public.contaapagar", "grupo, empresa, filial, unidade, sequencia, grupodocumentoorigem, empresadocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem, "
                 + "diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem, tipodocumentoorigem, valortitulo, dtinc, observacao", grupo, grupo, 1, 1, 1, grupo, grupo, 1, 1, 0, 1, 2, 57, 35m, DateTime.Now, "redespacho");
-            Banco.Parametro(33, "ApiDocumento", "TRUE");
-            try
+            using (Banco.Parametro(33, "ApiDocumento", "TRUE"))
             {
                 var url = Servidor.SolreZo + "ApiDocumento.svc/ConsultaDocumentos";
                 var periodo = Servidor.Chamar("POST", url, "{\"datainicial\":\"2024-03-01\",\"datafinal\":\"2024-03-31\"}", autorizacao: "Bearer " + token).Corpo;
@@ -26,10 +25,6 @@ namespace Backend.Tests
                 var chave = Servidor.Chamar("POST", url, "{\"chaveacesso\":[\"chave" + grupo + "2\"]}", autorizacao: "Bearer " + token).Corpo;
                 Assert.DoesNotContain("\"valoricms\":100", chave);
                 Assert.Contains("\"observacao\":\"redespacho\"", chave);
-            }
-            finally
-            {
-                Banco.Parametro(33, "ApiDocumento", "FALSE");
             }
         }
     }

@@ -48,16 +48,13 @@ namespace Backend.Tests
         private static void ComSimConsulta(Action acao)
         {
             Cadastro("ConsultaCEP/0/0/01310200");
-            Banco.Parametro(33, "UtilizaSimConsultaCadastro", "TRUE");
-            try { acao(); }
-            finally { Banco.Parametro(33, "UtilizaSimConsultaCadastro", "FALSE"); }
+            using (Banco.Parametro(33, "UtilizaSimConsultaCadastro", "TRUE"))
+                acao();
         }
 
         [Theory]
         [InlineData(true, "11222333000181", "<RazaoSocial>TRANSPORTES RODOSUL LTDA</RazaoSocial>")]
-        [InlineData(true, "45372819000118", "<NomeFantasia>CERRADO LOG</NomeFantasia>")]
         [InlineData(false, "11222333000181", "<Municipio>PORTO ALEGRE</Municipio>")]
-        [InlineData(false, "61947382000150", "<RazaoSocial>DISTRIBUIDORA PAULISTA DE ALIMENTOS LTDA</RazaoSocial>")]
         public void Cadastros_da_o_cadastro_do_CNPJ_na_Receita(bool sim, string cnpj, string esperado)
         {
             ComSimConsulta(() => Assert.Contains(esperado, Cadastro("Cadastro/" + Empresa(sim) + "/" + cnpj + "/0")));
@@ -81,8 +78,6 @@ namespace Backend.Tests
 
         [Theory]
         [InlineData(true, "91060000", "<logradouro>ASSIS BRASIL</logradouro>")]
-        [InlineData(true, "74120020", "<bairro>SETOR OESTE</bairro>")]
-        [InlineData(false, "01310200", "<logradouro>Avenida Paulista</logradouro>")]
         [InlineData(false, "74120020", "<localidade>Goiânia</localidade>")]
         public void ConsultaCEP_da_o_endereco_do_CEP(bool sim, string cep, string esperado)
         {

@@ -4,11 +4,13 @@ namespace Backend.Tests
 {
     /// <summary>The SolreZo services that go through ObroMex's proxies to the maker's EDIWS app (its stand-in, stubs/EDIWS, at URLEDIWS).</summary>
     [Collection("SolreZo")]
-    public class EDIWSTestes
+    public class EDIWSTestes : System.IDisposable
     {
-        public EDIWSTestes()
+        private readonly System.IDisposable urlEdiws = Banco.Parametro(33, "URLEDIWS", Servidor.EDIWS.TrimEnd('/'));
+
+        public void Dispose()
         {
-            Banco.Parametro(33, "URLEDIWS", Servidor.EDIWS.TrimEnd('/'));
+            urlEdiws.Dispose();
         }
 
         [Theory]

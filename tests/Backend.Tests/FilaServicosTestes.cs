@@ -25,30 +25,32 @@ namespace Backend.Tests
         public void Email_gera_a_exportacao_de_cada_ocorrencia_da_fila()
         {
             var ixlanor = Servidor.Servir("stubs/Ixlanor", 8089).TrimEnd('/');
-            Banco.Parametro(42, "URLIXLANOR", ixlanor);
-            Banco.Parametro(42, "URLIXLANORANONIMO", ixlanor + "/web/anonimo");
-            Banco.Inserir("public.ocorrencia", "grupo, empresa, codigo, descricao, informarposicionamentoveiculo", id, id, 7, "ENTREGA REALIZADA", 1);
-            Banco.Inserir("public.empresa_configuracao", "grupo, empresa, urlportal", id, id, ixlanor + "/web/anonimo");
-            Banco.Inserir("public.manifesto", "grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, veiculo", id, id, 1, 1, 0, 1, id, "ABC1234");
-            Banco.Inserir("public.ocorrencia_emailconfiguracao", "grupo, empresa, ocorrencia, tipodocumento, dtinc, ativoinativo, emailassunto, emailconteudo, emailquery", id, id, 7, 6,
-                DateTime.Now, 1, "-", "-", "SELECT descricao FROM public.ocorrencia WHERE grupo = {? PARAM grupodocumentoorigem} AND empresa = {? PARAM empresadocumentoorigem} AND codigo = {? PARAM ocorrencia}");
-            Banco.Executar("INSERT INTO arquivo.arquivobinario (id, nomearquivo, extensao, conteudoarquivo, idconfiguracaoarmazenamento, tipoarmazenamento, tipoinclusao, dtinc) "
-                + "VALUES (@p0, 'canhoto', 'jpg', convert_to('canhoto', 'UTF8'), 1, 1, 0, now())", (long)id);
-            Fila(id * 10L + 1, 101, "O CT-e {? PARAM numerosequenciadocumentoorigem} teve a ocorrência {? QUERY descricao}. Veículo:", 7, 0);
-            Fila(id * 10L + 2, 102, "Comprovante em anexo.", 7, 1);
-            Banco.Executar("INSERT INTO public.ocorrencia_filaemail_arquivobinario VALUES (@p0, @p1, 'canhoto.jpg')", id * 10L + 2, (long)id);
-            Fila(id * 10L + 3, 103, "sem configuração", 8, 0);
+            using (Banco.Parametro(42, "URLIXLANOR", ixlanor))
+            using (Banco.Parametro(42, "URLIXLANORANONIMO", ixlanor + "/web/anonimo"))
+            {
+                Banco.Inserir("public.ocorrencia", "grupo, empresa, codigo, descricao, informarposicionamentoveiculo", id, id, 7, "ENTREGA REALIZADA", 1);
+                Banco.Inserir("public.empresa_configuracao", "grupo, empresa, urlportal", id, id, ixlanor + "/web/anonimo");
+                Banco.Inserir("public.manifesto", "grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, veiculo", id, id, 1, 1, 0, 1, id, "ABC1234");
+                Banco.Inserir("public.ocorrencia_emailconfiguracao", "grupo, empresa, ocorrencia, tipodocumento, dtinc, ativoinativo, emailassunto, emailconteudo, emailquery", id, id, 7, 6,
+                    DateTime.Now, 1, "-", "-", "SELECT descricao FROM public.ocorrencia WHERE grupo = {? PARAM grupodocumentoorigem} AND empresa = {? PARAM empresadocumentoorigem} AND codigo = {? PARAM ocorrencia}");
+                Banco.Executar("INSERT INTO arquivo.arquivobinario (id, nomearquivo, extensao, conteudoarquivo, idconfiguracaoarmazenamento, tipoarmazenamento, tipoinclusao, dtinc) "
+                    + "VALUES (@p0, 'canhoto', 'jpg', convert_to('canhoto', 'UTF8'), 1, 1, 0, now())", (long)id);
+                Fila(id * 10L + 1, 101, "O CT-e {? PARAM numerosequenciadocumentoorigem} teve a ocorrência {? QUERY descricao}. Veículo:", 7, 0);
+                Fila(id * 10L + 2, 102, "Comprovante em anexo.", 7, 1);
+                Banco.Executar("INSERT INTO public.ocorrencia_filaemail_arquivobinario VALUES (@p0, @p1, 'canhoto.jpg')", id * 10L + 2, (long)id);
+                Fila(id * 10L + 3, 103, "sem configuração", 8, 0);
 
-            Assert.Equal(0, Servidor.Processo("email"));
+                Assert.Equal(0, Servidor.Processo("email"));
 
-            var link = Convert.ToBase64String(Encoding.UTF8.GetBytes(ixlanor + "/web/anonimo/posicaoveiculo/ABC1234")).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-            Assert.Equal("CT-e 101: ENTREGA REALIZADA|O CT-e 101 teve a ocorrência ENTREGA REALIZADA. Veículo: " + ixlanor + "/web/u/" + link,
-                Banco.Consultar("SELECT e.emailassunto || '|' || e.emailconteudo FROM public.ocorrencia_filaemail f JOIN arquivo.exportacaoarquivo e ON e.id = f.idexportacaoarquivo "
-                    + "WHERE f.id = @p0 AND f.situacaoemail = 2", id * 10L + 1));
-            Assert.Equal("Comprovante_102_" + (id * 10L + 2) + ".zip", Banco.Consultar("SELECT eb.nomearquivo FROM public.ocorrencia_filaemail f "
-                + "JOIN arquivo.exportacaoarquivo_arquivobinario eb ON eb.idexportacaoarquivo = f.idexportacaoarquivo WHERE f.id = @p0 AND f.situacaoemail = 2", id * 10L + 2));
-            Assert.Equal("{ \"999\" : \"Erro ao buscar configuração, nenhuma configuração encontrada\"}",
-                Banco.Consultar("SELECT logenvio FROM public.ocorrencia_filaemail WHERE id = @p0 AND situacaoemail = 4", id * 10L + 3));
+                var link = Convert.ToBase64String(Encoding.UTF8.GetBytes(ixlanor + "/web/anonimo/posicaoveiculo/ABC1234")).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+                Assert.Equal("CT-e 101: ENTREGA REALIZADA|O CT-e 101 teve a ocorrência ENTREGA REALIZADA. Veículo: " + ixlanor + "/web/u/" + link,
+                    Banco.Consultar("SELECT e.emailassunto || '|' || e.emailconteudo FROM public.ocorrencia_filaemail f JOIN arquivo.exportacaoarquivo e ON e.id = f.idexportacaoarquivo "
+                        + "WHERE f.id = @p0 AND f.situacaoemail = 2", id * 10L + 1));
+                Assert.Equal("Comprovante_102_" + (id * 10L + 2) + ".zip", Banco.Consultar("SELECT eb.nomearquivo FROM public.ocorrencia_filaemail f "
+                    + "JOIN arquivo.exportacaoarquivo_arquivobinario eb ON eb.idexportacaoarquivo = f.idexportacaoarquivo WHERE f.id = @p0 AND f.situacaoemail = 2", id * 10L + 2));
+                Assert.Equal("{ \"999\" : \"Erro ao buscar configuração, nenhuma configuração encontrada\"}",
+                    Banco.Consultar("SELECT logenvio FROM public.ocorrencia_filaemail WHERE id = @p0 AND situacaoemail = 4", id * 10L + 3));
+            }
         }
 
         private static void Composicao(long composicao, long pre, int tipoDocumento, int gerar, int numero, string chave, object relatorio, object parametro)
@@ -68,32 +70,34 @@ namespace Backend.Tests
         [Fact]
         public void PreExportacao_gera_os_arquivos_e_a_exportacao_de_cada_pacote()
         {
-            Banco.Parametro(43, "URLEDIWS", Servidor.EDIWS.TrimEnd('/'));
-            var chave = "3526" + id + "000199570010000002011000002010";
-            Banco.Executar("INSERT INTO arquivo.relatorio (id, autor, tipodocumento, ediexportacao, dtinc, nomerelatorio) VALUES (@p0, 1, 6, 0, now(), 'DACTE.rpt')", (long)id);
-            Banco.Executar("INSERT INTO arquivo.relatorio_upload (codigousuario, idrelatorio, sequencia, id, conteudoarquivo, dtinc, ativo) VALUES (1, @p0, 1, @p0, @p1, now(), 1)",
-                (long)id, Encoding.UTF8.GetBytes("PARAM numero|Número\n"));
-            Banco.Inserir("public.xmldocumentoeletronico", "grupo, empresa, filial, sequencia, tipodocumento, chaveacesso, conteudoxml", id, id, 1, 1L, 6, chave, "<cteProc/>");
-            Banco.Inserir("public.xmldocumentoeletronico", "grupo, empresa, filial, sequencia, tipodocumento, chaveacesso, conteudoxml", id, id, 1, 2L, 59, chave, "<procEventoCTe/>");
-            Banco.Inserir("public.conhecimento", "grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, chaveacessocte", id, id, 1, 1, 0, 1, 201, chave);
-            PreExportacao(id * 10L + 1, 6, 201, 1, 1);
-            Composicao(id * 100L + 11, id * 10L + 1, 6, 3, 201, chave, (long)id, "[{\"nome\":\"numero\",\"valor\":\"201\"}]");
-            Composicao(id * 100L + 12, id * 10L + 1, 59, 2, 201, chave, DBNull.Value, DBNull.Value);
-            PreExportacao(id * 10L + 2, 10, 301, 2, 2);
-            Composicao(id * 100L + 21, id * 10L + 2, 10, 3, 301, "NFSE" + id, DBNull.Value, DBNull.Value);
-            PreExportacao(id * 10L + 3, 6, 202, 2, 2);
-            Composicao(id * 100L + 31, id * 10L + 3, 6, 2, 202, "SEMXML" + id, DBNull.Value, DBNull.Value);
+            using (Banco.Parametro(43, "URLEDIWS", Servidor.EDIWS.TrimEnd('/')))
+            {
+                var chave = "3526" + id + "000199570010000002011000002010";
+                Banco.Executar("INSERT INTO arquivo.relatorio (id, autor, tipodocumento, ediexportacao, dtinc, nomerelatorio) VALUES (@p0, 1, 6, 0, now(), 'DACTE.rpt')", (long)id);
+                Banco.Executar("INSERT INTO arquivo.relatorio_upload (codigousuario, idrelatorio, sequencia, id, conteudoarquivo, dtinc, ativo) VALUES (1, @p0, 1, @p0, @p1, now(), 1)",
+                    (long)id, Encoding.UTF8.GetBytes("PARAM numero|Número\n"));
+                Banco.Inserir("public.xmldocumentoeletronico", "grupo, empresa, filial, sequencia, tipodocumento, chaveacesso, conteudoxml", id, id, 1, 1L, 6, chave, "<cteProc/>");
+                Banco.Inserir("public.xmldocumentoeletronico", "grupo, empresa, filial, sequencia, tipodocumento, chaveacesso, conteudoxml", id, id, 1, 2L, 59, chave, "<procEventoCTe/>");
+                Banco.Inserir("public.conhecimento", "grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, chaveacessocte", id, id, 1, 1, 0, 1, 201, chave);
+                PreExportacao(id * 10L + 1, 6, 201, 1, 1);
+                Composicao(id * 100L + 11, id * 10L + 1, 6, 3, 201, chave, (long)id, "[{\"nome\":\"numero\",\"valor\":\"201\"}]");
+                Composicao(id * 100L + 12, id * 10L + 1, 59, 2, 201, chave, DBNull.Value, DBNull.Value);
+                PreExportacao(id * 10L + 2, 10, 301, 2, 2);
+                Composicao(id * 100L + 21, id * 10L + 2, 10, 3, 301, "NFSE" + id, DBNull.Value, DBNull.Value);
+                PreExportacao(id * 10L + 3, 6, 202, 2, 2);
+                Composicao(id * 100L + 31, id * 10L + 3, 6, 2, 202, "SEMXML" + id, DBNull.Value, DBNull.Value);
 
-            Assert.Equal(0, Servidor.Processo("preexportacao"));
+                Assert.Equal(0, Servidor.Processo("preexportacao"));
 
-            var zip = (byte[])Banco.Consultar("SELECT b.conteudoarquivo FROM arquivo.preexportacaoarquivo p JOIN arquivo.exportacaoarquivo_arquivobinario eb ON eb.idexportacaoarquivo = p.idexportacaoarquivo "
-                + "JOIN arquivo.arquivobinario b ON b.id = eb.idarquivobinario WHERE p.id = @p0 AND p.situacao = 2 AND eb.nomearquivo = 'DOC6_201.zip'", id * 10L + 1);
-            using (var arquivo = new ZipArchive(new MemoryStream(zip)))
-                Assert.Equal(new[] { "%PDF", "<cteProc/>", "<procEventoCTe/>" }, arquivo.Entries.Select(e => new StreamReader(e.Open()).ReadToEnd()).Select(t => t.StartsWith("%PDF") ? "%PDF" : t));
-            Assert.Equal("NFS-e_NFSE" + id + ".pdf NFSE" + id + "-nfse.xml", Banco.Consultar("SELECT string_agg(eb.nomearquivo, ' ' ORDER BY eb.nomearquivo) FROM arquivo.preexportacaoarquivo p "
-                + "JOIN arquivo.exportacaoarquivo_arquivobinario eb ON eb.idexportacaoarquivo = p.idexportacaoarquivo WHERE p.id = @p0 AND p.situacao = 2", id * 10L + 2));
-            Assert.Equal("Não foi encontrado o xml", Banco.Consultar("SELECT c.observacao FROM arquivo.preexportacaoarquivo p JOIN arquivo.preexportacaoarquivo_composicao c "
-                + "ON c.idpreexportacaoarquivo = p.id WHERE p.id = @p0 AND p.situacao = 3 AND c.situacao = 3", id * 10L + 3));
+                var zip = (byte[])Banco.Consultar("SELECT b.conteudoarquivo FROM arquivo.preexportacaoarquivo p JOIN arquivo.exportacaoarquivo_arquivobinario eb ON eb.idexportacaoarquivo = p.idexportacaoarquivo "
+                    + "JOIN arquivo.arquivobinario b ON b.id = eb.idarquivobinario WHERE p.id = @p0 AND p.situacao = 2 AND eb.nomearquivo = 'DOC6_201.zip'", id * 10L + 1);
+                using (var arquivo = new ZipArchive(new MemoryStream(zip)))
+                    Assert.Equal(new[] { "%PDF", "<cteProc/>", "<procEventoCTe/>" }, arquivo.Entries.Select(e => new StreamReader(e.Open()).ReadToEnd()).Select(t => t.StartsWith("%PDF") ? "%PDF" : t));
+                Assert.Equal("NFS-e_NFSE" + id + ".pdf NFSE" + id + "-nfse.xml", Banco.Consultar("SELECT string_agg(eb.nomearquivo, ' ' ORDER BY eb.nomearquivo) FROM arquivo.preexportacaoarquivo p "
+                    + "JOIN arquivo.exportacaoarquivo_arquivobinario eb ON eb.idexportacaoarquivo = p.idexportacaoarquivo WHERE p.id = @p0 AND p.situacao = 2", id * 10L + 2));
+                Assert.Equal("Não foi encontrado o xml", Banco.Consultar("SELECT c.observacao FROM arquivo.preexportacaoarquivo p JOIN arquivo.preexportacaoarquivo_composicao c "
+                    + "ON c.idpreexportacaoarquivo = p.id WHERE p.id = @p0 AND p.situacao = 3 AND c.situacao = 3", id * 10L + 3));
+            }
         }
     }
 }
