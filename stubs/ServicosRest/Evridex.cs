@@ -1,9 +1,9 @@
 // Stand-in for Evridex's document API (REST; not to be had here), with only the call
 // BLL.DocumentoEmitidoTerceiro.WebServiceEvridex.conexao makes for job 25: POST consultaDocumentosPorData with
-// {"data": "yyyyMMdd"} and the headers client_id (the filial's CNPJ) and client_secret. It answers
-// {"success", "message", "documentos"}: the XML of each document of App_Data/Evridex whose emission date (dhEmi or dEmi)
-// is that day and that names the client's CNPJ; a call without client_id or client_secret is refused (401), a date it
-// can't read gets success false.
+// {"data": "yyyyMMdd"} and the headers client_id (the filial's CNPJ) and client_secret (the company's token). It answers
+// {"success", "message"}: for a client of App_Data/Evridex/clientes.txt, success and a message naming the client, the day
+// and how many documents of App_Data/Evridex (emission date dhEmi or dEmi that day, naming the client's CNPJ) it holds;
+// an unknown client_id/client_secret, or a date it can't read, gets success false and the reason.
 using System;
 using System.Globalization;
 using System.IO;
@@ -23,9 +23,9 @@ namespace ServicosRest
                 return;
             }
             var cliente = contexto.Request.Headers["client_id"];
-            if (string.IsNullOrEmpty(cliente) || string.IsNullOrEmpty(contexto.Request.Headers["client_secret"]))
+            if (!Linhas("Evridex/clientes.txt").Any(c => c[0] == cliente && c.Length > 1 && c[1] == contexto.Request.Headers["client_secret"]))
             {
-                Responder(contexto, 401, new { success = false, message = "client_id e client_secret obrigatórios." });
+                Responder(contexto, 200, new { success = false, message = "Cliente não autorizado: client_id " + cliente + " ou client_secret inválido." });
                 return;
             }
             var envio = Ler<System.Collections.Generic.Dictionary<string, string>>(contexto);
@@ -37,11 +37,10 @@ namespace ServicosRest
                 Responder(contexto, 200, new { success = false, message = "Data inválida: " + texto + " (formato yyyyMMdd)." });
                 return;
             }
-            var documentos = Directory.GetFiles(Dados("Evridex"), "*.xml").OrderBy(a => a).Select(File.ReadAllText)
-                .Where(x => Regex.Match(x, @"<(dhEmi|dEmi)>(?<dia>\d{4}-\d{2}-\d{2})").Groups["dia"].Value == data.ToString("yyyy-MM-dd")
-                    && x.Contains("<CNPJ>" + cliente + "</CNPJ>"))
-                .ToList();
-            Responder(contexto, 200, new { success = true, message = documentos.Count + " documento(s) de " + data.ToString("dd/MM/yyyy") + ".", documentos });
+            var documentos = Directory.GetFiles(Dados("Evridex"), "*.xml").Select(File.ReadAllText)
+                .Count(x => Regex.Match(x, @"<(dhEmi|dEmi)>(?<dia>\d{4}-\d{2}-\d{2})").Groups["dia"].Value == data.ToString("yyyy-MM-dd")
+                    && x.Contains("<CNPJ>" + cliente + "</CNPJ>"));
+            Responder(contexto, 200, new { success = true, message = "Cliente " + cliente + ": " + documentos + " documento(s) de " + data.ToString("dd/MM/yyyy") + "." });
         }
     }
 }

@@ -18,9 +18,9 @@ namespace Backend.Tests
 
         public CadastroTestes()
         {
+            Google();
             Servidor.Servir("stubs/SimConsultas", 8083);
             Servidor.Servir("stubs/WebServicesGratuitos", 8084);
-            Google();
         }
 
         /// <summary>The general Google row (grupo 0, empresa 0): the stand-in's key and URLs.</summary>
@@ -53,11 +53,12 @@ namespace Backend.Tests
         }
 
         [Theory]
-        [InlineData(true, "11222333000181", "<RazaoSocial>TRANSPORTES RODOSUL LTDA</RazaoSocial>")]
-        [InlineData(false, "11222333000181", "<Municipio>PORTO ALEGRE</Municipio>")]
-        public void Cadastros_da_o_cadastro_do_CNPJ_na_Receita(bool sim, string cnpj, string esperado)
+        [InlineData(true, "11222333000181/0", "<RazaoSocial>TRANSPORTES RODOSUL LTDA</RazaoSocial>")]
+        [InlineData(true, "52998224725/10-05-1980", "<Nome>JOAO CARLOS DA SILVA</Nome>")]
+        [InlineData(false, "11222333000181/0", "<Municipio>PORTO ALEGRE</Municipio>")]
+        public void Cadastros_da_o_cadastro_do_CNPJ_ou_CPF_na_Receita(bool sim, string codigoEDataNascimento, string esperado)
         {
-            ComSimConsulta(() => Assert.Contains(esperado, Cadastro("Cadastro/" + Empresa(sim) + "/" + cnpj + "/0")));
+            ComSimConsulta(() => Assert.Contains(esperado, Cadastro("Cadastro/" + Empresa(sim) + "/" + codigoEDataNascimento)));
         }
 
         [Theory]
@@ -77,7 +78,7 @@ namespace Backend.Tests
         }
 
         [Theory]
-        [InlineData(true, "91060000", "<logradouro>ASSIS BRASIL</logradouro>")]
+        [InlineData(true, "91060000", "<ibge>4314902</ibge><localidade>PORTO ALEGRE</localidade><logradouro>ASSIS BRASIL</logradouro>")]
         [InlineData(false, "74120020", "<localidade>Goiânia</localidade>")]
         public void ConsultaCEP_da_o_endereco_do_CEP(bool sim, string cep, string esperado)
         {
@@ -103,6 +104,33 @@ namespace Backend.Tests
                 "[{\"sequencia\":\"1\",\"endereco\":\"R. 10, 250, Setor Oeste, Goiania, GO, BR\"},{\"sequencia\":\"2\",\"endereco\":\"Av Francisco Glicerio, 1000, Centro, Campinas, SP, BR\"}]").Corpo;
             Assert.Contains("\"latitude\":\"-16.6819\",\"longitude\":\"-49.2632\"", lote);
             Assert.Contains("\"latitude\":\"-22.9064\",\"longitude\":\"-47.0616\"", lote);
+        }
+
+        [Fact]
+        public void BuscarCadastro_de_empresa_do_SIM_geocodifica_pelo_Google()
+        {
+            // in a domain of its own: under Mono the SIM client (a SoapHttpClientProtocol) takes its domain's App.config away
+            var dominio = AppDomain.CreateDomain("SIM", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                dominio.SetData("empresa", empresa.Value);
+                dominio.DoCallBack(Geocodificar);
+                Assert.Equal("Av. Paulista, 1578 - Bela Vista, São Paulo - SP, 01310-200, Brasil|-16.6819 -49.2632", dominio.GetData("resultado"));
+            }
+            finally
+            {
+                AppDomain.Unload(dominio);
+            }
+        }
+
+        private static void Geocodificar()
+        {
+            var numero = (int)AppDomain.CurrentDomain.GetData("empresa");
+            var busca = new ObroMex.BuscarCadastro.BuscarCadastro(numero, numero);
+            var lote = busca.BuscaLatLong(new System.Collections.Generic.List<ObroMex.BuscarCadastro.BuscaLatLong> {
+                new ObroMex.BuscarCadastro.BuscaLatLong { sequencia = "1", endereco = "R. 10, 250, Setor Oeste, Goiania, GO, BR" } });
+            AppDomain.CurrentDomain.SetData("resultado", busca.Localizacao(numero, numero, -23.5610m, -46.6560m, "0", "0").descricaoposicao
+                + "|" + lote[0].latitude + " " + lote[0].longitude);
         }
 
         [Fact]

@@ -88,8 +88,6 @@ namespace BLL.DocumentoEmitidoTerceiro
                     {
                         return retorno;
                     }
-
-                    jsonRetorno.documentos?.ForEach(Importar);
                 }
                 catch
                 {

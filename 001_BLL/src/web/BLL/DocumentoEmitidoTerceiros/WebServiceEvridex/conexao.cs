@@ -35,8 +35,6 @@ namespace BLL.DocumentoEmitidoTerceiro.WebServiceEvridex
         public Boolean success { get; set; }
 
         public string message { get; set; }
-
-        public List<string> documentos { get; set; }
     }
 
     public class conexao

@@ -37,12 +37,12 @@ namespace ObroMex.BuscarCadastro.SimConsulta
 
         public System.Collections.Generic.List<BuscaLatLong> BuscaLatLong(System.Collections.Generic.List<BuscaLatLong> buscaLatLongList)
         {
-            throw new NotSupportedException();
+            return new Gratuitas.WebServicesGratuitos(empresaConfiguracao).BuscaLatLong(buscaLatLongList);
         }
 
         public Localizacao APIGeoCode(int pGrupo, int pEmpresa, decimal pLatitude, decimal pLongitude, string pAdressConsulta, string pComponentsConsulta)
         {
-            throw new NotSupportedException();
+            return new Gratuitas.WebServicesGratuitos(empresaConfiguracao).APIGeoCode(pGrupo, pEmpresa, pLatitude, pLongitude, pAdressConsulta, pComponentsConsulta);
         }
 
         public Cadastro Cadastros(string cnpjCpfCodigo, string dataNascimento)
@@ -83,7 +83,7 @@ namespace ObroMex.BuscarCadastro.SimConsulta
                 }
                 else
                 {
-                    receitaFederalCPF = JsonConvert.DeserializeObject<ReceitaFederalCPF>(result.ToString(), new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.None });
+                    Cadastro = JsonConvert.DeserializeObject<Cadastro>(result.ToString(), new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.None });
                 }
             }
             catch (Exception)
@@ -158,7 +158,7 @@ namespace ObroMex.BuscarCadastro.SimConsulta
             return datas;
         }
 
-        public CEP ConsultaCEP(string codigo)
+        public global::ObroMex.BuscarCadastro.CEP ConsultaCEP(string codigo)
         {
             CEP CEP = new CEP();
 
@@ -180,7 +180,7 @@ namespace ObroMex.BuscarCadastro.SimConsulta
             {
             }
 
-            return CEP;
+            return new global::ObroMex.BuscarCadastro.CEP { cep = CEP.cep, logradouro = CEP.logradouro, bairro = CEP.bairro, localidade = CEP.cidade, uf = CEP.ufSigla, ibge = CEP.idCidade };
         }
 
         public INSSDATAPREV ConsultaINSSDATAPREV(string CNPJ)
