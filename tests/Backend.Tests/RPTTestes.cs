@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -35,16 +36,20 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void RPT_asmx_Impressao_gera_o_CSV()
+        public void RPT_asmx_Impressao_gera_o_arquivo_de_cada_relatorio_pedido()
         {
-            var id = Relatorio("PARAM grupo|Grupo|0\n", false);
             var envelope = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
-                + "<Impressao xmlns=\"http://tempuri.org/\"><solicitacaoImpressao><rpts><RPT><idRelatorio>0</idRelatorio><idRelatorioUpload>" + id + "</idRelatorioUpload>"
-                + "<tipoArquivo>CSV</tipoArquivo><nomeArquivoPDF>t.csv</nomeArquivoPDF><parametros><Parametro><nome>grupo</nome><valor>42</valor></Parametro></parametros></RPT></rpts>"
-                + "<retornarArquivo>true</retornarArquivo></solicitacaoImpressao></Impressao></soap:Body></soap:Envelope>";
+                + "<Impressao xmlns=\"http://tempuri.org/\"><solicitacaoImpressao><rpts>" + Csv(Relatorio("PARAM grupo|Grupo|0\n", false), "grupo", "42")
+                + Csv(Relatorio("PARAM placa|Placa\n", false), "placa", "XYZ9K88") + "</rpts><retornarArquivo>true</retornarArquivo></solicitacaoImpressao></Impressao></soap:Body></soap:Envelope>";
             var resposta = Servidor.Chamar("POST", Servidor.ObroMex + "RPT.asmx", envelope, "text/xml; charset=utf-8", acaoSoap: "\"http://tempuri.org/Impressao\"");
-            var csv = Regex.Match(resposta.Corpo, "<arquivoGerado>(.*)</arquivoGerado>").Groups[1].Value;
-            Assert.Equal("42", Encoding.UTF8.GetString(Convert.FromBase64String(csv)).Trim());
+            Assert.Equal(new[] { "42", "XYZ9K88" }, Regex.Matches(resposta.Corpo, "<arquivoGerado>(.*?)</arquivoGerado>").Cast<Match>()
+                .Select(m => Encoding.UTF8.GetString(Convert.FromBase64String(m.Groups[1].Value)).Trim()));
+        }
+
+        private static string Csv(long relatorio, string parametro, string valor)
+        {
+            return "<RPT><idRelatorio>0</idRelatorio><idRelatorioUpload>" + relatorio + "</idRelatorioUpload><tipoArquivo>CSV</tipoArquivo><nomeArquivoPDF>t.csv</nomeArquivoPDF>"
+                + "<parametros><Parametro><nome>" + parametro + "</nome><valor>" + valor + "</valor></Parametro></parametros></RPT>";
         }
     }
 }

@@ -216,10 +216,11 @@ namespace BLL.RPT
                                 {
                                     retornoImpressaoDocumento.nomeArquivoGerado = rpt.nomeArquivoPDF;
                                 }
-                                pasta3 = Path.Combine(pasta3, nomeArquivo);
+                                pasta3 = Path.Combine(ehPDF, "Impressao", nomeArquivo);
                                 Util.Arquivo.TryDeleteFile(pasta3);
                                 pasta = Path.GetFileNameWithoutExtension(relatorio.nomeRelatorio.ToUpper()) + DateTime.Now.ToString("ssfff") + Path.GetExtension(relatorio.nomeRelatorio);
-                                pasta2 = Path.Combine(pasta2, pasta);
+                                pasta2 = Path.Combine(ehPDF, "Impressao", "RPT", pasta);
+                                Util.Arquivo.createFolder(Path.GetDirectoryName(pasta2));
                                 Util.Arquivo.gravarArquivo(pasta2, relatorioUpload.conteudoArquivo);
                             }
                             catch (Exception err2)

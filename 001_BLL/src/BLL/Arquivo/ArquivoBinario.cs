@@ -42,6 +42,14 @@ namespace BLL.Arquivo
             return arquivoBinario;
         }
 
+        public long sequence()
+        {
+            using (DAL.Repositorio.Arquivo.ArquivoBinario repository = new DAL.Repositorio.Arquivo.ArquivoBinario())
+            {
+                return (long)repository.sequence();
+            }
+        }
+
         public Model.Arquivo.ArquivoBinario buscaDACTEConhecimento(int grupo, int empresa, int filial, int unidade, int diferenciadorNumero, int serie, int numero)
         {
             Model.Arquivo.ArquivoBinario arquivoBinario = null;
@@ -64,6 +72,8 @@ namespace BLL.Arquivo
                 {
                     retorno.Add(new Model.Arquivo.ArquivoBinario
                     {
+                        id = item.idarquivobinario.GetValueOrDefault(),
+                        tipoarmazenamento = item.tipoarmazenamento.GetValueOrDefault(),
                         conteudoArquivo = item.conteudoarquivo,
                         nomeArquivo = item.nomearquivo,
                         extensao = item.extensao,

@@ -429,6 +429,7 @@ namespace ObroMex.Arquivo
                         wSincronizarArmazenamentoResponse.mensagem = wArmazenamentoSincronizacao.mensagemretorno;
                         return wSincronizarArmazenamentoResponse;
                     }
+                    wArquivoBinarioArmazenamentoDestino.id = wArquivoBinarioBLL.sequence();
                 }
                 wArquivoBinarioArmazenamentoDestino.tipoArquivo_id = wArmazenamentoSincronizacao.idtipoarquivobinario;
                 wArquivoBinarioArmazenamentoDestino.tipoarmazenamento = wConfiguracaoArmazenamentoDestino.tipoarmazenamento;

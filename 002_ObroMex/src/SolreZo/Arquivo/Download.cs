@@ -4,10 +4,16 @@ namespace ObroMex.Arquivo
 {
     public class Download
     {
-        /// <summary>O primeiro documento do download identificado (arquivo.fnc_buscadocumentodownload).</summary>
+        /// <summary>O primeiro documento do download identificado (arquivo.fnc_buscadocumentodownload); o conteúdo de um
+        /// arquivo em disco ou no Google Drive é lido pelo Armazenamento.</summary>
         public Model.Arquivo.ArquivoBinario download(string identificadorDownload)
         {
-            return new BLL.Arquivo.ArquivoBinario().BuscaDocumentodownload(identificadorDownload).FirstOrDefault();
+            Model.Arquivo.ArquivoBinario arquivoBinario = new BLL.Arquivo.ArquivoBinario().BuscaDocumentodownload(identificadorDownload).FirstOrDefault();
+            if (arquivoBinario != null && arquivoBinario.tipoarmazenamento != (int)Model.Arquivo.Armazenamento.TipoArmazenamento.BancoDados)
+            {
+                arquivoBinario.conteudoArquivo = new Armazenamento().GetArquivoBinario(arquivoBinario.id).conteudoArquivo;
+            }
+            return arquivoBinario;
         }
 
         public Model.Arquivo.ArquivoBinario getArquivoBinario(long id)
