@@ -29,9 +29,9 @@ namespace Servicos
         }
 
         /// <summary>
-        /// Gera os intervalos das programações e, para cada execução a gerar, guarda como arquivo digital o arquivo que ela produziu na pasta
-        /// de exportação do EDI e atualiza sua situação. A geração do arquivo (o relatório do EDI com os parâmetros da programação) e o envio
-        /// por e-mail/FTP das execuções pendentes não estão na BLL.
+        /// Gera os intervalos das programações e, para cada execução a gerar, gera o arquivo dela na pasta de exportação do EDI (o relatório
+        /// do EDI com os parâmetros da programação), guarda-o como arquivo digital e atualiza sua situação. O envio por e-mail/FTP das
+        /// execuções pendentes não está na BLL.
         /// </summary>
         public override void Executar()
         {
@@ -45,12 +45,7 @@ namespace Servicos
                     List<Model.EdiAutomaticoProgramacaoParametro> parametros = new BLL.EdiAutomaticoProgramacaoParametro().buscaParametro(log);
                     Logger.Logger.debug(this.ToString(), "Relatório " + ediAutomatico.nomeRelatorio + ", " + log.keyToString() + "parâmetros: " + string.Join(", ", parametros.Select(p => p.nomeParametro + " = " + p.valorParametro)));
                     string caminho = Path.Combine(ediAutomatico.diretorioExportacao ?? "", log.nomeArquivo ?? "");
-                    if (!File.Exists(caminho))
-                    {
-                        Logger.Logger.debug(this.ToString(), "Arquivo não gerado: " + caminho);
-                        ediAutomaticoLog.atualizaSituacaoEdiAutomaticoLog(log, SituacaoArquivoEdiAutomatico.ErroAoGerar);
-                        continue;
-                    }
+                    Util.Arquivo.gravarArquivo(caminho, GerarArquivo(ediAutomatico, parametros, log.nomeArquivo ?? ""));
                     new BLL.ArquivoDigital().incluir(log, string.Join(";", log.key()), log.nomeArquivo, File.ReadAllBytes(caminho));
                     ediAutomaticoLog.atualizaSituacaoEdiAutomaticoLog(log, SituacaoArquivoEdiAutomatico.Processado, log.nomeArquivo);
                 }
@@ -60,6 +55,53 @@ namespace Servicos
                     ediAutomaticoLog.atualizaSituacaoEdiAutomaticoLog(log, SituacaoArquivoEdiAutomatico.ErroAoGerar);
                 }
             }
+        }
+
+        /// <summary>
+        /// O arquivo de uma execução, como o exportador RPT da exportação (BLL.Service.ElleRexDocumento.RPT.gerarArquivo) o faz: a última versão
+        /// do relatório de nome nomeRelatorio (arquivo.relatorio), a conexão ODBC alternativa do EDI (senão a da connection string Context), os
+        /// parâmetros da programação, pelo BLL.RPT.Imprimir; PDF ou texto pela extensão do nome do arquivo.
+        /// </summary>
+        private static byte[] GerarArquivo(Model.EdiAutomatico ediAutomatico, List<Model.EdiAutomaticoProgramacaoParametro> parametros, string nomeArquivo)
+        {
+            Model.Arquivo.Relatorio relatorio;
+            Model.Arquivo.RelatorioUpload relatorioUpload;
+            using (DAL.Repositorio.Arquivo.Relatorio relatorios = new DAL.Repositorio.Arquivo.Relatorio())
+                relatorio = relatorios.getWhere(r => r.nomeRelatorio == ediAutomatico.nomeRelatorio).OrderBy(r => r.id).FirstOrDefault();
+            if (relatorio == null)
+                throw new Exception("Relatório " + ediAutomatico.nomeRelatorio + " não encontrado em arquivo.relatorio.");
+            using (DAL.Repositorio.Arquivo.RelatorioUpload uploads = new DAL.Repositorio.Arquivo.RelatorioUpload())
+                relatorioUpload = uploads.buscaUltimaVersao(relatorio.id);
+
+            // sem ODBC alternativo, o BLL.RPT.Imprimir usa a conexão da connection string Context
+            Model.RPT.ConexaoBancoDados conexaoBancoDados = null;
+            if (!string.IsNullOrEmpty(ediAutomatico.nomeOdbcAlternAtivo))
+            {
+                Util.Connection odbc = Util.ODBC.findDSN(ediAutomatico.nomeOdbcAlternAtivo);
+                conexaoBancoDados = odbc.Found
+                    ? new Model.RPT.ConexaoBancoDados { servidor = odbc.Host, porta = odbc.Port.ToString(), banco = odbc.Database, usuario = odbc.Username, senha = odbc.Password }
+                    : new Model.RPT.ConexaoBancoDados { servidor = ediAutomatico.nomeOdbcAlternAtivo, banco = ediAutomatico.nomeDataBaseAlternAtivo,
+                        usuario = ediAutomatico.usuarioOdbcAlternAtivo, senha = ediAutomatico.senhaOdbcAlternAtivo };
+            }
+
+            bool pdf = Path.GetExtension(nomeArquivo).ToUpper() == ".PDF";
+            Model.RPT.SolicitacaoImpressao solicitacao = new Model.RPT.SolicitacaoImpressao();
+            solicitacao.rpts.Add(new Model.RPT.RPT
+            {
+                idRelatorio = relatorio.id,
+                idRelatorioUpload = relatorioUpload.id,
+                conexaoBancoDados = conexaoBancoDados,
+                nomeArquivoPDF = pdf ? nomeArquivo : Path.GetFileNameWithoutExtension(nomeArquivo) + ".txt",
+                tipoArquivo = pdf ? Model.RPT.tipoGeracao.PDF : Model.RPT.tipoGeracao.Texto,
+                parametros = parametros.Select(p => new Model.RPT.Parametro { nome = p.nomeParametro, valor = p.valorParametro }).ToList()
+            });
+            Model.RPT.RetornoImpressao retorno = new BLL.RPT.Imprimir().imprimir(solicitacao);
+            Model.RPT.RetornoImpressaoDocumento documento = retorno.retornoImpressaoDocumento.FirstOrDefault();
+            if (retorno.situacaoProcessamentoDocumentos != Model.RPT.SituacaoProcessamento.Processado)
+                throw new Exception(retorno.mensagemResposta);
+            if (documento.situacaoProcessamentoDocumento != Model.RPT.SituacaoProcessamentoDocumento.Processado)
+                throw new Exception(documento.mensagemResposta);
+            return documento.arquivoGerado;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Xunit;
 
@@ -73,18 +74,22 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void EdiAutomatico_guarda_o_arquivo_de_cada_execucao_programada()
+        public void EdiAutomatico_gera_o_arquivo_de_cada_execucao_pelo_relatorio_do_EDI()
         {
             var pasta = Pasta("ediautomatico");
-            foreach (var s in new[] { n, n + 1 })
+            var relatorio = "edi" + n + ".rpt";
+            Banco.Executar("INSERT INTO arquivo.relatorio (id, autor, tipodocumento, ediexportacao, dtinc, nomerelatorio) VALUES (@p0, 1, 1, 1, now(), @p1)", (long)n, relatorio);
+            Banco.Executar("INSERT INTO arquivo.relatorio_upload (codigousuario, idrelatorio, sequencia, id, conteudoarquivo, dtinc, ativo) VALUES (1, @p0, 1, @p0, @p1, now(), 1)",
+                (long)n, Encoding.UTF8.GetBytes("PARAM cliente|Cliente\nPARAM periodo|Período\n"));
+            foreach (var s in new[] { n, n + 1, n + 2 })
             {
                 Banco.Executar("INSERT INTO public.ediautomatico (grupo, empresa, sequencia, dtinc, cnpjcpfcodigo, vinculo, nomerelatorio, diretorioexportacao, nomearquivo, "
-                    + "emaildestinatario, ativoinativo, tipo) VALUES (1, 1, @p0, now(), '12345678000199', 1, 'edi.rpt', @p1, @p2, 'cliente@example.com', 1, 1)", s, pasta, "edi" + s + ".txt");
+                    + "emaildestinatario, ativoinativo, tipo) VALUES (1, 1, @p0, now(), '12345678000199', 1, @p1, @p2, @p3, 'cliente@example.com', 1, 1)",
+                    s, s == n + 2 ? "inexistente" + relatorio : relatorio, pasta, "edi" + s + ".txt");
                 Banco.Executar("INSERT INTO public.ediautomatico_programacao (grupo, empresa, sequencia, sequenciaprogramacao, dtinc, segunda, terca, quarta, quinta, sexta, sabado, "
                     + "domingo) VALUES (1, 1, @p0, 1, now(), 1, 1, 1, 1, 1, 1, 1)", s);
                 Banco.Executar("INSERT INTO public.ediautomatico_programacao_parametro (grupo, empresa, sequencia, sequenciaprogramacao, nomeparametro, tipo, valorparametro) "
-                    + "VALUES (1, 1, @p0, 1, 'cliente', 1, '12345678000199')", s);
-                File.WriteAllText(Path.Combine(pasta, "edi" + s + ".txt"), "EDI " + s);
+                    + "VALUES (1, 1, @p0, 1, 'cliente', 1, 'CLIENTE ' || @p0), (1, 1, @p0, 1, 'periodo', 1, 'D-' || @p0)", s);
             }
             try
             {
@@ -93,12 +98,17 @@ namespace Backend.Tests
                 foreach (var s in new[] { n, n + 1 })
                 {
                     Assert.Equal("1 edi" + s + ".txt", Banco.Consultar("SELECT situacaoarquivo || ' ' || nomearquivo FROM public.ediautomatico_log WHERE grupo = 1 AND empresa = 1 AND sequencia = @p0", s));
-                    Assert.Equal("EDI " + s, Encoding.UTF8.GetString((byte[])Banco.Consultar("SELECT arquivo FROM arquivo.arquivodigital WHERE nometabela = 'ediautomatico_log' AND pktabela = @p0", "1;1;" + s + ";1")));
+                    var arquivo = Encoding.UTF8.GetString((byte[])Banco.Consultar("SELECT arquivo FROM arquivo.arquivodigital WHERE nometabela = 'ediautomatico_log' AND pktabela = @p0", "1;1;" + s + ";1"));
+                    Assert.Contains("CLIENTE " + s, arquivo);
+                    Assert.Contains("D-" + s, arquivo);
                 }
+                Assert.Equal(3, Banco.Consultar("SELECT situacaoarquivo FROM public.ediautomatico_log WHERE grupo = 1 AND empresa = 1 AND sequencia = @p0", n + 2));
+                Assert.Contains("Relatório inexistente" + relatorio + " não encontrado", File.ReadAllText(Path.Combine(Servidor.Raiz(), "006_Servicos", "bin", "log", DateTime.Now.ToString("yyyyMMdd") + ".log")));
+                Assert.Equal(new[] { n, n + 1 }, new BLL.EdiAutomaticoLog().buscarProgramacaoPendente().Where(l => l.grupo == 1 && l.empresa == 1 && l.sequencia_id >= n && l.sequencia_id <= n + 2).Select(l => l.sequencia_id));
             }
             finally
             {
-                Banco.Executar("UPDATE public.ediautomatico SET ativoinativo = 2 WHERE grupo = 1 AND empresa = 1 AND sequencia IN (@p0, @p0 + 1)", n);
+                Banco.Executar("UPDATE public.ediautomatico SET ativoinativo = 2 WHERE grupo = 1 AND empresa = 1 AND sequencia BETWEEN @p0 AND @p0 + 2", n);
             }
         }
     }

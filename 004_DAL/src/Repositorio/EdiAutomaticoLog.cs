@@ -44,7 +44,7 @@ namespace DAL.Repositorio
         {
             var sql = new StringBuilder();
 
-            sql.Append(" SELECT ediautomatico_log.* ");
+            sql.Append(" SELECT ediautomatico_log.*, ediautomatico_log.sequencia AS sequencia_id ");
             sql.Append(" FROM ediautomatico_log ");
             sql.Append(" INNER JOIN ediautomatico ON ediautomatico.grupo = ediautomatico_log.grupo ");
             sql.Append(" AND ediautomatico.empresa = ediautomatico_log.empresa ");
