@@ -45,8 +45,9 @@ namespace Servicos
                     List<Model.EdiAutomaticoProgramacaoParametro> parametros = new BLL.EdiAutomaticoProgramacaoParametro().buscaParametro(log);
                     Logger.Logger.debug(this.ToString(), "Relatório " + ediAutomatico.nomeRelatorio + ", " + log.keyToString() + "parâmetros: " + string.Join(", ", parametros.Select(p => p.nomeParametro + " = " + p.valorParametro)));
                     string caminho = Path.Combine(ediAutomatico.diretorioExportacao ?? "", log.nomeArquivo ?? "");
-                    Util.Arquivo.gravarArquivo(caminho, GerarArquivo(ediAutomatico, parametros, log.nomeArquivo ?? ""));
-                    new BLL.ArquivoDigital().incluir(log, string.Join(";", log.key()), log.nomeArquivo, File.ReadAllBytes(caminho));
+                    byte[] arquivo = GerarArquivo(ediAutomatico, parametros, log.nomeArquivo ?? "");
+                    Util.Arquivo.gravarArquivo(caminho, arquivo);
+                    new BLL.ArquivoDigital().incluir(log, string.Join(";", log.key()), log.nomeArquivo, arquivo);
                     ediAutomaticoLog.atualizaSituacaoEdiAutomaticoLog(log, SituacaoArquivoEdiAutomatico.Processado, log.nomeArquivo);
                 }
                 catch (Exception e)
@@ -96,9 +97,9 @@ namespace Servicos
                 parametros = parametros.Select(p => new Model.RPT.Parametro { nome = p.nomeParametro, valor = p.valorParametro }).ToList()
             });
             Model.RPT.RetornoImpressao retorno = new BLL.RPT.Imprimir().imprimir(solicitacao);
-            Model.RPT.RetornoImpressaoDocumento documento = retorno.retornoImpressaoDocumento.FirstOrDefault();
             if (retorno.situacaoProcessamentoDocumentos != Model.RPT.SituacaoProcessamento.Processado)
                 throw new Exception(retorno.mensagemResposta);
+            Model.RPT.RetornoImpressaoDocumento documento = retorno.retornoImpressaoDocumento.FirstOrDefault();
             if (documento.situacaoProcessamentoDocumento != Model.RPT.SituacaoProcessamentoDocumento.Processado)
                 throw new Exception(documento.mensagemResposta);
             return documento.arquivoGerado;
