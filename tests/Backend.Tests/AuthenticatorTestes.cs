@@ -15,9 +15,7 @@ namespace Backend.Tests
         {
             Servidor.Chamar("GET", Service1);
             var usuario = "ws" + new Random().Next(100000);
-            Banco.Executar("INSERT INTO public.aboutvalsalio (codigo, criarautoextratorexecutavel, gravardvd, enviarbackupftp, executartriggersanalisegerencial, padraorestricoes, "
-                + "utilizarconexaoalternativaodbc, gerarlogedisfiscais, integrarparametros, usuarionorvetor, senhanorvetor, dataultimaverificacaonorvetor) "
-                + "VALUES ((SELECT coalesce(max(codigo), 0) + 1 FROM public.aboutvalsalio), 0, 0, 0, 0, 0, 0, 0, 0, @p0, 'segredo', now())", usuario);
+            using (Banco.Instalacao(usuario, "segredo"))
             using (Banco.Parametro(33, "validarlogin", "TRUE"))
             {
                 Assert.Equal(403, Servidor.Chamar("GET", Service1).Status);

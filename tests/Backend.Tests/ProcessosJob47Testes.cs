@@ -56,20 +56,21 @@ namespace Backend.Tests
         public void NorveTor_recebe_os_servicos_da_instalacao()
         {
             Servidor.Servir("stubs/NorveTor", 8090);
-            if (Convert.ToInt64(Banco.Consultar("SELECT count(*) FROM public.aboutvalsalio")) == 0)
-                Banco.Inserir("public.aboutvalsalio", "codigo, usuarionorvetor, senhanorvetor, dataultimaverificacaonorvetor", 1, "ws" + sorteio.Next(100000), "segredo", DateTime.Now);
-            Banco.Executar("UPDATE public.aboutvalsalio SET urlnorvetor = 'http://127.0.0.1:8090' WHERE coalesce(urlnorvetor, '') = ''");
-            // the installation's NorveTor login (the row integraCliente reads) is a client of the NorveTor server
-            var login = ((string)Banco.Consultar("SELECT usuarionorvetor || ':' || senhanorvetor FROM public.aboutvalsalio LIMIT 1")).Split(':');
-            Banco.Executar("INSERT INTO public.cliente (id, dtinc, ativoinativo, nome, usuario, senha) SELECT @p0, now(), 1, 'Instalação', @p1, @p2 "
-                + "WHERE NOT EXISTS (SELECT 1 FROM public.cliente WHERE usuario = @p1 AND senha = @p2)", (long)sorteio.Next(100000000, 900000000), login[0], login[1]);
-            int servico = sorteio.Next(100000000, 900000000);
-            Banco.Executar("INSERT INTO manutencao.gerenciamentoservico (codigoservico, nome, versao, tipo, ativoinativo) VALUES (@p0, 'Um', '1.2', 0, 1), (@p0 + 1, 'Outro', '1.2', 0, 1)", servico);
+            using (Convert.ToInt64(Banco.Consultar("SELECT count(*) FROM public.aboutvalsalio")) == 0 ? Banco.Instalacao("ws" + sorteio.Next(100000), "segredo") : null)
+            using (Banco.NorveTor("http://127.0.0.1:8090"))
+            {
+                // the installation's NorveTor login (the row integraCliente reads) is a client of the NorveTor server
+                var login = ((string)Banco.Consultar("SELECT usuarionorvetor || ':' || senhanorvetor FROM public.aboutvalsalio LIMIT 1")).Split(':');
+                Banco.Executar("INSERT INTO public.cliente (id, dtinc, ativoinativo, nome, usuario, senha) SELECT @p0, now(), 1, 'Instalação', @p1, @p2 "
+                    + "WHERE NOT EXISTS (SELECT 1 FROM public.cliente WHERE usuario = @p1 AND senha = @p2)", (long)sorteio.Next(100000000, 900000000), login[0], login[1]);
+                int servico = sorteio.Next(100000000, 900000000);
+                Banco.Executar("INSERT INTO manutencao.gerenciamentoservico (codigoservico, nome, versao, tipo, ativoinativo) VALUES (@p0, 'Um', '1.2', 0, 1), (@p0 + 1, 'Outro', '1.2', 0, 1)", servico);
 
-            Assert.Equal(0, Servidor.Processo("norvetor"));
+                Assert.Equal(0, Servidor.Processo("norvetor"));
 
-            Assert.Equal(2L, Banco.Consultar("SELECT count(*) FROM public.cliente_servico s JOIN public.cliente c ON c.id = s.idcliente "
-                + "WHERE c.usuario = @p1 AND c.senha = @p2 AND s.codigoservico IN (@p0, @p0 + 1) AND s.versao = '1.2'", servico, login[0], login[1]));
+                Assert.Equal(2L, Banco.Consultar("SELECT count(*) FROM public.cliente_servico s JOIN public.cliente c ON c.id = s.idcliente "
+                    + "WHERE c.usuario = @p1 AND c.senha = @p2 AND s.codigoservico IN (@p0, @p0 + 1) AND s.versao = '1.2'", servico, login[0], login[1]));
+            }
         }
     }
 }
