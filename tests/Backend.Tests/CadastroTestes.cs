@@ -80,6 +80,7 @@ namespace Backend.Tests
         [Theory]
         [InlineData(true, "91060000", "<ibge>4314902</ibge><localidade>PORTO ALEGRE</localidade><logradouro>ASSIS BRASIL</logradouro>")]
         [InlineData(false, "74120020", "<localidade>Goiânia</localidade>")]
+        [InlineData(true, "99999999", "<erro>true</erro><gia i:nil=\"true\"/><ibge i:nil=\"true\"/><localidade i:nil=\"true\"/><logradouro i:nil=\"true\"/><mensagem>Nenhum registro encontrado para CEP=99999999.</mensagem>")]
         public void ConsultaCEP_da_o_endereco_do_CEP(bool sim, string cep, string esperado)
         {
             Assert.Contains(esperado, Cadastro("ConsultaCEP/" + Empresa(sim) + "/" + cep));

@@ -1,6 +1,6 @@
 namespace ObroMex.BuscarCadastro.SimConsulta
 {
-    public class CEP
+    public class CEP : VerificaErro
     {
 
         public string cep { get; set; }

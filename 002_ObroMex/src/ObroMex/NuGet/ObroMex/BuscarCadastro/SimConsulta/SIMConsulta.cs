@@ -180,7 +180,7 @@ namespace ObroMex.BuscarCadastro.SimConsulta
             {
             }
 
-            return new global::ObroMex.BuscarCadastro.CEP { cep = CEP.cep, logradouro = CEP.logradouro, bairro = CEP.bairro, localidade = CEP.cidade, uf = CEP.ufSigla, ibge = CEP.idCidade };
+            return new global::ObroMex.BuscarCadastro.CEP { erro = CEP.contemErro, mensagem = CEP.descricaoErro, cep = CEP.cep, logradouro = CEP.logradouro, bairro = CEP.bairro, localidade = CEP.cidade, uf = CEP.ufSigla, ibge = CEP.idCidade };
         }
 
         public INSSDATAPREV ConsultaINSSDATAPREV(string CNPJ)
