@@ -12,6 +12,7 @@ namespace BLL.Arquivo
                 new DAL.Repositorio.Arquivo.EdiImportacaoProcessadoDocumento().inserirLista(documento, processado);
             }catch (Exception e){
                 Logger.Logger.error(this.ToString() , e);
+                throw;
             }
         }
     }
