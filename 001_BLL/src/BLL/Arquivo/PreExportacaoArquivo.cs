@@ -86,6 +86,7 @@ namespace BLL.Arquivo
                         Task.Factory.StartNew(() =>
                         {
                             DAL.Repositorio.Arquivo.PreExportacaoArquivo preExportacaoArquivoDAL = new DAL.Repositorio.Arquivo.PreExportacaoArquivo();
+                            bool tarefaRemovida = false;
                             try
                             {
                                 SituacaoPreDocumento situacao = preExportacaoArquivo.situacao;
@@ -95,6 +96,7 @@ namespace BLL.Arquivo
                                 gerarComposicao(preExportacaoArquivo);
 
                                 RemoveTask();
+                                tarefaRemovida = true;
 
                                 if (!preExportacaoArquivoDAL.verificaFila(preExportacaoArquivo.id))
                                 {
@@ -122,11 +124,12 @@ namespace BLL.Arquivo
                             }
                             catch (Exception ex)
                             {
+                                if (!tarefaRemovida)
+                                    RemoveTask();
                                 preExportacaoArquivo.situacao = SituacaoPreDocumento.Erro;
                                 preExportacaoArquivoDAL.update(preExportacaoArquivo);
 
 
-                                RemoveTask();
                                 Logger.Logger.error(this.ToString(), ex);
                             }
                         });
