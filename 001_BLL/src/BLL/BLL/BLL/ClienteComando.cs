@@ -54,7 +54,8 @@ namespace BLL
             DAL.Repositorio.ClienteComando clienteComandoRepositorio = new DAL.Repositorio.ClienteComando();
             foreach (var comandoSQL in comandoSQLList)
             {
-
+                try
+                {
                     //Executa o comando
                     var listaRetorno = clienteComandoRepositorio.executaComandoCliente(comandoSQL.tipoComando, comandoSQL.comando);
 
@@ -63,6 +64,11 @@ namespace BLL
                     resultado.id = comandoSQL.id;
                     resultado.resultado = listaRetorno;
                     retorno.Add(resultado);
+                }
+                catch (Exception ex)
+                {
+                    Logger.Logger.error(this.ToString(), ex);
+                }
             }
             } catch (Exception ex)
             {
