@@ -381,7 +381,7 @@ namespace BLL.Service.ElleRexDocumento
                         Logger.Logger.error(ToString(), webE);
                         arquivoExportacao.erroImportacao = "Ocorreu um erro ao exportar o arquivo " + webE.Message;
                     }
-                    if (exportacaoDocumento.geraEdi.GetValueOrDefault() == 1)
+                    if (exportacaoDocumento.geraEdi.GetValueOrDefault() == 1 && exportacaoDocumentoDestinoHorarioStatus.idLoteExportacaoEDI == null)
                     {
                         loteExportacaoEdi.deletar(v_loteExportacaoEdi);
                     }
@@ -396,7 +396,7 @@ namespace BLL.Service.ElleRexDocumento
             }
             catch (Exception e)
             {
-                if (exportacaoDocumento.geraEdi.GetValueOrDefault() == 1 && loteExportacaoEdi != null)
+                if (exportacaoDocumento.geraEdi.GetValueOrDefault() == 1 && loteExportacaoEdi != null && exportacaoDocumentoDestinoHorarioStatus.idLoteExportacaoEDI == null)
                 {
                     loteExportacaoEdi.deletar(v_loteExportacaoEdi);
                 }
@@ -757,7 +757,7 @@ namespace BLL.Service.ElleRexDocumento
                         Logger.Logger.error(ToString(), webE);
                         arquivoExportacao.erroImportacao = "Ocorreu um erro ao exportar o arquivo " + webE.Message;
                     }
-                    if (exportacaoDocumento.geraEdi.GetValueOrDefault() == 1)
+                    if (exportacaoDocumento.geraEdi.GetValueOrDefault() == 1 && exportacaoDocumentoDestinoHorarioStatus.idLoteExportacaoEDI == null)
                     {
                         loteExportacaoEdi.deletar(v_loteExportacaoEdi);
                     }
@@ -772,7 +772,7 @@ namespace BLL.Service.ElleRexDocumento
             }
             catch (Exception e)
             {
-                if (exportacaoDocumento.geraEdi.GetValueOrDefault() == 1 && loteExportacaoEdi != null)
+                if (exportacaoDocumento.geraEdi.GetValueOrDefault() == 1 && loteExportacaoEdi != null && exportacaoDocumentoDestinoHorarioStatus.idLoteExportacaoEDI == null)
                 {
                     loteExportacaoEdi.deletar(v_loteExportacaoEdi);
                 }
