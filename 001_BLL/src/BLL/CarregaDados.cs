@@ -194,7 +194,11 @@ namespace BLL
                                     }
                                     else
                                     {
-                                        dados = criaType(registroCampo, (int)estruturaCampo, delimitador, numeroLinha, getLine(), pai, registroCampo.coluna);
+                                        if (registroOjeto == null)
+                                        {
+                                            registroOjeto = Activator.CreateInstance(pai.GetType().GetProperty(classeCodigo).PropertyType);
+                                        }
+                                        dados = criaType(registroCampo, (int)estruturaCampo, delimitador, numeroLinha, getLine(), registroOjeto, registroCampo.coluna);
                                     }
 
                                 }
@@ -376,8 +380,8 @@ namespace BLL
             else if (registroCampo.tipoCampoSql == 6 || registroCampo.tipoCampoSql == 4 || registroCampo.tipoCampoSql == 5)
             {
                 //DATA HORA
-                if (campoValor.Length > 0 && isNumeric(campoValor.Replace("/", "").Replace(":", "").Replace(" ", "").Replace("-", "")) ||
-                                                        registroCampo.mascara.Contains("MON"))
+                if (campoValor.Trim().Length > 0 && (isNumeric(campoValor.Replace("/", "").Replace(":", "").Replace(" ", "").Replace("-", "")) ||
+                                                        (registroCampo.mascara != null && registroCampo.mascara.Contains("MON"))))
                 {
                     try
                     {
@@ -432,7 +436,7 @@ namespace BLL
                     }
 
                 }
-                else
+                else if (campoValor.Trim().Length > 0)
                 {
                     StringBuilder stringOutData = new StringBuilder();
                     if (registroCampo.tipoCampoSql == 6)
