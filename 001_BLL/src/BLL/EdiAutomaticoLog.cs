@@ -25,13 +25,7 @@ namespace BLL
 
 		public bool atualizaSituacaoEdiAutomaticoLog(int grupo, int empresa, int sequencia, int sequenciaProgramacao, SituacaoArquivoEdiAutomatico situacaoArquivo)
 		{
-			Model.EdiAutomaticoLog ediAutomaticoLog = new Model.EdiAutomaticoLog()
-			{
-				grupo = grupo,
-				empresa = empresa,
-				sequencia_id = sequencia,
-				sequenciaProgramacao = sequenciaProgramacao
-			};
+			Model.EdiAutomaticoLog ediAutomaticoLog = new DAL.Repositorio.EdiAutomaticoLog().getWhere(x => x.grupo == grupo && x.empresa == empresa && x.sequencia_id == sequencia && x.sequenciaProgramacao == sequenciaProgramacao).OrderByDescending(x => x.sequenciaLog).FirstOrDefault();
 			return atualizaSituacaoEdiAutomaticoLog(ediAutomaticoLog, situacaoArquivo, null);
 		}
 
