@@ -281,11 +281,11 @@ namespace BLL.Service.ElleRexDocumento
                     }
                     else if (tipoData == 3)
                     {
-                        valorParametroString = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).ToString("yyyy-MM-dd");
+                        valorParametroString = new DateTime(dataHoraReferencia.Year, dataHoraReferencia.Month, 1).ToString("yyyy-MM-dd");
                     }
                     else if (tipoData == 4)
                     {
-                        valorParametroString = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
+                        valorParametroString = new DateTime(dataHoraReferencia.Year, dataHoraReferencia.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
                     }
 
                     valorParametro = valorParametroString;
@@ -403,7 +403,7 @@ namespace BLL.Service.ElleRexDocumento
                     sequenciaTemp = sequenciaTemp - multiplicador;
                 }
 
-                valorParametroString = Regex.Replace(valorParametro.ToUpper(), "{SEQUENCIACLIENTE}", Convert.ToString(sequenciaTemp).PadLeft(4, '0'), RegexOptions.IgnoreCase);
+                valorParametroString = Regex.Replace(valorParametroString, "{SEQUENCIACLIENTE}", Convert.ToString(sequenciaTemp).PadLeft(4, '0'), RegexOptions.IgnoreCase);
             }
 
             if (valorParametroString.Equals(valorParametro?.ToUpper()))
