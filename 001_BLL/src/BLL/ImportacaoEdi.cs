@@ -100,7 +100,7 @@ namespace BLL
                     var resIIBE = new BLL.ImportacaoEdi()
                         .extratoBancarioProcessarImportacaoArquivoEdi(
                             codigoUsuario
-                            , null
+                            , importacaoEdi.id
                             , null
                             , null
                         );
@@ -117,7 +117,7 @@ namespace BLL
                     var resCNAB = new BLL.ImportacaoEdi()
                         .debitoDiretoAutorizadoProcessarImportacaoArquivoEdi(
                             codigoUsuario
-                            , null
+                            , importacaoEdi.id
                             , null
                             , null
                         );
