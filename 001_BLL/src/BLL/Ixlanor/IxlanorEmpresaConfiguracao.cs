@@ -8,6 +8,7 @@ namespace BLL.Ixlanor
 {
     public class IxlanorEmpresaConfiguracao
     {
+        [ThreadStatic]
         public static int grupo, empresa, filial;
 
         public Model.Ixlanor.IxlanorEmpresaConfiguracao select(long empresaConfiguracaoId)
