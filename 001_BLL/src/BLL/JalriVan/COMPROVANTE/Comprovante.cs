@@ -143,7 +143,6 @@ namespace BLL.JalriVan
                 { }
 
                 //Irá como padão COMPROVANTE
-                arquivoBinario.largura = fileByteArray.Length;
                 arquivoBinario.tipoArquivo_id = 105;
                 arquivoBinario.idconfiguracaoarmazenamento = 1;
                 arquivoBinario = _arquivoBinario.inserir(arquivoBinario);
