@@ -67,6 +67,7 @@ namespace BLL.JalriVan
                     if (repPre.verificaNotaImportada(notafiscal.fornecedor, notafiscal.NumeroSequencia, notafiscal.DtEmissao.Value, notafiscal.veiculo) == null)
                     {
                         int idNotaFiscal = repPre.sequence();
+                        docStatus = Status.Aguardando;
                         PreNotaFiscalSimplesItem notaFiscalItem = new PreNotaFiscalSimplesItem();
                         List<PreNotaFiscalSimplesErro> preNotaFiscalSimplesErro = new List<PreNotaFiscalSimplesErro>();
 
@@ -84,7 +85,7 @@ namespace BLL.JalriVan
                         notafiscal.usuarioEmissor = usuario;
                         notafiscal.semaforo = 0;
                         notafiscal.identificadorImportacao = identificadorImportacao;
-                        notafiscal.fornecedor = notafiscal.fornecedor.Trim();
+                        notafiscal.fornecedor = notafiscal.fornecedor?.Trim();
                         notafiscal.executandoImportacao = 1;
                         notafiscal.CnpjCpfCodigoEmissor = notafiscal.fornecedor;
 
@@ -101,7 +102,7 @@ namespace BLL.JalriVan
                             }
                         }
 
-                        if (cadastroVinculoParametroTipoDocumento == null)
+                        if (cadastroVinculoParametroTipoDocumento == null || cadastroVinculoParametroTipoDocumento?.cnpjCpfCodigo != notafiscal.fornecedor)
                         {
                             if (cadastroVinculoParametroTipoDocumento?.cnpjCpfCodigo != notafiscal.fornecedor)
                             {
@@ -164,45 +165,45 @@ namespace BLL.JalriVan
                         if (veiculo == null || veiculo?.placa != notafiscal.veiculo)
                         {
                             veiculo = repVeiculo.get(notafiscal.veiculo);
-                            if (notafiscal.veiculo == null)
+                        }
+                        if (notafiscal.veiculo == null)
+                        {
+                            Logger.Logger.debug(ToString(), "Veiculo não localizado no arquivo", null);
+                            preNotaFiscalSimplesErro.Add(new PreNotaFiscalSimplesErro("Veiculo não localizado no arquivo", idNotaFiscal, (int)EntidadeErro.PRENOTASIMPLES, (int)TipoErro.ERRO));
+                            docStatus = Status.Erro;
+                            notafiscal.ErroImportacao += "Veiculo não localizado no arquivo;";
+                            retorno.situacaoArquivo = SituacaoArquivo.ContemErros;
+                        }
+                        else if (veiculo == null)
+                        {
+                            Logger.Logger.debug(ToString(), "Veiculo não cadastrado no sistema", null);
+                            preNotaFiscalSimplesErro.Add(new PreNotaFiscalSimplesErro("Veiculo não cadastrado no sistema", idNotaFiscal, (int)EntidadeErro.PRENOTASIMPLES, (int)TipoErro.ERRO));
+                            docStatus = Status.Erro;
+                            notafiscal.ErroImportacao += "Veiculo não cadastrado no sistema;";
+                            retorno.situacaoArquivo = SituacaoArquivo.ContemErros;
+                        }
+                        else
+                        {
+                            tipolocado = repTipoVeiculoCentroCusto.getWhere(x => x.tipoVeiculo_id == veiculo.tipoveiculo && x.empresalocado == veiculo.empresalocado && x.filialLocado == veiculo.filiallocado && x.unidadeLocado_id == veiculo.unidadelocado).FirstOrDefault();
+                            string motorista = "";
+                            if (empresaParametro != null)
                             {
-                                Logger.Logger.debug(ToString(), "Veiculo não localizado no arquivo", null);
-                                preNotaFiscalSimplesErro.Add(new PreNotaFiscalSimplesErro("Veiculo não localizado no arquivo", idNotaFiscal, (int)EntidadeErro.PRENOTASIMPLES, (int)TipoErro.ERRO));
-                                docStatus = Status.Erro;
-                                notafiscal.ErroImportacao += "Veiculo não localizado no arquivo;";
-                                retorno.situacaoArquivo = SituacaoArquivo.ContemErros;
-                            }
-                            else if (veiculo == null)
-                            {
-                                Logger.Logger.debug(ToString(), "Veiculo não cadastrado no sistema", null);
-                                preNotaFiscalSimplesErro.Add(new PreNotaFiscalSimplesErro("Veiculo não cadastrado no sistema", idNotaFiscal, (int)EntidadeErro.PRENOTASIMPLES, (int)TipoErro.ERRO));
-                                docStatus = Status.Erro;
-                                notafiscal.ErroImportacao += "Veiculo não cadastrado no sistema;";
-                                retorno.situacaoArquivo = SituacaoArquivo.ContemErros;
-                            }
-                            else
-                            {
-                                tipolocado = repTipoVeiculoCentroCusto.getWhere(x => x.tipoVeiculo_id == veiculo.tipoveiculo && x.empresalocado == veiculo.empresalocado && x.filialLocado == veiculo.filiallocado && veiculo.unidadelocado == veiculo.unidadelocado).FirstOrDefault();
-                                string motorista = "";
-                                if (empresaParametro != null)
+                                if (empresaParametro.buscarMotorista == 1)
                                 {
-                                    if (empresaParametro.buscarMotorista == 1)
-                                    {
-                                        motorista = repVeiculoMotorista.buscaMotorista(grupo, empresa, notafiscal.veiculo);
-                                    }
-                                    else if (empresaParametro.buscarMotorista == 2)
-                                    {
-                                        motorista = repManifesto.buscarMotorista(grupo, empresa, notafiscal.veiculo, notafiscal.DtEmissao.Value);
-                                    }
+                                    motorista = repVeiculoMotorista.buscaMotorista(grupo, empresa, notafiscal.veiculo);
                                 }
-                                notafiscal.motorista = motorista;
-                                notafiscal.tipoFrota = veiculo.tipofrota;
-                                notafiscal.empresalocado = veiculo.empresalocado;
-                                notafiscal.filialLocado = veiculo.filiallocado;
-                                notafiscal.unidadeLocado = veiculo.unidadelocado;
-                                notafiscal.cnpjCpfCodigoVeiculo = veiculo.proprietario;
-                                notafiscal.filialproprietaria = veiculo.filial;
+                                else if (empresaParametro.buscarMotorista == 2)
+                                {
+                                    motorista = repManifesto.buscarMotorista(grupo, empresa, notafiscal.veiculo, notafiscal.DtEmissao.Value);
+                                }
                             }
+                            notafiscal.motorista = motorista;
+                            notafiscal.tipoFrota = veiculo.tipofrota;
+                            notafiscal.empresalocado = veiculo.empresalocado;
+                            notafiscal.filialLocado = veiculo.filiallocado;
+                            notafiscal.unidadeLocado = veiculo.unidadelocado;
+                            notafiscal.cnpjCpfCodigoVeiculo = veiculo.proprietario;
+                            notafiscal.filialproprietaria = veiculo.filial;
                         }
                         int? centroCusto = null;
                         if (empresaParametro != null)
@@ -339,11 +340,11 @@ namespace BLL.JalriVan
                         notaFiscalItem.empresa = notafiscal.Empresa.Value;
                         notaFiscalItem.filial = notafiscal.Filial.Value;
                         notaFiscalItem.unidade = notafiscal.Unidade.Value;
-                        notaFiscalItem.diferenciadorSequencia = notafiscal.DiferenciadorNumeroSequencia.Value;
+                        notaFiscalItem.diferenciadorSequencia = notafiscal.DiferenciadorNumeroSequencia.GetValueOrDefault();
                         notaFiscalItem.sequenciaItem = 1;
                         notaFiscalItem.dtinc = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                         notaFiscalItem.idNota_id = notafiscal.id;
-                        notaFiscalItem.centroCusto = centroCusto;
+                        notaFiscalItem.centroCusto = notaFiscalItem.centroCusto ?? centroCusto;
                         notaFiscalItem.complementoDescricaoProduto = notafiscal.complementoDescricaoProduto;
                         notaFiscalItem.quantidade = (notafiscal.quantidadeTotalCombustivel > 0) ? notafiscal.quantidadeTotalCombustivel : teste;
                         notaFiscalItem.valorUnitario = (notafiscal.valorUnitario == 0) ? notafiscal.valorTotal : notafiscal.valorUnitario;
