@@ -103,6 +103,7 @@ namespace BLL
                 {
                     transacao.rollback();
                     Logger.Logger.error(this.ToString(), ex);
+                    throw;
                 }
 
             }
