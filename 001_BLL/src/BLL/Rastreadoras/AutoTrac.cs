@@ -413,15 +413,14 @@ namespace BLL.Rastreadoras
                     retRastreadora.MensagemErro = string.Format("Chave do ATIC API não definida nas configurações da rastreadora.");
                     return retRastreadora;
                 }
-
-                if ((pRastUrlWeb == null) ||
-                   (string.IsNullOrEmpty(pRastUrlWeb.urlproducao)))
-                {
-                    retRastreadora.MensagemErro = string.Format("Url webservice autotrac não definida.");
-                    return retRastreadora;
-                }
             }
 
+            if ((pRastUrlWeb == null) ||
+               (string.IsNullOrEmpty(pRastUrlWeb.urlproducao)))
+            {
+                retRastreadora.MensagemErro = string.Format("Url webservice autotrac não definida.");
+                return retRastreadora;
+            }
 
             if (string.IsNullOrEmpty(pRastCfg.usuario) ||
                 string.IsNullOrEmpty(pRastCfg.senha))
