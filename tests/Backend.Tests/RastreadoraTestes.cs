@@ -53,7 +53,9 @@ namespace Backend.Tests
             Assert.Contains("\"" + n + "1\"", autorizados());
             Assert.Contains("<Sucesso>true</Sucesso>", Servidor.Chamar("GET", Rastreadora + "RemoverAutorizarVeiculo/" + n + "/1/1/R" + n).Corpo);
             Assert.DoesNotContain("\"" + n + "1\"", autorizados());
-            Assert.Contains("not authorized in account 5101", Servidor.Chamar("GET", Rastreadora + "RemoverAutorizarVeiculo/" + n + "/1/1/R" + n).Corpo);
+            var recusado = Servidor.Chamar("GET", Rastreadora + "RemoverAutorizarVeiculo/" + n + "/1/1/R" + n).Corpo;
+            Assert.Contains("not authorized in account 5101", recusado);
+            Assert.DoesNotContain("segredo", recusado);
             Assert.Contains("\"" + n + "2\"", autorizados());
             Assert.Contains("Code: 5101, Name: TRANSPORTES MODELO LTDA", Servidor.Chamar("GET", Rastreadora + "BuscarContasRastreadora/" + n + "/1/1").Corpo);
             Assert.Contains("Veículo não encontrado", Servidor.Chamar("GET", Rastreadora + "AutorizarVeiculo/" + n + "/1/1/X" + n).Corpo);

@@ -101,14 +101,14 @@ namespace BLL.Rastreadoras
                     if (string.IsNullOrEmpty(msgErro))
                     {
                         retornoWS.mensagem = $"Não foi possível consumir o Web Service {pMetodo} - status code: {response.StatusCode}, " +
-                                    $"ReasonPhrase: {response.ReasonPhrase}, RequestMessage: {response.RequestMessage}.";
+                                    $"ReasonPhrase: {response.ReasonPhrase}, RequestMessage: {response.RequestMessage?.Method} {response.RequestMessage?.RequestUri}.";
                     }
                     else
                     {
                         retornoWS.mensagem = $"Não foi possível consumir o Web Service {pMetodo} - status code: {response.StatusCode}, " +
                                         $"RetornoWS: {msgErro.TrimStart('\"').TrimEnd('\"')}, " +
                                         $"ReasonPhrase: {response.ReasonPhrase}, " +
-                                        $"RequestMessage: {response.RequestMessage}.";
+                                        $"RequestMessage: {response.RequestMessage?.Method} {response.RequestMessage?.RequestUri}.";
                     }
 
                     Logger.Logger.error(this.ToString() + ".ATICAPI", retornoWS.mensagem, null, 202, rastCfg.grupo,
