@@ -175,11 +175,19 @@ namespace BLL
 
                 foreach (ArquivoTexto arquivo in arquivos)
                 {
-                    Model.XmlDocumentoEletronico xmlDocE = new Model.XmlDocumentoEletronico();
-                    SituacaoDocumento situacao = SituacaoDocumento.NAO_IMPORTADO;
-                    var resultado = new BLL.XmlDocumentoEletronico().importaXmlDocumentoEletronicoSEFAZ(arquivo.conteudo, ref xmlDocE, ref situacao);
-                    log.AppendLine(resultado);
-                    xmlDocumentoEletronico.Add(xmlDocE);
+                    try
+                    {
+                        Model.XmlDocumentoEletronico xmlDocE = new Model.XmlDocumentoEletronico();
+                        SituacaoDocumento situacao = SituacaoDocumento.NAO_IMPORTADO;
+                        var resultado = new BLL.XmlDocumentoEletronico().importaXmlDocumentoEletronicoSEFAZ(arquivo.conteudo, ref xmlDocE, ref situacao);
+                        log.AppendLine(resultado);
+                        xmlDocumentoEletronico.Add(xmlDocE);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Logger.error(this.ToString(), ex.Message, null);
+                        log.AppendLine(ex.Message);
+                    }
                 }
             }
             catch (Exception ex)
