@@ -89,7 +89,7 @@ namespace BLL.Service.ElleRexDocumento
                 if (!ishorarioNaoExecutado)
                 {
 
-                    var headers = EdiExportacaoRepositorio.exportarEdi(exportacaoDocumento.grupo, exportacaoDocumento.empresa, exportacaoDocumento.filial, exportacaoDocumento.unidade, exportacaoDocumento.usuarioInclusao.Value, 0, retorno.idLoteExportacaoEDI, null, null, nomeArquivo, retorno.CaqEDIValoresParametros());
+                    var headers = EdiExportacaoRepositorio.exportarEdi(exportacaoDocumento.grupo, exportacaoDocumento.empresa, exportacaoDocumento.filial, exportacaoDocumento.unidade, exportacaoDocumento.usuarioInclusao == null ? 0 : exportacaoDocumento.usuarioInclusao.Value, 0, retorno.idLoteExportacaoEDI, null, null, nomeArquivo, retorno.CaqEDIValoresParametros());
                     byte[] byteArray = headers.SelectMany(s => { return Encoding.UTF8.GetBytes(s); }).ToArray();
                     retorno.arquivo = new MemoryStream(byteArray);
                     retorno.nomeArquivo = nomeArquivo;
