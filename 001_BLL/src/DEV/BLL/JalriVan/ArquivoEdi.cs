@@ -78,11 +78,13 @@ namespace BLL.JalriVan
                     comandos.Add(arquivo.geraInsert(id, trx, gerarTabelaArquivoEdiImportado));
             }
 
+            long? idArquivo = id;
             foreach (RegistroEDI registro in registros)
             {
                 if (registro.nomeTabela.Equals("notafiscalsimples_temporaria", StringComparison.CurrentCultureIgnoreCase))
                     id = new DAL.Repositorio.NotaFiscalSimplesTemporaria(trx).sequence();
-                comandos.Add(registro.geraInsert(id, trx, gerarTabelaArquivoEdiImportado));
+                bool registroArquivo = registro.nomeTabela.StartsWith("arquivoedi_", StringComparison.CurrentCultureIgnoreCase);
+                comandos.Add(registro.geraInsert(registroArquivo ? idArquivo : id, trx, gerarTabelaArquivoEdiImportado));
             }
             return comandos;
         }
