@@ -99,7 +99,7 @@ namespace BLL.JalriVan
         /// <returns></returns>
         public string nextFK()
         {
-            if (this.fkRegistro != null)
+            if (!string.IsNullOrEmpty(this.fkRegistro))
                 return this.fkRegistro;
             else
                 return this.pkRegistro;
