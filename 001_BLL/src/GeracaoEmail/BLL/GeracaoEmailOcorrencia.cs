@@ -94,10 +94,12 @@ namespace BLL
                             AddTask();
                             Task.Factory.StartNew(delegate
                             {
-                                var ocorrenciaFilaEmail2Repositorio = new DAL.Repositorio.OcorrenciaFilaEmail();
-                                var ocorrenciaFilaEmail2 = ocorrenciaFilaEmail2Repositorio.get(ocorrenciaFilaEmail.id);
+                                DAL.Repositorio.OcorrenciaFilaEmail ocorrenciaFilaEmail2Repositorio = null;
+                                Model.OcorrenciaFilaEmail ocorrenciaFilaEmail2 = null;
                                 try
                                 {
+                                    ocorrenciaFilaEmail2Repositorio = new DAL.Repositorio.OcorrenciaFilaEmail();
+                                    ocorrenciaFilaEmail2 = ocorrenciaFilaEmail2Repositorio.get(ocorrenciaFilaEmail.id);
                                     ocorrenciaFilaEmail2.situacaoEmail = (SituacaoEmailOcorrenciaFilaEmail)99;
                                     ocorrenciaFilaEmail2Repositorio.update(ocorrenciaFilaEmail2);
                                     ocorrenciaFilaEmail2.idExportacaoArquivo = gerarMensagem(ocorrenciaFilaEmail2);
@@ -391,7 +393,7 @@ namespace BLL
                         textoAlteracao = textoAlteracao.Replace("{? PARAM unidadedocumentoorigem}", ocorrenciaFilaEmail.unidadeDocumentoOrigem.ToString());
                         break;
                     case "cnpjcpfcodigoemissordocumentoorigem":
-                        textoAlteracao = textoAlteracao.Replace("{? PARAM cnpjcpfcodigoemissordocumentoorigem}", ocorrenciaFilaEmail.cnpjCpfCodigoEmissorDocumentoOrigem.ToString());
+                        textoAlteracao = textoAlteracao.Replace("{? PARAM cnpjcpfcodigoemissordocumentoorigem}", ocorrenciaFilaEmail.cnpjCpfCodigoEmissorDocumentoOrigem ?? "");
                         break;
                     case "dtemissaodocumentoorigem":
                         textoAlteracao = textoAlteracao.Replace("{? PARAM dtemissaodocumentoorigem}", ocorrenciaFilaEmail.dtEmissaoDocumentoOrigem.ToString());
