@@ -143,7 +143,7 @@ namespace BLL.Service.ElleRex
             this.endPoint = endPoint;
             this.method = method;
             this.contentType = contentType;
-            this.resource = postData;
+            this.postDados = postData;
             this.FindByThumbprintCertificado = subjectKeyIdentifierCertificado;
             this.parametros = new System.Collections.Generic.List<RestParametro>();
             this.headerParametros = new Dictionary<string, string>();
@@ -213,14 +213,14 @@ namespace BLL.Service.ElleRex
             if (tipo == null || tipo == TipoParametro.HEADER)
                 foreach (RestParametro head in this.parametros.Where(x => x.tipo == TipoParametro.HEADER))
                 {
-                    this.headerParametros.Add(head.nome, head.valor);
+                    this.headerParametros[head.nome] = head.valor;
                 }
 
             //adiciona header cookie
             if (tipo == null || tipo == TipoParametro.COOKIE)
                 foreach (RestParametro cookie in this.parametros.Where(x => x.tipo == TipoParametro.COOKIE))
                 {
-                    this.cookieParametros.Add(cookie.nome, cookie.valor);
+                    this.cookieParametros[cookie.nome] = cookie.valor;
                 }
 
             if (tipo == TipoParametro.URLENCODED)
@@ -270,7 +270,7 @@ namespace BLL.Service.ElleRex
 
             if (this.certificado != null)
             {
-                objCert = new X509Certificate2(this.certificado);
+                objCert = new X509Certificate2(this.certificado, this.senhaCertificado);
             }
             else
             {
@@ -281,7 +281,7 @@ namespace BLL.Service.ElleRex
 
         public void setSSLCertificate()
         {            
-            verifyCert = new X509Certificate2(this.certificado);
+            verifyCert = new X509Certificate2(this.certificado, this.senhaCertificado);
             ServicePointManager.ServerCertificateValidationCallback += new RemoteCertificateValidationCallback(customXertificateValidation);
         }
 
@@ -417,7 +417,7 @@ namespace BLL.Service.ElleRex
 
                     foreach (Cookie cookie in CookieContainer.GetCookies(new Uri(cEndPoint)).Cast<Cookie>())
                     {
-                        cookies.Add(cookie.Name, cookie.Value);
+                        cookies[cookie.Name] = cookie.Value;
                     }
 
                     if (response.StatusCode == System.Net.HttpStatusCode.OK || response.StatusCode == System.Net.HttpStatusCode.Accepted)
