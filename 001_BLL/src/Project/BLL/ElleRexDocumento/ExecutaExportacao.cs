@@ -171,13 +171,6 @@ namespace BLL.Service.ElleRexDocumento
                         }
                     }
 
-                    if (arquivoExportacao.erro)
-                    {
-                        exportacaoDocumento = exportacaoDocumentoRepositorio.get(exportacaoDocumento.key());
-                        exportacaoDocumento.sequenciaArquivo -= 1;
-                        exportacaoDocumentoRepositorio.update(exportacaoDocumento);
-                    }
-
                     foreach (var itemDestiono in grupoDestino)
                     {
                         itemDestino = itemDestiono;
