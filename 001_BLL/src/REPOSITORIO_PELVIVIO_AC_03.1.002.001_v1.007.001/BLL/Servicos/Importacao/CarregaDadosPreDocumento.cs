@@ -170,12 +170,18 @@ namespace BLL.JalriVan
 
                         }
                         linhaCorrente = null;
+                        dadosRegistroList.Clear();
+                    }
+                    if (linhaCorrente != null && !listaRegistro.Any(x => x.codigoRegistro == GetIdentificadoRegistro()))
+                    {
+                        linhaCorrente = null;
                     }
                 }
             }
             catch (Exception e) 
             {
                 Console.WriteLine(e);
+                throw;
             }
 
             return null;
@@ -315,7 +321,7 @@ namespace BLL.JalriVan
                     (int)registroCampo.tipoCampoSql == (int)TipoCampoSql.HORA ||
                     (int)registroCampo.tipoCampoSql == (int)TipoCampoSql.DATA_HORA)
             {
-                if ((valorCampo.Length > 0 && IsNumeric(valorCampo.Replace("/", "").Replace(":", "").Replace(" ", "").Replace("-", ""))) || registroCampo.mascara.Contains("MON"))
+                if (valorCampo.Trim().Length > 0 && (IsNumeric(valorCampo.Replace("/", "").Replace(":", "").Replace(" ", "").Replace("-", "")) || (registroCampo.mascara != null && registroCampo.mascara.Contains("MON"))))
                 {
                     try
                     {
@@ -351,7 +357,7 @@ namespace BLL.JalriVan
                         }
                     }
                 }
-                else
+                else if (valorCampo.Trim().Length > 0)
                 {
                     StringBuilder strRetorno = new StringBuilder();
                     if ((int)registroCampo.tipoCampoSql == (int)TipoCampoSql.DATA)
