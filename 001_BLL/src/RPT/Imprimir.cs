@@ -384,7 +384,7 @@ namespace BLL.RPT
                                             }
                                             catch { }
                                         }
-                                        if (gerado)
+                                        if (!gerado)
                                         {
                                             existingPaper = printDoc.PrinterSettings.DefaultPageSettings.PaperSize;
                                             addCustomPaperSize(printDoc.PrinterSettings.PrinterName, relatorioTipoPapelImpressora.nome, (float)relatorioTipoPapelImpressora.largura, (float)relatorioTipoPapelImpressora.altura, false);
@@ -533,7 +533,7 @@ namespace BLL.RPT
                                 report.ReportClientDocument.RowsetController.GetSQLStatement(groupPath, out query);
                                 if (existingPaper != null)
                                 {
-                                    addCustomPaperSize(existingPaper.PaperName, existingPaper.Height, existingPaper.Width, true);
+                                    addCustomPaperSize(existingPaper.PaperName, existingPaper.Width, existingPaper.Height, true);
                                 }
                                 byte[] fileBytes = File.ReadAllBytes(pasta3);
                                 if (solicitacaoImpressao.retornarArquivo == null || solicitacaoImpressao.retornarArquivo.Value)
