@@ -213,7 +213,7 @@ namespace BLL.Service.ElleRexDocumento
             var mensagem = true;
             try
             {
-                excelWorkbook.ExportAsFixedFormat(XlFixedFormatType.xlTypePDF, AppDomain.CurrentDomain.BaseDirectory + "/saida");
+                excelWorkbook.ExportAsFixedFormat(XlFixedFormatType.xlTypePDF, AppDomain.CurrentDomain.BaseDirectory + "/saida" + nome);
             }
             catch (Exception e)
             {
