@@ -23,6 +23,7 @@ namespace ObroMex.DocumentoEmitidoTerceiro
             catch (Exception ex)
             {
                 Logger.Logger.error(this.ToString(), ex);
+                throw;
             }
         }
 
@@ -44,6 +45,7 @@ namespace ObroMex.DocumentoEmitidoTerceiro
             catch (Exception ex)
             {
                 Logger.Logger.error(this.ToString(), ex);
+                throw;
             }
         }
 
