@@ -29,7 +29,8 @@ namespace ObroMex.BuscarCadastro.SimConsulta
             {
                 placa = Placa,
                 renavam = Renavam,
-                marca = Marca
+                marca = Marca,
+                modelo = Modelo
             };
             return veiculo;
         }
