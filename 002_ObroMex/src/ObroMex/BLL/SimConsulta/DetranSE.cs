@@ -26,6 +26,7 @@ namespace ObroMex.BuscarCadastro.SimConsulta
         {
             Veiculo veiculo = new Veiculo()
             {
+                renavam = RENAVAM,
                 placa = Placa,
                 proprietario = Proprietario
             };
