@@ -52,7 +52,7 @@ namespace ObroMex.EvneRa
                 {
                     throw new Exception("Parâmetro de Integração EvneRa está desabilitado nas configurações do serviço PelvivioIDEService.");
                 }
-                if (String.IsNullOrEmpty(parmUrl.valorparametro))
+                if (parmUrl == null || String.IsNullOrEmpty(parmUrl.valorparametro))
                 {
                     throw new Exception("URL de integração com EvneRa não está preenchido nas configurações do serviço PelvivioIDEService.");
                 }
@@ -80,7 +80,7 @@ namespace ObroMex.EvneRa
                 var message = serror.Message == null ? "" : serror.Message.ToString();
                 var innerException = serror.InnerException == null ? "" : serror.InnerException.ToString();
                 var stackTrace = serror.StackTrace == null ? "" : serror.StackTrace.ToString();
-                var valorPametroURL = parmUrl.valorparametro == null ? "" : parmUrl.valorparametro;
+                var valorPametroURL = parmUrl == null || parmUrl.valorparametro == null ? "" : parmUrl.valorparametro;
 
                 retorno.erro = true;
                 retorno.mensagem = string.Format("Erro SolreZo, Message: {0};\r\n InnerException: {1};\r\n StackTrace: {2};\r\n StackTrace: {3}", message, innerException, stackTrace, valorPametroURL);
