@@ -32,7 +32,7 @@ namespace Backend.Tests
                 Banco.Inserir("public.filial", "grupo, empresa, codigo, cnpj", grupo, 1, 1, "77" + grupo + "000155");
                 for (int numero = 1; numero <= 3; numero++)
                 {
-                    Banco.Inserir("public.coleta", "grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, dtemissao, situacao", grupo, 1, 1, 1, 0, 1, numero, DateTime.Now, 1);
+                    Banco.Inserir("public.coleta", "grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, dtemissao, situacao, peso", grupo, 1, 1, 1, 0, 1, numero, DateTime.Now, 1, 1234.5m);
                     Banco.Inserir("manutencao.integracaoevnera_coleta", "id, situacao, grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, dtinc", grupo * 10L + numero, 1, grupo, 1, 1, 1, 0, 1, numero, DateTime.Now);
                 }
                 var url = Servidor.SolreZo + "IntegracaoEvneRa.svc/EnviarColeta/" + grupo;
@@ -40,7 +40,7 @@ namespace Backend.Tests
                 Assert.Contains("Coleta Enviada com Sucesso.", Servidor.Chamar("GET", url + "1").Corpo);
                 Assert.Contains("Coleta Enviada com Sucesso.", Servidor.Chamar("GET", url + "2").Corpo);
                 Assert.Equal(2L, Banco.Consultar("SELECT count(DISTINCT substring(jsonretorno FROM '\"protocolo\":\"([0-9]+)\"')) FROM manutencao.integracaoevnera_coleta "
-                    + "WHERE id IN (@p0, @p1) AND situacao = 2 AND jsonretorno LIKE '%\"chaveDocumentos\":\"' || grupo || '-1-1-1-0-1-' || numero || '\"%'", grupo * 10L + 1, grupo * 10L + 2));
+                    + "WHERE id IN (@p0, @p1) AND situacao = 2 AND jsonretorno LIKE '%\"chaveDocumentos\":\"' || grupo || '-1-1-1-0-1-' || numero || '\"%' AND jsonretorno LIKE '%\"peso\":\"1234,500\"%'", grupo * 10L + 1, grupo * 10L + 2));
                 using (Banco.Parametro(5, "HabilitarIntegracaoEvneRa", "FALSE"))
                     Assert.Contains("Parâmetro de Integração EvneRa está desabilitado", Servidor.Chamar("GET", url + "3").Corpo);
             }

@@ -35,11 +35,11 @@ namespace ObroMex.GerarDados
                 retorno.coleta.dataEntregaPrevista = !pRetornoFncIntegracaoEvneRaColetaSelect.DataHoraEntregaPrevista.HasValue ? null : Convert.ToDateTime(pRetornoFncIntegracaoEvneRaColetaSelect.DataHoraEntregaPrevista).ToString("yyyy-MM-dd");
                 retorno.coleta.horaEntregaPrevista = !pRetornoFncIntegracaoEvneRaColetaSelect.DataHoraEntregaPrevista.HasValue ? null : Convert.ToDateTime(pRetornoFncIntegracaoEvneRaColetaSelect.DataHoraEntregaPrevista).ToString("HH:mm");
                 retorno.coleta.naturezaMercadoria = string.IsNullOrEmpty(pRetornoFncIntegracaoEvneRaColetaSelect.NaturezaMercadoria) ? null : pRetornoFncIntegracaoEvneRaColetaSelect.NaturezaMercadoria;
-                retorno.coleta.metragemCubica = pRetornoFncIntegracaoEvneRaColetaSelect.MetragemCubica.Value.ToString("N3", CultureInfo.InvariantCulture).Replace(".",",");
-                retorno.coleta.peso = pRetornoFncIntegracaoEvneRaColetaSelect.Peso.Value.ToString("N3", CultureInfo.InvariantCulture).Replace(".", ",");
-                retorno.coleta.pesoLiquido = pRetornoFncIntegracaoEvneRaColetaSelect.PesoLiquido.Value.ToString("N3", CultureInfo.InvariantCulture).Replace(".", ",");
-                retorno.coleta.pesoCubado = pRetornoFncIntegracaoEvneRaColetaSelect.PesoCubado.Value.ToString("N3", CultureInfo.InvariantCulture).Replace(".", ",");
-                retorno.coleta.valorMercadoria = pRetornoFncIntegracaoEvneRaColetaSelect.ValorMercadoria.Value.ToString("N2", CultureInfo.InvariantCulture).Replace(".", ",");
+                retorno.coleta.metragemCubica = pRetornoFncIntegracaoEvneRaColetaSelect.MetragemCubica.Value.ToString("F3", CultureInfo.InvariantCulture).Replace(".",",");
+                retorno.coleta.peso = pRetornoFncIntegracaoEvneRaColetaSelect.Peso.Value.ToString("F3", CultureInfo.InvariantCulture).Replace(".", ",");
+                retorno.coleta.pesoLiquido = pRetornoFncIntegracaoEvneRaColetaSelect.PesoLiquido.Value.ToString("F3", CultureInfo.InvariantCulture).Replace(".", ",");
+                retorno.coleta.pesoCubado = pRetornoFncIntegracaoEvneRaColetaSelect.PesoCubado.Value.ToString("F3", CultureInfo.InvariantCulture).Replace(".", ",");
+                retorno.coleta.valorMercadoria = pRetornoFncIntegracaoEvneRaColetaSelect.ValorMercadoria.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(".", ",");
                 retorno.coleta.qtdPallets = pRetornoFncIntegracaoEvneRaColetaSelect.QtdPallets.ToString();
                 retorno.coleta.qtdAjudantes = pRetornoFncIntegracaoEvneRaColetaSelect.QtdAjudantes.ToString();
                 retorno.coleta.nomeEmbarcador = string.IsNullOrEmpty(pRetornoFncIntegracaoEvneRaColetaSelect.NomeEmbarcador) ? null : pRetornoFncIntegracaoEvneRaColetaSelect.NomeEmbarcador;
