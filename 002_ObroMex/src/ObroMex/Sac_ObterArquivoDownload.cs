@@ -163,7 +163,7 @@ namespace ObroMex.SACDownload
                             cNomeArquivo = cPastaDestino + sacSolicitacaoDownloadDocumento.nomearquivoxml;
                             if (listaArquivosFinal.Where(x => x.nome == cNomeArquivo).FirstOrDefault() == null)
                             {
-                                listaArquivosFinal.Add(new Util.ArquivoParaCompactar(cNomeArquivo, System.Text.Encoding.ASCII.GetBytes(sacSolicitacaoDownloadDocumento.conteudoarquivoxml)));
+                                listaArquivosFinal.Add(new Util.ArquivoParaCompactar(cNomeArquivo, System.Text.Encoding.UTF8.GetBytes(sacSolicitacaoDownloadDocumento.conteudoarquivoxml)));
                             }
                         }
                         if (sacSolicitacaoDownloadDocumento.situacaoxmlcancelamento == 3 && pIncluirXMLCancelamento == 1)
@@ -171,7 +171,7 @@ namespace ObroMex.SACDownload
                             cNomeArquivo = cPastaDestino + sacSolicitacaoDownloadDocumento.nomearquivoxmlcancelamento;
                             if (listaArquivosFinal.Where(x => x.nome == cNomeArquivo).FirstOrDefault() == null)
                             {
-                                listaArquivosFinal.Add(new Util.ArquivoParaCompactar(cNomeArquivo, System.Text.Encoding.ASCII.GetBytes(sacSolicitacaoDownloadDocumento.conteudoarquivoxmlcancelamento)));
+                                listaArquivosFinal.Add(new Util.ArquivoParaCompactar(cNomeArquivo, System.Text.Encoding.UTF8.GetBytes(sacSolicitacaoDownloadDocumento.conteudoarquivoxmlcancelamento)));
                             }
                         }
                         if (sacSolicitacaoDownloadDocumento.situacaopdf == 3 && pIncluirPDFEmissao == 1 && pMesclarPDFEmissao != 1)
@@ -185,7 +185,7 @@ namespace ObroMex.SACDownload
                         }
                         if (sacSolicitacaoDownloadDocumento.situacaofatura == 3 && pIncluirPDFFatura == 1)
                         {
-                            if (pMesclarPDFEmissao != 1 || pMesclarIncluirFatura != 1)
+                            if (pIncluirPDFEmissao != 1 || pMesclarPDFEmissao != 1 || pMesclarIncluirFatura != 1)
                             {
                                 cNomeArquivo = cPastaDestino + sacSolicitacaoDownloadDocumento.nomearquivopdffatura;
                                 if (listaArquivosFinal.Where(x => x.nome == cNomeArquivo).FirstOrDefault() == null)
