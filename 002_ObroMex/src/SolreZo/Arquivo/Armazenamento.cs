@@ -550,7 +550,7 @@ namespace ObroMex.Arquivo
                         String wIdDiretorioSecundario = pArquivoBinario.dtinc.ToString("MMyyyy");
                         //Busca pastas no google drive com nome do id do diretorio secundario
                         String wIdDiretorioSecundarioRetorno = null;
-                        String[] wDiretorioSecundarioIds = wGoogleDrive.ProcurarArquivoId(wIdDiretorioSecundario, null, false);
+                        String[] wDiretorioSecundarioIds = wGoogleDrive.ProcurarArquivoId(wIdDiretorioSecundario, wIdDiretorioPrincipal, false);
                         if (wDiretorioSecundarioIds == null || !wDiretorioSecundarioIds.Any())
                         {
                             //Caso não exista pasta com nome do id do diretorio secundario, cria dentro do diretorio principal e guarda id
@@ -706,7 +706,9 @@ namespace ObroMex.Arquivo
                 Model.Arquivo.ArquivoBinario wArquivoBinario = wDownload.getArquivoBinario(Convert.ToInt64(pId));
                 if (wArquivoBinario == null)
                 {
-                    return null;
+                    wExcluirArquivoBinarioResponse.erro = true;
+                    wExcluirArquivoBinarioResponse.mensagem = String.Format("Processo Abortado! Arquivo binário de id {0} não encontrado.", pId);
+                    return wExcluirArquivoBinarioResponse;
                 }
                 Model.Arquivo.ConfiguracaoArmazenamento wConfiguracaoArmazenamento = new BLL.Arquivo.ConfiguracaoArmazenamento().buscaPorId(wArquivoBinario.idconfiguracaoarmazenamento);
                 if (wConfiguracaoArmazenamento == null)
