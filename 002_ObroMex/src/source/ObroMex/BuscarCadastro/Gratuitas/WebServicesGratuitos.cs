@@ -81,15 +81,17 @@ namespace ObroMex.BuscarCadastro.Gratuitas
 
                 var retorno2 = bllAboutValsalio.GoogleAPIGeocodeProcessar(1, 0, 0, (int)retorno.idgoogleapigeocode, "SolreZo", "APIGeocode", null, nomeMaquina);
 
-                if (retorno == null)
+                if (retorno2 == null)
                 {
                     retornoApi.erro = true;
                     retornoApi.mensagem = string.Format("Processo Abortado! Ocorreu um erro ao atualizar o consumo do Google APIGeocode.");
+                    return retornoApi;
                 }
                 else if (retorno2.erro)
                 {
                     retornoApi.erro = true;
-                    retornoApi.mensagem = retorno.mensagem;
+                    retornoApi.mensagem = retorno2.mensagem;
+                    return retornoApi;
                 }
 
                 string urlGeoCode = "";
@@ -193,7 +195,7 @@ namespace ObroMex.BuscarCadastro.Gratuitas
                             if (el2.Element("type").Value.ToUpper() == "ADMINISTRATIVE_AREA_LEVEL_2")
                             {
                                 string descricaoCidadeSemAcento = new string((el2.Element("long_name").Value).Normalize(NormalizationForm.FormD).Where(ch => char.GetUnicodeCategory(ch) != UnicodeCategory.NonSpacingMark).ToArray());
-                                if (descricaoCidadeSemAcento.ToUpper() == addressArray[3].ToString().ToUpper())
+                                if (addressArray.Length > 3 && descricaoCidadeSemAcento.ToUpper() == addressArray[3].ToString().ToUpper())
                                 {
                                     xElementAux = el;
                                     break;
@@ -286,6 +288,8 @@ namespace ObroMex.BuscarCadastro.Gratuitas
             catch (Exception erroGeral)
             {
                 Logger.Logger.error(this.ToString(), erroGeral);
+                retornoApi.erro = true;
+                retornoApi.mensagem = erroGeral.Message;
             }
 
             return retornoApi;
