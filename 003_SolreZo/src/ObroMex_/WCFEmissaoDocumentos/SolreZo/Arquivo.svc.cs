@@ -41,7 +41,11 @@ namespace SolreZo
 
         public Stream DownloadFile(string fileName, string fileExtension)
         {
-            string pathFile = Path.Combine(HostingEnvironment.MapPath("~/FileServer/Uploads"), fileName + "." + fileExtension);
+            string pathFile = CaminhoUpload(fileName + "." + fileExtension);
+            if (pathFile == null)
+            {
+                return null;
+            }
 
             Directory.CreateDirectory(Path.GetDirectoryName(pathFile));
             if (!File.Exists(pathFile))
@@ -60,7 +64,11 @@ namespace SolreZo
         
         public void UploadFile(string fileName, Stream stream)
         {
-            string pathFile = Path.Combine(HostingEnvironment.MapPath("~/FileServer/Uploads"), fileName);
+            string pathFile = CaminhoUpload(fileName);
+            if (pathFile == null)
+            {
+                return;
+            }
 
             Directory.CreateDirectory(Path.GetDirectoryName(pathFile));
 
@@ -76,6 +84,13 @@ namespace SolreZo
                     bufferSize += read;
                 }
             }
+        }
+
+        private static string CaminhoUpload(string nome)
+        {
+            string raiz = Path.GetFullPath(HostingEnvironment.MapPath("~/FileServer/Uploads")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string caminho = Path.GetFullPath(Path.Combine(raiz, nome));
+            return caminho.StartsWith(raiz, StringComparison.OrdinalIgnoreCase) ? caminho : null;
         }
 
         public RetGerarArquivoDownloadSAC GerarArquivoDownloadSAC(string pIdSolicitacaoDownload, string pCriarPasta
