@@ -89,6 +89,11 @@ namespace SolreZo
                 }
                 catch (Exception)
                 {
+                    var tipoServico = operationContext.Host.Description.ServiceType.FullName;
+                    if (tipoServico.Equals("SolreZo.ApiDocumento") || tipoServico.Equals("SolreZo.DocumentoEmitidoTerceiro") || (tipoServico.Equals("SolreZo.IntegracaoEvneRa") && operationContext.IncomingMessageHeaders.To.AbsolutePath.EndsWith("/ReceberAssociacaoColeta")))
+                    {
+                        return false;
+                    }
                 }
 
                 string h = string.Empty;
