@@ -79,14 +79,14 @@ namespace DAL {
             {
                 if (isTransactionOpen)
                 {
-                    if (transaction != null)
-                    {
-                        transaction.Commit();
-                    }
-
                     if (ctx != null)
                     {
                         saveChange();
+                    }
+
+                    if (transaction != null)
+                    {
+                        transaction.Commit();
                     }
 
                     this.Dispose();
@@ -113,14 +113,14 @@ namespace DAL {
 
 				// Retain the original too:
 				log.error(this.ToString(), ex);
-                this.close();
+                this.rollback();
                 throw fe;
             }
             catch (DbUpdateException du)
             {
                 FormattedDbUpdateException fdue = new FormattedDbUpdateException(du);
                 log.error(this.ToString(), fdue);
-                this.close();
+                this.rollback();
                 throw fdue;
             }
         }
