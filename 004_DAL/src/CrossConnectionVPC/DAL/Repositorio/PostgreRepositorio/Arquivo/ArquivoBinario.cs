@@ -79,7 +79,7 @@ namespace DAL.Repositorio.Arquivo
 
         public Model.Arquivo.ArquivoBinario buscaPorId(long arquivoBinarioId)
         {
-            Model.Arquivo.ArquivoBinario retorno = new Model.Arquivo.ArquivoBinario();
+            Model.Arquivo.ArquivoBinario retorno = null;
             try
             {
                 retorno = this.getWhere(x => x.id == arquivoBinarioId).FirstOrDefault();
