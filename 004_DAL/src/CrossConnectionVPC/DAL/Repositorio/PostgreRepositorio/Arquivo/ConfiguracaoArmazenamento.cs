@@ -67,6 +67,7 @@ namespace DAL.Repositorio.Arquivo
             catch (Exception ex)
             {
                 Logger.Logger.error(this.ToString(), ex);
+                throw new Exception(ex.Message);
             }
 
             return retorno;
