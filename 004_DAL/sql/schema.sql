@@ -2240,7 +2240,7 @@ CREATE TABLE IF NOT EXISTS public.contaapagar (
     modalidadepagamentopagador varchar(3),
     usuarioemissor int4,
     tipotitulo int4 NOT NULL,
-    cnpjcpfcodigoadiantamento varchar(20) NOT NULL,
+    cnpjcpfcodigoadiantamento varchar(20),
     bloquearpagamento int4 NOT NULL,
     tiposervico varchar(2),
     usuariomarkcnab int4,

@@ -162,7 +162,7 @@ namespace DAL.Mapping
             this.HasRequired(t => t.proprietario)
                 .WithMany(t=>t.contaApagar_proprietario)
                 .HasForeignKey(d => d.proprietario_id);
-            this.HasRequired(t => t.cnpjCpfCodigoAdiantamento)
+            this.HasOptional(t => t.cnpjCpfCodigoAdiantamento)
                 .WithMany(t=>t.contaApagar_cnpjCpfCodigoAdiantamento)
                 .HasForeignKey(d => d.cnpjCpfCodigoAdiantamento_id);
 
