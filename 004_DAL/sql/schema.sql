@@ -5073,7 +5073,7 @@ CREATE TABLE IF NOT EXISTS public.pagamentoeletronicofrete (
     cnpjcpfcodigofavorecidosaldo varchar(20) NOT NULL,
     solucaovalepedagio varchar(5),
     numerocartaovalepedagio varchar(16),
-    cnpjcpfcodigofavorecidovalepedagio varchar(20) NOT NULL,
+    cnpjcpfcodigofavorecidovalepedagio varchar(20),
     ambienteintegracao int4,
     integracao int4 NOT NULL,
     dtencerramento timestamp,

@@ -89,7 +89,7 @@ namespace DAL.Mapping
                 .WithMany(d => d.pagamentoEletronicoFrete_cnpjCpfCodigoFavorecidoSaldo)
                 .HasForeignKey(d => d.cnpjCpfCodigoFavorecidoSaldo_id);
 
-            HasRequired(t => t.cnpjCpfCodigoFavorecidoValePedagio)
+            HasOptional(t => t.cnpjCpfCodigoFavorecidoValePedagio)
                 .WithMany(d => d.pagamentoEletronicoFrete_cnpjCpfCodigoFavorecidoValePedagio)
                 .HasForeignKey(d => d.cnpjCpfCodigoFavorecidoValePedagio_id);
 
