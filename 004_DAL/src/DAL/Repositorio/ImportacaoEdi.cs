@@ -28,7 +28,7 @@ namespace DAL.Repositorio
 
         public Model.ImportacaoEdi buscaPorId(long importacaoEdiId)
         {
-            Model.ImportacaoEdi ediTipoRetorno = new Model.ImportacaoEdi();
+            Model.ImportacaoEdi ediTipoRetorno = null;
             try
             {
                 ediTipoRetorno = this.getWhere(x =>
