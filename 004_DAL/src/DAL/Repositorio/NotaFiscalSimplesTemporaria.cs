@@ -121,6 +121,7 @@ namespace DAL.Repositorio
                 {
                     TRX.rollback();
                     Logger.Logger.error(this.ToString(), ex);
+                    throw;
                 }
             }
         }
