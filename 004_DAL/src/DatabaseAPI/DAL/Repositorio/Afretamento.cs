@@ -71,7 +71,7 @@ namespace DAL.Repositorio {
         }
 
         public Model.FuncaoSchema.Saida.AfretamentoCalculo calcular(Model.Afretamento afretamento, decimal? valorMercadoria, int? situacaoImpressao) {
-            return this.calcular(afretamento.Grupo ?? 0, afretamento.Empresa ?? 0, afretamento.Filial ?? 0, afretamento.Unidade ?? 0, afretamento.DiferenciadorNumeroSequencia ?? 0, afretamento.NumeroSequencia ?? 0, afretamento.DtEmissao.Value, afretamento.valorBaseFreteContratado ?? 0, afretamento.valorFreteContratado ?? 0, afretamento.cnpjCpfCodigoVeiculo_id, afretamento.calcularAdiantamentoAutomatico ?? 0, afretamento.veiculo_id, afretamento.valorTaxaPedagio ?? 0, afretamento.pedagioFreteContratado, afretamento.valorTotalAdiantamentos ?? 0, afretamento.cnpjCpfCodigoColigada_id, afretamento.valorValePedagio ?? 0, afretamento.considerarAdiantamentoCombustivel, afretamento.valorGratificacao ?? 0, null, afretamento.valorTarifaBancaria, afretamento.pagarPedagio, null);
+            return this.calcular(afretamento.Grupo ?? 0, afretamento.Empresa ?? 0, afretamento.Filial ?? 0, afretamento.Unidade ?? 0, afretamento.DiferenciadorNumeroSequencia ?? 0, afretamento.NumeroSequencia ?? 0, afretamento.DtEmissao.Value, afretamento.valorBaseFreteContratado ?? 0, afretamento.valorFreteContratado ?? 0, afretamento.cnpjCpfCodigoVeiculo_id, afretamento.calcularAdiantamentoAutomatico ?? 0, afretamento.veiculo_id, afretamento.valorTaxaPedagio ?? 0, afretamento.pedagioFreteContratado, afretamento.valorTotalAdiantamentos ?? 0, afretamento.cnpjCpfCodigoColigada_id, afretamento.valorValePedagio ?? 0, afretamento.considerarAdiantamentoCombustivel, afretamento.valorGratificacao ?? 0, valorMercadoria, afretamento.valorTarifaBancaria, afretamento.pagarPedagio, situacaoImpressao);
         }
         public Model.FuncaoSchema.Saida.AfretamentoCalculo calcular(int grupo, int empresa, int filial, int unidade, int diferenciadorNumero, int numero, DateTime dtEmissao, decimal valorBaseFreteContratado, decimal valorFreteContratado, string cnpjCpfCodigoVeiculo, int calcularAdiantamentoAutomatico, string veiculo, decimal valorTaxaPedagio, int pedagiofretecontratado, decimal valorAdiantamento, string cnpjCpfCodigoColigada, decimal valorValePedagio, int considerarAdiantamentoCombustivel, decimal valorGratificacao, decimal? valorMercadoria, decimal? valorTarifaBancaria, decimal? pagarPedagio, int? situacaoImpressao) {
             Model.FuncaoSchema.Saida.AfretamentoCalculo afretamentoCalculo = null;
@@ -136,6 +136,7 @@ namespace DAL.Repositorio {
                 Logger.Logger.debug(this.ToString(), "GeraContaapagarAfretamentoLiquidacao - Afretamento" + wlogentrada.ToString());
             }catch (Exception e) {
                 Logger.Logger.error(this.ToString(), e);
+                throw;
             }
         }
         public void contabilizar(int grupo, int empresa, int filial, int unidade, int? diferenciadornumeromanifesto, int? serieManifesto, int? numeromanifesto, int diferenciadornumeroafretamento, int numeroafretamento, string veiculo, string motorista) {
@@ -151,6 +152,7 @@ namespace DAL.Repositorio {
                 Logger.Logger.debug(this.ToString(), "Afretamento Calculado" + wlogentrada.ToString());
             }catch (Exception e) {
                 Logger.Logger.error(this.ToString(), e);
+                throw;
             }
         }
         public string verificaDiferencaContabilizacao(int grupo, int empresa, int filial, int unidade, int diferenciadorNumero, int numero) {
@@ -252,6 +254,7 @@ namespace DAL.Repositorio {
                 Logger.Logger.debug(this.ToString(), "Afretamento Calculado Contas a Pagar" + wlogentrada.ToString());
             }catch (Exception e) {
                 Logger.Logger.error(this.ToString(), e);
+                throw;
             }
         }
     
