@@ -21,7 +21,7 @@ namespace DAL.Repositorio
 
         public Model.Filial buscaFilialPorCNPJ(string codigo)
         {
-            string cnpj = Regex.Match(codigo, @"\d+").Value;
+            string cnpj = Regex.Replace(codigo, @"\D", "");
 
             var filial = getWhere(x => x.cnpj == cnpj);
             if (filial == null)
