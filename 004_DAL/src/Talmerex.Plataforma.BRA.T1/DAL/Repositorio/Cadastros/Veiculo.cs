@@ -29,7 +29,8 @@ namespace DAL.Repositorio
                 {
                     break;
                 }
-                placaBuscarCarreta = get(placaBuscarCarreta).rebocador;
+                var veiculo = get(placaBuscarCarreta);
+                placaBuscarCarreta = veiculo == null ? null : veiculo.rebocador;
                 if (placaBuscarCarreta == null)
                 {
                     break;
