@@ -20,7 +20,7 @@ namespace DAL.Mapping
 
             this.HasRequired(t => t.tipopropriedaDe)
                 .WithMany(d => d.mensagemSistematraducao_codigoMensagem)
-                .HasForeignKey(d => new { d.codigoMensagem, d.tipopropriedaDe_id });
+                .HasForeignKey(d => new { d.tipopropriedaDe_id, d.codigoMensagem });
             this.HasRequired(t => t.codigoIdioma)
                 .WithMany(d => d.mensagemSistematraducao_codigoIdioma)
                 .HasForeignKey(d => d.codigoIdioma_id);
