@@ -94,7 +94,7 @@ namespace Model.FuncaoSchema.Saida
 
                 this.id = new List<long>();
 
-                foreach (var item in temp.Split(','))
+                foreach (var item in temp.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     this.id.Add(long.Parse(item));
                 }
