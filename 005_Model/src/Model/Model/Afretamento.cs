@@ -9,7 +9,7 @@ namespace Model
     {
         public Afretamento()
         {
-            
+            this.afretamentoCalculo_numero = new HashSet<AfretamentoCalculo>();
         }
 
         public DateTime? dtinc { get; set; }
