@@ -89,8 +89,8 @@ namespace BLL.DocumentoEmitidoTerceiro.WebServiceEvridex
                 else
                 {
                     retornoWS.erro = true;
-                    retornoWS.mensagem = string.Format("Não foi possível consumir o Web Service {0} - status code: {1}, ReasonPhrase: {2}, RequestMessage: {3}."
-                        , pMetodo, response.StatusCode, response.ReasonPhrase, response.RequestMessage);
+                    retornoWS.mensagem = string.Format("Não foi possível consumir o Web Service {0} - status code: {1}, ReasonPhrase: {2}, RequestMessage: {3} {4}."
+                        , pMetodo, response.StatusCode, response.ReasonPhrase, response.RequestMessage?.Method, response.RequestMessage?.RequestUri);
                 }
 
             }
