@@ -564,7 +564,7 @@ namespace BLL.JalriVan
             //Data/Hora/Data-Hora
             else if (registroCampo.tipoCampoSql == (int)TipoCampo.Data || registroCampo.tipoCampoSql == (int)TipoCampo.Hora || registroCampo.tipoCampoSql == (int)TipoCampo.DataHora)
             {
-                if ((valor.Length > 0 && IsNumeric(valor.Replace("/", "").Replace(":", "").Replace(" ", "").Replace("-", ""))) || registroCampo.mascara.Contains("MON"))
+                if (valor.Length > 0 && (IsNumeric(valor.Replace("/", "").Replace(":", "").Replace(" ", "").Replace("-", "")) || (registroCampo.mascara != null && registroCampo.mascara.Contains("MON"))))
                 {
                     try
                     {
@@ -606,7 +606,7 @@ namespace BLL.JalriVan
                     }
 
                 }
-                else
+                else if (valor.Length > 0)
                 {
                     StringBuilder erro = new StringBuilder();
                     if (registroCampo.tipoCampoSql == 4)
@@ -764,7 +764,7 @@ namespace BLL.JalriVan
             //Data/Hora/Data-Hora
             else if (registroCampo.tipoCampoSql == (int)TipoCampo.Data || registroCampo.tipoCampoSql == (int)TipoCampo.Hora || registroCampo.tipoCampoSql == (int)TipoCampo.DataHora)
             {
-                if ((registroCampoTabelaValor.valorgravar.Length > 0 && IsNumeric(registroCampoTabelaValor.valorgravar.Replace("/", "").Replace(":", "").Replace(" ", "").Replace("-", ""))) || registroCampo.mascara.Contains("MON"))
+                if ((registroCampoTabelaValor.valorgravar.Length > 0 && IsNumeric(registroCampoTabelaValor.valorgravar.Replace("/", "").Replace(":", "").Replace(" ", "").Replace("-", ""))) || (registroCampo.mascara != null && registroCampo.mascara.Contains("MON")))
                 {
                     try
                     {
