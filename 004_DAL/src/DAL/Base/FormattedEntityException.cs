@@ -32,7 +32,7 @@ namespace DAL.Base
                     if (innerException != null)
                     {
                         sb.AppendLine(innerException.Message);
-                        sb.AppendLine(innerException.InnerException.Message);
+                        if (innerException.InnerException != null) sb.AppendLine(innerException.InnerException.Message);
                         return sb.ToString();
                     }
 
