@@ -38,7 +38,7 @@ BEGIN
 END $$ LANGUAGE plpgsql;
 
 -- arquivo.fnc_buscadocumentodownload(identificadordownload): the files of the export that the pre-export pack with
--- this download identifier produced (DAL.Repositorio.FuncaoSchema.BuscaDocumentodownload; job 1, ExportaArquivo).
+-- this download identifier produced (DAL.Repositorio.FuncaoSchema.BuscaDocumentodownload; ExportaArquivo).
 CREATE OR REPLACE FUNCTION arquivo.fnc_buscadocumentodownload(pidentificadordownload text)
 RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text, tipoarmazenamento int4, idarquivobinario int8,
     nomearquivo text, conteudoarquivo bytea, extensao text, tamanho int4) AS $$
@@ -52,7 +52,7 @@ RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text, tipoarmazenam
 $$ LANGUAGE sql;
 
 -- arquivo.fnc_arquivodigital_retornar(sequencia): the document keys of an arquivodigital row that its arquivobinario
--- copy takes (DAL.Repositorio.FuncaoSchema.ArquivoDigitalRetornar; job 4, SincronizarArmazenamento): the company
+-- copy takes (DAL.Repositorio.FuncaoSchema.ArquivoDigitalRetornar; SincronizarArmazenamento): the company
 -- keys of the row, the table it belongs to as the process; erro when the row does not exist.
 CREATE OR REPLACE FUNCTION arquivo.fnc_arquivodigital_retornar(psequencia int4)
 RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text, sequencia int4, tipodocumento int4, grupo int4,
@@ -67,7 +67,7 @@ $$ LANGUAGE sql;
 -- manutencao.fnc_evnera_coleta_situacao(chave da coleta, situacao): moves a pickup (public.coleta) to a state and
 -- stamps its date: 3 sent (dtencaminhado), 4 passed (dtpassado), 5 carried out (dtrealizado), 6 finished
 -- (dtfinalizado), the earlier dates kept or filled; erro when the pickup does not exist. Shared by the four EvneRa
--- functions below (job 22, IntegracaoEvneRa ReceberAssociacaoColeta: states read by ObroMex.EvneRa.ProcessarAssociacao).
+-- functions below (IntegracaoEvneRa ReceberAssociacaoColeta: states read by ObroMex.EvneRa.ProcessarAssociacao).
 CREATE OR REPLACE FUNCTION manutencao.fnc_evnera_coleta_situacao(pgrupo int4, pempresa int4, pfilial int4, punidade int4,
     pdiferenciadornumero int4, pserie int4, pnumero int4, psituacao int4)
 RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text) AS $$
@@ -124,7 +124,7 @@ $$ LANGUAGE sql;
 
 -- ixlanor.fnc_api_documento(grupo, empresa, filial, unidade, datainicial, datafinal, tipodocumento, chavesacesso): the
 -- freight documents (conhecimento) of the company, by emission date range or by access keys, each with its taxes
--- (DAL.Repositorio.Conhecimento.apiDocumento; job 26, ApiDocumento ConsultaDocumentos → BLL.API.DadosEnvio.Lote.gerar).
+-- (DAL.Repositorio.Conhecimento.apiDocumento; ApiDocumento ConsultaDocumentos → BLL.API.DadosEnvio.Lote.gerar).
 -- Filial, unidade and tipodocumento 0 take any; keys, when given, pick the documents, dates when given bound the
 -- emission day (both inclusive). cnpjcpfcodigo is the emitting filial's CNPJ; situacaodocumento the fiscal code
 -- (0 regular, 2 cancelled, 6 complementary); modelo 57 (CT-e) or 08 (CTRC). Taxes a conhecimento does not carry are 0.
@@ -242,7 +242,7 @@ $$ LANGUAGE sql STABLE;
 -- ixlanor.fnc_api_documento_custos(grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento):
 -- the costs of one freight document: the accounts payable whose origin document it is, each with its document type,
 -- supplier and its share of the document's freight (percsobrereceita) and of the document's costs (percsobredespesa)
--- (DAL.Repositorio.Conhecimento.apiDocumentoCustos; job 26, ConsultaDocumentos → BLL.API.DadosEnvio.Lote.gerar).
+-- (DAL.Repositorio.Conhecimento.apiDocumentoCustos; ConsultaDocumentos → BLL.API.DadosEnvio.Lote.gerar).
 CREATE OR REPLACE FUNCTION ixlanor.fnc_api_documento_custos(pgrupo int4, pempresa int4, pfilial int4, punidade int4,
     pdiferenciadornumero int4, pserie int4, pnumero int4, ptipodocumento int4)
 RETURNS TABLE (grupo int4, empresa int4, filial int4, unidade int4, diferenciadornumero int4, serie int4, numero int4,
@@ -269,7 +269,7 @@ RETURNS TABLE (grupo int4, empresa int4, filial int4, unidade int4, diferenciado
     ORDER BY p.filial, p.unidade, p.sequencia;
 $$ LANGUAGE sql STABLE;
 
--- Job 23 (JalriVan ExecutarGenerica, import of a stored EDI file): the date conversion the generic import falls back
+-- JalriVan ExecutarGenerica (import of a stored EDI file): the date conversion the generic import falls back
 -- on, and the functions that process, per EDI type, the rows the generic import wrote for the imported files.
 --
 -- Tables: the schema has no bank-statement, direct-debit or EDI-link tables, so they are created here (as
@@ -358,7 +358,7 @@ CREATE TABLE IF NOT EXISTS public.arquivoedi_vinculonotafiscal (
 -- fnc_converte_data(data, mascara, tipocampo): the text of a date (tipocampo 4), time (5) or date and time (6) read
 -- by an EDI mask in the PostgreSQL/Oracle notation (DD, MM, MON, YYYY, HH24, MI, SS), as yyyy-MM-dd, HH:mm:ss or
 -- yyyy-MM-dd HH:mm:ss, which the caller turns into a DateTime (DAL.Repositorio.EdiTipoRegistroCampo.ConverteData;
--- BLL.JalriVan.CarregaDadosGenerica when DateTime.ParseExact fails, e.g. masks with MON; jobs 23 and 44).
+-- BLL.JalriVan.CarregaDadosGenerica when DateTime.ParseExact fails, e.g. masks with MON).
 CREATE OR REPLACE FUNCTION public.fnc_converte_data(pdata text, pmascara text, ptipocampo int4) RETURNS text AS $$
     SELECT CASE WHEN nullif(trim(pdata), '') IS NULL THEN NULL
         WHEN ptipocampo = 5 THEN to_char(to_timestamp(trim(pdata), pmascara), 'HH24:MI:SS')
@@ -372,7 +372,7 @@ $$ LANGUAGE sql;
 -- layout's company and marks the files processed; a file without rows, or with a row lacking date, amount or D/C,
 -- is counted as an error and none of its rows is copied. Returns one row: erro, mensagem, id (last entry written), the last file,
 -- files written, files with errors (DAL.Repositorio.ImportacaoEdi.extratoBancarioProcessarImportacaoArquivoEdi;
--- job 23, BLL.ImportacaoEdi.chamaFuncaoImportacao, type IIBE).
+-- BLL.ImportacaoEdi.chamaFuncaoImportacao, type IIBE).
 CREATE OR REPLACE FUNCTION ixlanor.fnc_extratobancario_processar_importacao_arquivoedi(pusuario int4, pid int8,
     pidarquivoediimportado int8, pparametrosadicionais text)
 RETURNS TABLE (erro boolean, mensagem text, id int8, idarquivoediimportado int8, countarquivoinserido int4,
@@ -440,7 +440,7 @@ $$ LANGUAGE plpgsql;
 -- layout's company, each with the open account payable (no payment date) of the same creditor, amount and due date,
 -- and marks the files processed; a file without rows, or with a row lacking creditor, due date or amount, is counted
 -- as an error and none of its rows is copied. Returns one row as the bank-statement function
--- (DAL.Repositorio.ImportacaoEdi.debitoDiretoAutorizadoProcessarImportacaoArquivoEdi; job 23, type CNAB).
+-- (DAL.Repositorio.ImportacaoEdi.debitoDiretoAutorizadoProcessarImportacaoArquivoEdi; type CNAB).
 CREATE OR REPLACE FUNCTION ixlanor.fnc_debitodiretoautorizado_processar_importacao_arquivoedi(pusuario int4, pid int8,
     pidarquivoediimportado int8, pparametrosadicionais text)
 RETURNS TABLE (erro boolean, mensagem text, id int8, idarquivoediimportado int8, countarquivoinserido int4,
@@ -513,7 +513,7 @@ $$ LANGUAGE plpgsql;
 -- 44-digit key carries takes the key (chaveacessonfe) and utilizadoxml = 1 when the NF-e XML of that key is stored
 -- (public.xmldocumentoeletronico); tipooperacao 1 (or null) links, other values are refused. The files are marked
 -- processed. Returns a row per key (erro when the key, the invoice or the XML is missing; errors first), or one row
--- when nothing is pending (DAL.Repositorio.ImportacaoEdi.xmlEmissaoNotaFiscalEntradaProcessarVinculoEdi; job 23,
+-- when nothing is pending (DAL.Repositorio.ImportacaoEdi.xmlEmissaoNotaFiscalEntradaProcessarVinculoEdi;
 -- type VINNF).
 CREATE OR REPLACE FUNCTION ixlanor.fnc_xmlemissaonotafiscalentrada_processar_vinculoedi(pusuario int4, pidarquivoedi int8,
     ptipooperacao int4, pparametrosadicionais text)
@@ -578,7 +578,7 @@ BEGIN
 END;
 $$ LANGUAGE plpgsql;
 
--- Issue 14: the Google APIs' configuration and its use (jobs 10 and 48). The schema has no table for them, so they are
+-- The Google APIs' configuration and its use. The schema has no table for them, so they are
 -- created here: manutencao.googleapigeocode holds the key and the Geocoding and Directions URLs, one row per company
 -- (grupo, empresa) and the general one (grupo 0, empresa 0); manutencao.googleapigeocode_log a row per use.
 CREATE TABLE IF NOT EXISTS manutencao.googleapigeocode (
@@ -609,8 +609,8 @@ CREATE TABLE IF NOT EXISTS manutencao.googleapigeocode_log (
 
 -- manutencao.fnc_googleapigeocode_retornar(usuario, grupo, empresa, camposadicionais): the Google key and the
 -- Geocoding and Directions URLs of the company, or the general ones when it has none; erro when neither exists
--- (DAL.Repositorio.AboutValsalio.GoogleAPIGeocodeRetornar; job 10, Localizacao and BuscaLatLong through
--- WebServicesGratuitos.APIGeoCode; job 48, BLL.Mapas.Mapas.direcoes).
+-- (DAL.Repositorio.AboutValsalio.GoogleAPIGeocodeRetornar; Localizacao and BuscaLatLong through
+-- WebServicesGratuitos.APIGeoCode; BLL.Mapas.Mapas.direcoes).
 CREATE OR REPLACE FUNCTION manutencao.fnc_googleapigeocode_retornar(pusuario int4, pgrupo int4, pempresa int4,
     pcamposadicionais text)
 RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text, idgoogleapigeocode int4, chaveapigoogle text,
@@ -629,7 +629,7 @@ $$ LANGUAGE sql;
 -- manutencao.fnc_googleapigeocode_processar(usuario, grupo, empresa, idgoogleapigeocode, origem, metodo,
 -- complemento, computador, camposadicionais): logs one use of the configuration idgoogleapigeocode and returns the
 -- log row's id; erro when the configuration does not exist (DAL.Repositorio.AboutValsalio.GoogleAPIGeocodeProcessar;
--- job 10, WebServicesGratuitos.APIGeoCode).
+-- WebServicesGratuitos.APIGeoCode).
 CREATE OR REPLACE FUNCTION manutencao.fnc_googleapigeocode_processar(pusuario int4, pgrupo int4, pempresa int4,
     pidgoogleapigeocode int4, porigem text, pmetodo text, pcomplemento text, pcomputador text, pcamposadicionais text)
 RETURNS TABLE (erro boolean, mensagem text, exceptioncontext text, idgoogleapigeocodelog int4, camposadicionais text) AS $$
@@ -648,14 +648,14 @@ BEGIN
 END;
 $$ LANGUAGE plpgsql;
 
--- Issue 16, importacaoedi and ediautomatico: the functions of the scheduled EDI import (Servicos.exe importacaoedi: the
+-- importacaoedi and ediautomatico: the functions of the scheduled EDI import (Servicos.exe importacaoedi: the
 -- importers BLL.JalriVan.Comprovante and CTF, then CTF.processa) and of the automatic EDI (Servicos.exe ediautomatico).
 
 -- ixlanor.fnc_documento_notafiscal_processar_comprovantedigital(acao, usuario, tipodocumento, grupo, empresa, filial,
 -- unidade, diferenciadornumero, serie, numero, numeronotafiscal, sequencianotafiscal, emissor, dtemissao,
 -- parametrosadicionais): the delivery proof of a freight document (conhecimento) arrived; acao 'A' stamps its delivery
 -- date (dtentrega, kept when already given) and its change; erro when the document does not exist or acao is another
--- (DAL.Repositorio.Arquivo.ArquivoBinario.AtualizaDtComprovanteDigital; job 44, BLL.JalriVan.Comprovante.importa).
+-- (DAL.Repositorio.Arquivo.ArquivoBinario.AtualizaDtComprovanteDigital; BLL.JalriVan.Comprovante.importa).
 CREATE OR REPLACE FUNCTION ixlanor.fnc_documento_notafiscal_processar_comprovantedigital(pacao text, pusuario int4,
     ptipodocumento int4, pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadornumero int4, pserie int4,
     pnumero int4, pnumeronotafiscal int4, psequencianotafiscal int4, pemissor text, pdtemissao timestamp,
@@ -682,7 +682,7 @@ $$ LANGUAGE sql;
 -- fnc_manifesto_buscaultimo_veiculo(grupo, empresa, filial, unidade, veiculo, periodo, grupo, empresa, filial,
 -- unidade, diferenciadornumero and numero of a chartering): the vehicle's last manifest (public.manifesto, not
 -- cancelled) issued up to the period's date, of the company and, when given, of the chartering, with its route
--- (trajeto); no row when there is none (DAL.Repositorio.Trajeto.buscaUltimoVeiculo; job 44, BLL.JalriVan.CTF.importa:
+-- (trajeto); no row when there is none (DAL.Repositorio.Trajeto.buscaUltimoVeiculo; BLL.JalriVan.CTF.importa:
 -- the cost centre of the route).
 CREATE OR REPLACE FUNCTION public.fnc_manifesto_buscaultimo_veiculo(pgrupo int4, pempresa int4, pfilial int4,
     punidade int4, pveiculo text, pperiodo timestamp, pgrupoafretamento int4, pempresaafretamento int4,
@@ -704,7 +704,7 @@ $$ LANGUAGE sql;
 -- fnc_ixlanor_processa_notafiscalsimples_ctf(id, sequenciaprogramacao): turns a pending pre-invoice that the CTF import
 -- wrote (public.pre_notafiscalsimples status 1, with its items) into a simplified inbound invoice
 -- (public.notafiscalsimples, next sequencia of its company keys, and its items) and marks the pre-invoice processed
--- (status 2, dtprocessado); returns the outcome (DAL.Repositorio.PreNotaFiscalSimples.fncProcessaNotaSimples; job 44,
+-- (status 2, dtprocessado); returns the outcome (DAL.Repositorio.PreNotaFiscalSimples.fncProcessaNotaSimples;
 -- BLL.JalriVan.CTF.processa). Flags of the invoice that the pre-invoice does not carry are 2 (no), an EDI toll 1.
 CREATE OR REPLACE FUNCTION public.fnc_ixlanor_processa_notafiscalsimples_ctf(pid int4, psequenciaprogramacao int4)
 RETURNS text AS $$
@@ -754,7 +754,7 @@ END;
 $$ LANGUAGE plpgsql;
 
 -- fnc_ediautomatico_log_gerar(): the runs of the automatic EDIs that are due (DAL.Repositorio.FuncaoSchema.
--- EdiAutomaticoLogGerar; job 45, BLL.EdiAutomaticoLog.geraIntervalo): for each active EDI (public.ediautomatico,
+-- EdiAutomaticoLogGerar; BLL.EdiAutomaticoLog.geraIntervalo): for each active EDI (public.ediautomatico,
 -- ativoinativo 1, not inactivated, tipo 1 or 2) and each of its programmings (ediautomatico_programacao) due today
 -- (weekday flag 1, dia/mes/ano when given) whose time (hora, any when null) has come and which has no run logged since
 -- then, a public.ediautomatico_log row: the next sequencialog of the EDI, its file name, file to generate (situacaoarquivo
@@ -788,11 +788,11 @@ CREATE OR REPLACE FUNCTION public.fnc_ediautomatico_log_gerar() RETURNS text AS 
     SELECT count(*) || ' execução(ões) de EDI automático gerada(s).' FROM gerados;
 $$ LANGUAGE sql;
 
--- Issue 16, ralvarel and norvetor: the functions their passes reach (job 47).
+-- ralvarel and norvetor: the functions their passes reach.
 -- fnc_ralvarel_buscadocumentos(): the documents pending for Ralvarel (arquivo.ralvarel_exportacaoarquivo in situacao 1,
 -- the sent ones are 2), each with its file (arquivo.arquivobinario, idarquivodigital its id); no column holds a
 -- position, so latitude and longitude stay empty (DAL.Repositorio.Arquivo.ArquivoBinario.buscaDocumentosEnvioRalvarel;
--- job 47, Ralvarel.buscaDocumentosEnvioRalvarel).
+-- Ralvarel.buscaDocumentosEnvioRalvarel).
 CREATE OR REPLACE FUNCTION public.fnc_ralvarel_buscadocumentos()
 RETURNS TABLE (id int8, idarquivodigital int8, codigocadastro text, codigocadastrorecebedor text, placaveiculo text,
     nomearquivo text, conteudoarquivo bytea, chaveacessodocumento text, idequipamento text, latitude text, longitude text) AS $$
@@ -806,7 +806,7 @@ $$ LANGUAGE sql;
 
 -- manutencao.fnc_informacoes_servico(): the active services this installation registers (manutencao.gerenciamentoservico),
 -- as the NorveTor report sends them; no column records a service's errors, so servicocomerro stays empty
--- (DAL.Repositorio.ClienteServico.buscaInformacoesServico; job 47, Cliente.integraCliente).
+-- (DAL.Repositorio.ClienteServico.buscaInformacoesServico; Cliente.integraCliente).
 CREATE OR REPLACE FUNCTION manutencao.fnc_informacoes_servico()
 RETURNS TABLE (codigoservico int4, nome text, descricao text, versao text, dtultimaexecucao timestamp, tipo int4,
     status int4, servicocomerro int4) AS $$
@@ -816,12 +816,12 @@ RETURNS TABLE (codigoservico int4, nome text, descricao text, versao text, dtult
     ORDER BY s.codigoservico;
 $$ LANGUAGE sql;
 
--- Issue 16, email and preexportacao: the functions of the occurrence e-mail queue and of the pre-export packs.
+-- email and preexportacao: the functions of the occurrence e-mail queue and of the pre-export packs.
 
 -- fnc_ocorrencia_processar_motafilaemail_posicaoveiculo(id): the body of a queued occurrence e-mail
 -- (public.ocorrencia_filaemail); when its occurrence informs the vehicle position (ocorrencia.informarposicionamentoveiculo = 1)
 -- and it names a manifest with a vehicle, the body ends with the link to that vehicle's position on the company's portal
--- (empresa_configuracao.urlportal). DAL.Repositorio.OcorrenciaEmailConfiguracao.buscaLinkPosicaoVeiculo; job 42,
+-- (empresa_configuracao.urlportal). DAL.Repositorio.OcorrenciaEmailConfiguracao.buscaLinkPosicaoVeiculo;
 -- GeracaoEmailOcorrencia.gerarMensagem.
 CREATE OR REPLACE FUNCTION public.fnc_ocorrencia_processar_motafilaemail_posicaoveiculo(pidocorrenciafilaemail int8) RETURNS text AS $$
     SELECT coalesce(f.emailconteudo, '') || coalesce(' ' || rtrim(c.urlportal, '/') || '/posicaoveiculo/' || m.veiculo, '')
@@ -838,7 +838,7 @@ $$ LANGUAGE sql;
 -- fnc_documentoeletronico_exportarxml(tipodocumento, chaveacesso, finalidade, sequenciacorrecao, flags): the XML of an
 -- electronic document kept in public.xmldocumentoeletronico, by access key (and type when the row has one); finalidade 1
 -- the issue XML, any other the cancellation (only of a cancelled document: its protocol, date and reason).
--- DAL.Repositorio.Arquivo.PreExportacaoArquivoComposicao.buscaXML; job 43, PreExportacaoArquivo.GerarXML.
+-- DAL.Repositorio.Arquivo.PreExportacaoArquivoComposicao.buscaXML; PreExportacaoArquivo.GerarXML.
 CREATE OR REPLACE FUNCTION public.fnc_documentoeletronico_exportarxml(ptipodocumento int4, pchaveacesso text,
     pfinalidade int4, psequenciacorrecao int2, pflags text) RETURNS TABLE (chaveacesso text, conteudoxml text) AS $$
     SELECT x.chaveacesso,
@@ -855,7 +855,7 @@ $$ LANGUAGE sql;
 
 -- fnc_cartacorrecao_exportar_xml(grupo, empresa, filial, unidade, diferenciadornumero, numero): the XML of the latest
 -- correction letter (type 59 in public.xmldocumentoeletronico) of the CT-e (public.conhecimento) with these keys, by its
--- access key. DAL.Repositorio.Arquivo.PreExportacaoArquivoComposicao.CartaCorrecaoBuscaXML; job 43, GerarXML (type 59).
+-- access key. DAL.Repositorio.Arquivo.PreExportacaoArquivoComposicao.CartaCorrecaoBuscaXML; GerarXML (type 59).
 CREATE OR REPLACE FUNCTION public.fnc_cartacorrecao_exportar_xml(pgrupo int4, pempresa int4, pfilial int4, punidade int4,
     pdiferenciadornumero int4, pnumero int4) RETURNS TABLE (chaveacesso text, conteudoxml text, nomearquivo text) AS $$
     SELECT c.chaveacessocte::text, x.conteudoxml, c.chaveacessocte || '-cce.xml'
@@ -868,8 +868,8 @@ CREATE OR REPLACE FUNCTION public.fnc_cartacorrecao_exportar_xml(pgrupo int4, pe
     LIMIT 1;
 $$ LANGUAGE sql;
 
--- Issue 15: the tracker macros of Sascar (job 19, Rastreadora ObterMacros → BLL.Rastreadoras.Sascar) and the pickup
--- data sent to EvneRa (job 21, IntegracaoEvneRa EnviarColeta → ObroMex.EvneRa.Coleta).
+-- The tracker macros of Sascar (Rastreadora ObterMacros → BLL.Rastreadoras.Sascar) and the pickup
+-- data sent to EvneRa (IntegracaoEvneRa EnviarColeta → ObroMex.EvneRa.Coleta).
 
 -- The macros (predefined messages) of each tracker's keyboards as its administrator sends them: the schema has no
 -- such table, so it is created here (as manutencao.sequencia is for fnc_sequence).

@@ -1,7 +1,7 @@
 // Stand-in for AutoTrac's ATIC API (REST, behind API Management; not to be had here), with only the calls
-// BLL.Rastreadoras.AutoTracWS makes for job 20: GET v1/accounts (the accounts of App_Data/AutoTrac/contas.txt),
+// BLL.Rastreadoras.AutoTracWS makes for Rastreadora.svc: GET v1/accounts (the accounts of App_Data/AutoTrac/contas.txt),
 // GET v1/accounts/{account}/vehicles (the vehicles authorised in the account), POST and DELETE
-// v1/accounts/{account}/authorizedvehicle/{vehicle} (authorise, remove); and for the rastreadora process (job 46)
+// v1/accounts/{account}/authorizedvehicle/{vehicle} (authorise, remove); and for the rastreadora process
 // GET v1/accounts/{account}/vehicles/{vehicle}/positions (_last=TRUE: the latest) and .../returnmessages (the macros
 // between _dateTimeFrom and _dateTimeTo), from App_Data/AutoTrac/posicoes.txt and mensagens.txt, whose lines say how
 // many minutes before the request each was sent (a vehicle reporting as it goes). The authorisations are kept per

@@ -1,5 +1,5 @@
 // Stand-in for EvneRa's pickup API (REST; not to be had here), with only the call ObroMex.EvneRa.TransmitirWS makes
-// for job 21: POST coleta with {"coleta": {...}}. Each pickup it takes gets its own protocol, answered with the pickup
+// for EnviarColeta: POST coleta with {"coleta": {...}}. Each pickup it takes gets its own protocol, answered with the pickup
 // as received ({"protocolo", "coleta"}); a pickup without its key, carrier, number or date, or one already received
 // (same key), is refused with 400 and {"erros": [{"codigo", "descricao"}]}. The pickups are kept while the app runs.
 using System;

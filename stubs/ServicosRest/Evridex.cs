@@ -1,5 +1,5 @@
 // Stand-in for Evridex's document API (REST; not to be had here), with only the call
-// BLL.DocumentoEmitidoTerceiro.WebServiceEvridex.conexao makes for job 25: POST consultaDocumentosPorData with
+// BLL.DocumentoEmitidoTerceiro.WebServiceEvridex.conexao makes: POST consultaDocumentosPorData with
 // {"data": "yyyyMMdd"} and the headers client_id (the filial's CNPJ) and client_secret (the company's token). It answers
 // {"success", "message"}: for a client of App_Data/Evridex/clientes.txt, success and a message naming the client, the day
 // and how many documents of App_Data/Evridex (emission date dhEmi or dEmi that day, naming the client's CNPJ) it holds;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    /// <summary>Jobs 5 to 11: SolreZo's Cadastro service through ObroMex.BuscarCadastro, on the SIM Consultas stand-in
+    /// <summary>SolreZo's Cadastro service through ObroMex.BuscarCadastro, on the SIM Consultas stand-in
     /// (stubs/SimConsultas, at the URL of the company's public.empresa_configuracao row) or, for grupo/empresa 0, on the
     /// free services' stand-in (stubs/WebServicesGratuitos, at web.config URLRECEITAWS and URLVIACEP and the Google row).</summary>
     [Collection("SolreZo")]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    /// <summary>Job 48: ObroMex.Mapas.Mapas (nothing serves it; called as a caller of ObroMex would) on the Google
+    /// <summary>ObroMex.Mapas.Mapas (nothing serves it; called as a caller of ObroMex would) on the Google
     /// Directions stand-in (stubs/WebServicesGratuitos) at the URL of the general Google row.</summary>
     [Collection("SolreZo")]
     public class MapasTestes

@@ -1,4 +1,4 @@
--- Job 23 test data (JalriVan ExecutarGenerica): three EDI layouts of grupo 1, empresa 1 and their import
+-- Test data of JalriVan ExecutarGenerica: three EDI layouts of grupo 1, empresa 1 and their import
 -- configurations (IIBE delimited ';' bank statement, CNAB positional direct debit, VINNF delimited link of NF-e keys),
 -- the stored files, an open account payable the direct debit matches and an inbound invoice with its NF-e XML that the
 -- VINNF key links. Ids >= 700000. Re-runnable: clears its rows first.
@@ -30,9 +30,9 @@ DELETE FROM public.xmldocumentoeletronico WHERE grupo = 1 AND empresa = 1 AND fi
 -- layouts: estruturadados 2 = delimited, 1 = positional
 INSERT INTO public.editipo (grupo, empresa, codigo, dtinc, tipo, descricao, versao, ativoinativo, numeroenderecocamposeparado,
     estruturadados, removercabecalho, delimitadorvalores, arquivoestruturado) VALUES
-    (1, 1, 700001, now(), 'IIBE', 'Extrato bancário CSV (teste job 23)', '1', 1, 0, 2, 1, ';', 0),
-    (1, 1, 700002, now(), 'CNAB', 'Débito direto autorizado posicional (teste job 23)', '1', 1, 0, 1, 0, NULL, 0),
-    (1, 1, 700003, now(), 'VINNF', 'Vínculo de notas por chave de acesso (teste job 23)', '1', 1, 0, 2, 0, ';', 0);
+    (1, 1, 700001, now(), 'IIBE', 'Extrato bancário CSV (teste)', '1', 1, 0, 2, 1, ';', 0),
+    (1, 1, 700002, now(), 'CNAB', 'Débito direto autorizado posicional (teste)', '1', 1, 0, 1, 0, NULL, 0),
+    (1, 1, 700003, now(), 'VINNF', 'Vínculo de notas por chave de acesso (teste)', '1', 1, 0, 2, 0, ';', 0);
 
 INSERT INTO public.editipo_registro (grupo, empresa, codigo, sequencia, codigoregistro, dtinc, descricao, tiporegistro) VALUES
     (1, 1, 700001, 1, '1', now(), 'Lançamento', 1),
@@ -69,9 +69,9 @@ INSERT INTO public.editipo_registro_campo (grupo, empresa, codigo, numerocampo, 
 -- import configurations: gerartabelaarquivoediimportado 1 = an arquivoedi_importado row per file
 INSERT INTO public.importacaoedi (id, descricao, dtinc, grupo, empresa, codigoeditipo, usuarioinclusao,
     gerartabelaarquivoediimportado, gravarsequenceregistroprincipal) VALUES
-    (700001, 'Extrato bancário (teste job 23)', now(), 1, 1, 700001, 1, 1, 0),
-    (700002, 'Débito direto autorizado (teste job 23)', now(), 1, 1, 700002, 1, 1, 0),
-    (700003, 'Vínculo de notas (teste job 23)', now(), 1, 1, 700003, 1, 1, 0);
+    (700001, 'Extrato bancário (teste)', now(), 1, 1, 700001, 1, 1, 0),
+    (700002, 'Débito direto autorizado (teste)', now(), 1, 1, 700002, 1, 1, 0),
+    (700003, 'Vínculo de notas (teste)', now(), 1, 1, 700003, 1, 1, 0);
 
 -- each detail line is one row of its arquivoedi_* table (quebra ordem 1)
 INSERT INTO public.importacaoedi_quebra (id, grupo, empresa, editipo, editipo_registro, tabelanome, ordem, idimportacaoedi) VALUES

@@ -4,8 +4,8 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    /// <summary>The job-47 processes Ralvarel, PracaPedagio and NorveTor, one pass each run as the README says (Servicos.exe).</summary>
-    public class ProcessosJob47Testes
+    /// <summary>The processes Ralvarel, PracaPedagio and NorveTor, one pass each run as the README says (Servicos.exe).</summary>
+    public class ProcessosTestes
     {
         private static readonly Random sorteio = new Random();
 
