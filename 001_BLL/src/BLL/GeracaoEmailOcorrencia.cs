@@ -100,7 +100,7 @@ namespace BLL
                                 {
                                     ocorrenciaFilaEmail2Repositorio = new DAL.Repositorio.OcorrenciaFilaEmail();
                                     ocorrenciaFilaEmail2 = ocorrenciaFilaEmail2Repositorio.get(ocorrenciaFilaEmail.id);
-                                    ocorrenciaFilaEmail2.situacaoEmail = (SituacaoEmailOcorrenciaFilaEmail)99;
+                                    ocorrenciaFilaEmail2.situacaoEmail = SituacaoEmailOcorrenciaFilaEmail.Executando;
                                     ocorrenciaFilaEmail2Repositorio.update(ocorrenciaFilaEmail2);
                                     ocorrenciaFilaEmail2.idExportacaoArquivo = gerarMensagem(ocorrenciaFilaEmail2);
                                     ocorrenciaFilaEmail2.logEnvio = null;
@@ -626,7 +626,7 @@ namespace BLL
                         var ocorrenciaFilaEmail2 = ocorrenciaFilaEmail2Repositorio.get(ocorrenciaFilaEmail.id);
                         try
                         {
-                            ocorrenciaFilaEmail2.situacaoEmail = (SituacaoEmailOcorrenciaFilaEmail)99;
+                            ocorrenciaFilaEmail2.situacaoEmail = SituacaoEmailOcorrenciaFilaEmail.Executando;
                             ocorrenciaFilaEmail2Repositorio.update(ocorrenciaFilaEmail2);
                             ocorrenciaFilaEmail2.idExportacaoArquivo = gerarMensagem(ocorrenciaFilaEmail2);
                             ocorrenciaFilaEmail2.logEnvio = null;
