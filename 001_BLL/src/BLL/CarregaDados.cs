@@ -134,7 +134,7 @@ namespace BLL
                 foreach (var registro in resultSequencia.OrderBy(x => x.sequencia))
                 {
                     String classeCodigo = "Edi" + registro.codigo_id + "Registro" + registro.codigoRegistro;
-                    Object registroOjeto = null;
+                    Object registroObjeto = null;
                     Object dados = null;
                     String str1 = null;
 
@@ -186,19 +186,19 @@ namespace BLL
                                     {
                                         assignListProperty(pai, classeCodigo);
 
-                                        if (registroOjeto == null)
+                                        if (registroObjeto == null)
                                         {
-                                            registroOjeto = Activator.CreateInstance(pai.GetType().GetProperty(classeCodigo).PropertyType.GetGenericArguments()[0]);
+                                            registroObjeto = Activator.CreateInstance(pai.GetType().GetProperty(classeCodigo).PropertyType.GetGenericArguments()[0]);
                                         }
-                                        dados = criaType(registroCampo, (int)estruturaCampo, delimitador, numeroLinha, getLine(), registroOjeto, registroCampo.coluna);
+                                        dados = criaType(registroCampo, (int)estruturaCampo, delimitador, numeroLinha, getLine(), registroObjeto, registroCampo.coluna);
                                     }
                                     else
                                     {
-                                        if (registroOjeto == null)
+                                        if (registroObjeto == null)
                                         {
-                                            registroOjeto = Activator.CreateInstance(pai.GetType().GetProperty(classeCodigo).PropertyType);
+                                            registroObjeto = Activator.CreateInstance(pai.GetType().GetProperty(classeCodigo).PropertyType);
                                         }
-                                        dados = criaType(registroCampo, (int)estruturaCampo, delimitador, numeroLinha, getLine(), registroOjeto, registroCampo.coluna);
+                                        dados = criaType(registroCampo, (int)estruturaCampo, delimitador, numeroLinha, getLine(), registroObjeto, registroCampo.coluna);
                                     }
 
                                 }
@@ -227,7 +227,7 @@ namespace BLL
                         if (str2 == registro.codigoRegistro)
                         {
                             //cria o proximo registro tipo atual
-                            registroOjeto = Activator.CreateInstance(pai.GetType().GetProperty(classeCodigo).PropertyType.GetGenericArguments()[0]);
+                            registroObjeto = Activator.CreateInstance(pai.GetType().GetProperty(classeCodigo).PropertyType.GetGenericArguments()[0]);
                         }
                         else if (str2 != registro.codigoRegistro)
                         {
@@ -239,7 +239,7 @@ namespace BLL
                             if (carregaDado(estruturaCampo,  delimitador,  dados, str1) == registro.codigoRegistro)
                             {
                                 //cria o proximo registro tipo atual
-                                registroOjeto = Activator.CreateInstance(pai.GetType().GetProperty(classeCodigo).PropertyType.GetGenericArguments()[0]);
+                                registroObjeto = Activator.CreateInstance(pai.GetType().GetProperty(classeCodigo).PropertyType.GetGenericArguments()[0]);
                             }
                             else
                             {

@@ -282,14 +282,14 @@ namespace BLL.Service.ElleRex
         public void setSSLCertificate()
         {            
             verifyCert = new X509Certificate2(this.certificado, this.senhaCertificado);
-            ServicePointManager.ServerCertificateValidationCallback += new RemoteCertificateValidationCallback(customXertificateValidation);
+            ServicePointManager.ServerCertificateValidationCallback += new RemoteCertificateValidationCallback(customCertificateValidation);
         }
 
-        public bool customXertificateValidation(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPoicyErrors)
+        public bool customCertificateValidation(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            Console.WriteLine("Into customXertificateValidation");
+            Console.WriteLine("Into customCertificateValidation");
 
-            if (sslPoicyErrors == SslPolicyErrors.None)
+            if (sslPolicyErrors == SslPolicyErrors.None)
                 return true;
 
             if (certificate == null || verifyCert == null)
