@@ -102,19 +102,16 @@ namespace BLL.JalriVan
                             }
                         }
 
-                        if (cadastroVinculoParametroTipoDocumento == null || cadastroVinculoParametroTipoDocumento?.cnpjCpfCodigo != notafiscal.fornecedor)
+                        if (cadastroVinculoParametroTipoDocumento?.cnpjCpfCodigo != notafiscal.fornecedor)
                         {
-                            if (cadastroVinculoParametroTipoDocumento?.cnpjCpfCodigo != notafiscal.fornecedor)
+                            cadastroVinculoParametroTipoDocumento = repCadastroVinculoParametroTipoDocumento.get(grupo, empresa, notafiscal.fornecedor, (int)ClienteOuFornecedor.Fornecedor, (int)TipoDeDocumento.EdiCteFretePedagio);
+                            if (cadastroVinculoParametroTipoDocumento == null)
                             {
-                                cadastroVinculoParametroTipoDocumento = repCadastroVinculoParametroTipoDocumento.get(grupo, empresa, notafiscal.fornecedor, (int)ClienteOuFornecedor.Fornecedor, (int)TipoDeDocumento.EdiCteFretePedagio);
-                                if (cadastroVinculoParametroTipoDocumento == null)
-                                {
-                                    Logger.Logger.debug(ToString(), "Parametros por tipo de documento não definidos para o CNPJ: " + notafiscal.fornecedor, null);
-                                    preNotaFiscalSimplesErro.Add(new PreNotaFiscalSimplesErro("Parametros por tipo de documento não definidos para o CNPJ: " + notafiscal.fornecedor, idNotaFiscal, (int)EntidadeErro.PRENOTASIMPLES, (int)TipoErro.ERRO));
-                                    docStatus = Status.Erro;
-                                    notafiscal.ErroImportacao = notafiscal.ErroImportacao + "Parametros por tipo de documento não definidos para o CNPJ: " + notafiscal.fornecedor + ";";
-                                    retorno.situacaoArquivo = SituacaoArquivo.ContemErros;
-                                }
+                                Logger.Logger.debug(ToString(), "Parametros por tipo de documento não definidos para o CNPJ: " + notafiscal.fornecedor, null);
+                                preNotaFiscalSimplesErro.Add(new PreNotaFiscalSimplesErro("Parametros por tipo de documento não definidos para o CNPJ: " + notafiscal.fornecedor, idNotaFiscal, (int)EntidadeErro.PRENOTASIMPLES, (int)TipoErro.ERRO));
+                                docStatus = Status.Erro;
+                                notafiscal.ErroImportacao = notafiscal.ErroImportacao + "Parametros por tipo de documento não definidos para o CNPJ: " + notafiscal.fornecedor + ";";
+                                retorno.situacaoArquivo = SituacaoArquivo.ContemErros;
                             }
                         }
 
