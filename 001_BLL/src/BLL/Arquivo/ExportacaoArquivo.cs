@@ -110,7 +110,7 @@ namespace BLL.Arquivo
 
         private void validaCampos(Model.Arquivo.ExportacaoArquivo exportacaoArquivo)
         {
-            if (exportacaoArquivo.tipoEnvio == TipoEnvio.Email)
+            if (exportacaoArquivo.tipoEnvio == TipoEnvio.DiretorioLocal)
             {
                 exportacaoArquivo.emailAssunto = null;
                 exportacaoArquivo.emailConteudo = null;
@@ -127,7 +127,7 @@ namespace BLL.Arquivo
                 exportacaoArquivo.ftpTipoConexao = null;
                 exportacaoArquivo.ftpUsuario = null;
             }
-            else if (exportacaoArquivo.tipoEnvio == TipoEnvio.Ftp)
+            else if (exportacaoArquivo.tipoEnvio == TipoEnvio.Email)
             {
                 exportacaoArquivo.ftpCaminhoPasta = null;
                 exportacaoArquivo.ftpPorta = null;
@@ -136,7 +136,7 @@ namespace BLL.Arquivo
                 exportacaoArquivo.ftpTipoConexao = null;
                 exportacaoArquivo.ftpUsuario = null;
                 exportacaoArquivo.diretorioExportacao = null;
-            }else if(exportacaoArquivo.tipoEnvio == TipoEnvio.DiretorioLocal || exportacaoArquivo.tipoEnvio == TipoEnvio.DiretorioLocalFTP)
+            }else if(exportacaoArquivo.tipoEnvio == TipoEnvio.Ftp || exportacaoArquivo.tipoEnvio == TipoEnvio.DiretorioLocalFTP)
             {
                 exportacaoArquivo.emailAssunto = null;
                 exportacaoArquivo.emailConteudo = null;
