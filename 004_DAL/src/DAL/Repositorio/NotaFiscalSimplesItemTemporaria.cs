@@ -4,7 +4,7 @@ using DAL.Repositorio.Base;
 
 namespace DAL.Repositorio
 {
-    public class NotaFiscalSimplesItemTemporaria : Repositorio<Model.ArquivoEdiimPortado>, IDisposable 
+    public class NotaFiscalSimplesItemTemporaria : Repositorio<Model.NotaFiscalSimplesItemTemporaria>, IDisposable 
     {
         
         public NotaFiscalSimplesItemTemporaria()
