@@ -10,7 +10,7 @@ namespace DAL.Base
 {
     public static class DataContextExtensions
     {
-        public static T BulkInsert<T>(this Transacao trx,
+        public static T BulkInsert<T>(ref Transacao trx,
             T entity,
             int count,
             int batchSize) where T : class
