@@ -8,11 +8,11 @@ namespace Model
 {
     public class Rastreadora : Model.Base.IModel
     {
-        private int id { get; set; }
-        private string descricao { get; set; }
-        private DateTime dtInc { get; set; }
-        private DateTime? dtAlt { get; set; }
-        private int ativo { get; set; }
+        public int id { get; set; }
+        public string descricao { get; set; }
+        public DateTime dtInc { get; set; }
+        public DateTime? dtAlt { get; set; }
+        public int ativo { get; set; }
 
 
 
