@@ -398,7 +398,11 @@ namespace BLL.Service.ElleRex
                 try
                 {
                     HttpResponseMessage response = new HttpResponseMessage();
-                    if (MultiPartkeyValues.Count() > 0)
+                    if (method == HttpVerb.GET)
+                    {
+                        response = client.GetAsync(client.BaseAddress).Result;
+                    }
+                    else if (MultiPartkeyValues.Count() > 0)
                     {
                         response = client.PostAsync(client.BaseAddress, MultiPartkeyValues).Result;
                     }
@@ -408,7 +412,7 @@ namespace BLL.Service.ElleRex
                     }
                     else
                     {
-                        response = client.PostAsync(client.BaseAddress, new StringContent(postDados, Encoding.UTF8, "application/json")).Result;
+                        response = client.PostAsync(client.BaseAddress, new StringContent(postDados ?? "", Encoding.UTF8, "application/json")).Result;
                     }
 
                     response.EnsureSuccessStatusCode();
