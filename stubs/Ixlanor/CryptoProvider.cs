@@ -1,6 +1,6 @@
 // Stand-in for Ixlanor's crypto provider (the portal's web/services/cryptoprovider.svc/rest/, not to be had here),
 // written from its callers (BLL GeracaoEmailOcorrencia.gravaArquivoExportacao and ElleRexDocumento.ExecutaExportacao):
-// POST EncryptUrl with the body {url:<link>} answers {"absoluteUrl": ...}, the address of this server under web/u/
+// POST EncryptUrl with the JSON body {"url":"<link>"} answers {"absoluteUrl": ...}, the address of this server under web/u/
 // followed by the link in base64url, a reversible encoding, so the answer still names its target.
 using System;
 using System.Text;
@@ -26,8 +26,7 @@ namespace Ixlanor
             string corpo;
             using (var leitor = new System.IO.StreamReader(pedido.InputStream, Encoding.UTF8))
                 corpo = leitor.ReadToEnd();
-            // the callers send the link unquoted ({url:http://...}); a JSON string is read too
-            var url = Regex.Match(corpo, "^\\s*\\{\\s*\"?url\"?\\s*:\\s*\"?(.*?)\"?\\s*\\}\\s*$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            var url = Regex.Match(corpo, "^\\s*\\{\\s*\"url\"\\s*:\\s*\"(.*?)\"\\s*\\}\\s*$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             if (!url.Success || url.Groups[1].Value.Length == 0)
             {
                 resposta.StatusCode = 400;

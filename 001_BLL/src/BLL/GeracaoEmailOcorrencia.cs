@@ -488,7 +488,7 @@ namespace BLL
                         {
                             RestRetorno restRetorno = new RestCliente(Logger.Logger.buscaParametro("URLIXLANOR") + "/web/services/cryptoprovider.svc/rest/", HttpVerb.POST, "application/json", "EncryptUrl")
                             {
-                                postDados = "{url:" + link + "} "
+                                postDados = Newtonsoft.Json.JsonConvert.SerializeObject(new { url = link })
                             }.MakeRequest();
 
                             if (restRetorno.situacao == SituacaoRetorno.ok)

@@ -299,7 +299,7 @@ namespace BLL.Service.ElleRexDocumento
                                     var urlDratevioArquivoBin = arquivoExportacao.LinkArquivo;
                                     if (Logger.Logger.buscaParametro("URLIXLANOR") != "")
                                     {
-                                        var criptografiaURL = new RestCliente(Logger.Logger.buscaParametro("URLIXLANOR") + "/web/services/cryptoprovider.svc/rest/", HttpVerb.POST, "application/json", "EncryptUrl") { postDados = "{url:" + arquivoExportacao.LinkArquivo + "} " }.MakeRequest();
+                                        var criptografiaURL = new RestCliente(Logger.Logger.buscaParametro("URLIXLANOR") + "/web/services/cryptoprovider.svc/rest/", HttpVerb.POST, "application/json", "EncryptUrl") { postDados = Newtonsoft.Json.JsonConvert.SerializeObject(new { url = arquivoExportacao.LinkArquivo }) }.MakeRequest();
 
 
                                         if (criptografiaURL.situacao == SituacaoRetorno.Ok)
