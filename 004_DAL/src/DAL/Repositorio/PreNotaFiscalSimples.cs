@@ -215,7 +215,7 @@ namespace DAL.Repositorio
                         null,
                         preNotaFiscalSimples.NumeroSequencia.ToString(),
                         2,
-                        (cadastroVinculoParametro == null ? null : cadastroVinculoParametro.tipoTituloPadrao_id).Value,
+                        (cadastroVinculoParametro == null ? empresaParametro.tipoTituloPadrao_id : cadastroVinculoParametro.tipoTituloPadrao_id).Value,
                         cadastroVinculoParametroTipoDocumento.formaPagamento1
                         )).FirstOrDefault();
                 }
