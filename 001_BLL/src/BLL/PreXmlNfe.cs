@@ -26,21 +26,23 @@ namespace BLL
 
             RetornoProcessamentoArquivo retorno = new RetornoProcessamentoArquivo { situacaoArquivo = SituacaoArquivo.PROCESSADO };
 
-            ITransacao transacao = new Transacao().begin();
-
-            DAL.Repositorio.PreXmlNfe repositorio = new DAL.Repositorio.PreXmlNfe(transacao);
-
-            foreach (IModel eDi in edi as IList<IModel>)
+            using (ITransacao transacao = new Transacao().begin())
             {
-                if (!(eDi is Model.ImportacaoModelo.PreXmlNfe)){
-                    throw new Exception("Documento não é do tipo");
-                }
-                Model.ImportacaoModelo.PreXmlNfe preXmlNfe = (Model.ImportacaoModelo.PreXmlNfe)eDi;
-                preXmlNfe.dtinc = DateTime.Now;
-                repositorio.inserir(preXmlNfe);
-            }
 
-            transacao.commit();
+                DAL.Repositorio.PreXmlNfe repositorio = new DAL.Repositorio.PreXmlNfe(transacao);
+
+                foreach (IModel eDi in edi as IList<IModel>)
+                {
+                    if (!(eDi is Model.ImportacaoModelo.PreXmlNfe)){
+                        throw new Exception("Documento não é do tipo");
+                    }
+                    Model.ImportacaoModelo.PreXmlNfe preXmlNfe = (Model.ImportacaoModelo.PreXmlNfe)eDi;
+                    preXmlNfe.dtinc = DateTime.Now;
+                    repositorio.inserir(preXmlNfe);
+                }
+
+                transacao.commit();
+            }
 
             return retorno;
         }
