@@ -10,7 +10,7 @@ namespace BLL
 
         public List<Model.ExportacaoDocumentoHorario> buscaHorarios(DateTime? apartirDe)
         {
-             return new DAL.Repositorio.ExportacaoDocumentoHorario().buscarTodos();
+             return apartirDe.HasValue ? new DAL.Repositorio.ExportacaoDocumentoHorario().buscarTodos(apartirDe.Value) : new DAL.Repositorio.ExportacaoDocumentoHorario().buscarTodos();
         }
 
         public Model.ExportacaoDocumentoHorario busca(long id)
