@@ -220,6 +220,7 @@ namespace DAL.Repositorio {
                 Logger.Logger.debug(this.ToString(), "Afretamento Cancelado" + wlogentrada.ToString());
             } catch (Exception e) {
                 Logger.Logger.error(this.ToString(), e);
+                throw;
             }
             return _strRetorno;
         }
