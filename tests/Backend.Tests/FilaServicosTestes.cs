@@ -35,15 +35,16 @@ namespace Backend.Tests
                     DateTime.Now, 1, "-", "-", "SELECT descricao FROM public.ocorrencia WHERE grupo = {? PARAM grupodocumentoorigem} AND empresa = {? PARAM empresadocumentoorigem} AND codigo = {? PARAM ocorrencia}");
                 Banco.Executar("INSERT INTO arquivo.arquivobinario (id, nomearquivo, extensao, conteudoarquivo, idconfiguracaoarmazenamento, tipoarmazenamento, tipoinclusao, dtinc) "
                     + "VALUES (@p0, 'canhoto', 'jpg', convert_to('canhoto', 'UTF8'), 1, 1, 0, now())", (long)id);
-                Fila(id * 10L + 1, 101, "O CT-e {? PARAM numerosequenciadocumentoorigem} teve a ocorrência {? QUERY descricao}. Veículo:", 7, 0);
+                Fila(id * 10L + 1, 101, "O CT-e {? PARAM numerosequenciadocumentoorigem} teve a ocorrência {? QUERY descricao}. Rastreio " + ixlanor + "/web/anonimo/rastreio?cte=101 Veículo:", 7, 0);
                 Fila(id * 10L + 2, 102, "Comprovante em anexo.", 7, 1);
                 Banco.Executar("INSERT INTO public.ocorrencia_filaemail_arquivobinario VALUES (@p0, @p1, 'canhoto.jpg')", id * 10L + 2, (long)id);
                 Fila(id * 10L + 3, 103, "sem configuração", 8, 0);
 
                 Assert.Equal(0, Servidor.Processo("email"));
 
-                var link = Convert.ToBase64String(Encoding.UTF8.GetBytes(ixlanor + "/web/anonimo/posicaoveiculo/ABC1234")).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-                Assert.Equal("CT-e 101: ENTREGA REALIZADA|O CT-e 101 teve a ocorrência ENTREGA REALIZADA. Veículo: " + ixlanor + "/web/u/" + link,
+                Func<string, string> link = url => ixlanor + "/web/u/" + Convert.ToBase64String(Encoding.UTF8.GetBytes(ixlanor + url)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+                Assert.Equal("CT-e 101: ENTREGA REALIZADA|O CT-e 101 teve a ocorrência ENTREGA REALIZADA. Rastreio " + link("/web/anonimo/rastreio?cte=101") + " Veículo: "
+                    + link("/web/anonimo/posicaoveiculo/ABC1234"),
                     Banco.Consultar("SELECT e.emailassunto || '|' || e.emailconteudo FROM public.ocorrencia_filaemail f JOIN arquivo.exportacaoarquivo e ON e.id = f.idexportacaoarquivo "
                         + "WHERE f.id = @p0 AND f.situacaoemail = 2", id * 10L + 1));
                 Assert.Equal("Comprovante_102_" + (id * 10L + 2) + ".zip", Banco.Consultar("SELECT eb.nomearquivo FROM public.ocorrencia_filaemail f "

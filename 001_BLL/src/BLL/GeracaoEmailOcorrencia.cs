@@ -494,7 +494,7 @@ namespace BLL
                             if (restRetorno.situacao == SituacaoRetorno.ok)
                             {
                                 JObject jObject = JObject.Parse(restRetorno.retorno);
-                                conteudoEmail = Regex.Replace(conteudoEmail, link, (string)jObject["absoluteUrl"], RegexOptions.IgnoreCase);
+                                conteudoEmail = Regex.Replace(conteudoEmail, Regex.Escape(link), (string)jObject["absoluteUrl"], RegexOptions.IgnoreCase);
                             }
                         }
                     }
