@@ -32,7 +32,7 @@ namespace Backend.Tests
                 Banco.Inserir("public.empresa_configuracao", "grupo, empresa, urlportal", id, id, ixlanor + "/web/anonimo");
                 Banco.Inserir("public.manifesto", "grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, veiculo", id, id, 1, 1, 0, 1, id, "ABC1234");
                 Banco.Inserir("public.ocorrencia_emailconfiguracao", "grupo, empresa, ocorrencia, tipodocumento, dtinc, ativoinativo, emailassunto, emailconteudo, emailquery", id, id, 7, 6,
-                    DateTime.Now, 1, "-", "-", "SELECT descricao FROM public.ocorrencia WHERE grupo = {? PARAM grupodocumentoorigem} AND empresa = {? PARAM empresadocumentoorigem} AND codigo = {? PARAM ocorrencia}");
+                    DateTime.Now, 1, "-", "-", "SELECT descricao, {? PARAM numeronotafiscaldocumentoorigem} AS notafiscal FROM public.ocorrencia WHERE grupo = {? PARAM grupodocumentoorigem} AND empresa = {? PARAM empresadocumentoorigem} AND codigo = {? PARAM ocorrencia}");
                 Banco.Executar("INSERT INTO arquivo.arquivobinario (id, nomearquivo, extensao, conteudoarquivo, idconfiguracaoarmazenamento, tipoarmazenamento, tipoinclusao, dtinc) "
                     + "VALUES (@p0, 'canhoto', 'jpg', convert_to('canhoto', 'UTF8'), 1, 1, 0, now())", (long)id);
                 Fila(id * 10L + 1, 101, "O CT-e {? PARAM numerosequenciadocumentoorigem} teve a ocorrência {? QUERY descricao}. Rastreio " + ixlanor + "/web/anonimo/rastreio?cte=101 Veículo:", 7, 0);

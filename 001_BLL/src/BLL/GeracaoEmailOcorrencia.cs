@@ -281,7 +281,7 @@ namespace BLL
                         parametros.Add("@pocorrencia", ocorrenciaFilaEmail.ocorrencia);
                         break;
                     case "numeronotafiscaldocumentoorigem":
-                        parametros.Add("@pnumeronotafiscaldocumentoorigem", ocorrenciaFilaEmail.numeroNotaFiscalDocumentoOrigem);
+                        parametros.Add("@pnumeronotafiscaldocumentoorigem", ocorrenciaFilaEmail.numeroNotaFiscalDocumentoOrigem ?? 0);
                         break;
                 }
             }
