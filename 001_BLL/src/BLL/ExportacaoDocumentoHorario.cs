@@ -10,7 +10,8 @@ namespace BLL
 
         public List<Model.ExportacaoDocumentoHorario> buscaHorarios(DateTime? apartirDe)
         {
-             return apartirDe.HasValue ? new DAL.Repositorio.ExportacaoDocumentoHorario().buscarTodos(apartirDe.Value) : new DAL.Repositorio.ExportacaoDocumentoHorario().buscarTodos();
+             var repositorio = new DAL.Repositorio.ExportacaoDocumentoHorario();
+             return apartirDe.HasValue ? repositorio.buscarTodos(apartirDe.Value) : repositorio.buscarTodos();
         }
 
         public Model.ExportacaoDocumentoHorario busca(long id)
